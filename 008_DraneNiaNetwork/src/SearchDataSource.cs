@@ -19,7 +19,7 @@ namespace DraneNiaNetwork
         {
             List<DataSourceInfo> foundList = null;
             RequestResult searchResult = mServer.GetFoundDataSource(this.SearchPhrase, PageNumber);
-            if (searchResult.resultCode == ServerErrors.Ok)
+            if (searchResult.resultCode == ServerErrors.NO_ERRORS)
                 foundList = PrepareFoundList(searchResult.resultJsonString);
             else
                 State = SearchState.Error;

@@ -39,7 +39,7 @@ namespace DraneNiaNetwork
             // returned.
             RequestResult searchResult = mServer.GetSearchHints(this.SearchPhrase);
             
-            if (searchResult.resultCode == ServerErrors.Ok)
+            if (searchResult.resultCode == ServerErrors.NO_ERRORS)
                 foundList = PrepareFoundList(searchResult.resultJsonString);
             else
                 State = SearchState.Error;

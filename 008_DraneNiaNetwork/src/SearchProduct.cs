@@ -18,7 +18,7 @@ namespace DraneNiaNetwork
         {
             List<ProductInfo> foundList = null;
             RequestResult searchResult = mServer.GetFoundProduct(this.SearchPhrase, PageNumber);
-            if (searchResult.resultCode == ServerErrors.Ok)
+            if (searchResult.resultCode == ServerErrors.NO_ERRORS)
                 foundList = PrepareFoundList(searchResult.resultJsonString);
             else
                 State = SearchState.Error;

@@ -365,6 +365,9 @@ namespace DraneNiaNetwork
                     // In this path only ConnectFailure maps to CONNECTION_ERROR; the async path
                     // maps every non-timeout failure to it.
                     case WebExceptionStatus.ConnectFailure:
+                    // .NET reports a refused or unreachable connection as UnknownError around an
+                    // HttpRequestException of kind ConnectionError.
+                    case WebExceptionStatus.UnknownError when (ex.InnerException as System.Net.Http.HttpRequestException)?.HttpRequestError == System.Net.Http.HttpRequestError.ConnectionError:
                         serverError = ServerErrors.CONNECTION_ERROR;
                         break;
                     case WebExceptionStatus.Timeout:

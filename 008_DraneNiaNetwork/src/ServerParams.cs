@@ -3,9 +3,10 @@ namespace DraneNiaNetwork
     public sealed class ServerParams
     {
         /// <summary>
-        /// Every endpoint below is built from this base when the class is first initialised.
+        /// Every endpoint below is built from this base when the class is first initialised. The
+        /// environment variable DRANENIA_SERVER sets it; without it the content server's own.
         /// </summary>
-        public static readonly string ServerAddress = "http://content-server.example";
+        public static readonly string ServerAddress = System.Environment.GetEnvironmentVariable("DRANENIA_SERVER") ?? "http://content-server.example";
 
         public ServerParams()
         {
