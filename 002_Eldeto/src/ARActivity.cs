@@ -603,7 +603,7 @@ namespace Eldeto
 
 			SetContentView (Resource.Layout.ar_layout);
 
-			isBigScreen = Resources.GetBoolean (Resource.Bool.two_panes);
+			isBigScreen = Resources.GetBoolean (Resource.Boolean.two_panes);
 
 			curScreenOrientation = WindowManager.DefaultDisplay.Rotation;
 
@@ -647,7 +647,7 @@ namespace Eldeto
 			scaleIndicator = FindViewById<TextView>(Resource.Id.scale_label);
 			scaleIndicator.Click += OnClickScaleIndicator;
 
-			mQCARFlags = QCAR.GL_20;
+			mQCARFlags = QCAR.Gl20;
 
 			hideAnimation = AnimationUtils.LoadAnimation (this, Resource.Animation.reset_button_hide);
 			showAnimation = AnimationUtils.LoadAnimation (this, Resource.Animation.reset_button_show);
@@ -1039,7 +1039,7 @@ namespace Eldeto
 			// With exactly one model on a big screen, the models list is hidden. With none, the
 			// fragment shows the not-updated state and no model is loaded.
 			switch (curProduct.ModelType) {
-			case ModelType._2D:
+			case ModelType.Model2D:
 				if (curProduct.Models2D.Count == 1 && isBigScreen) {
 					modelsFragment.ChangeStateFragment (ModelsFragment.ModelsFragmentState.DontShowModels);
 				}
@@ -1048,7 +1048,7 @@ namespace Eldeto
 					visible = false;
 				}
 				break;
-			case ModelType._3D:
+			case ModelType.Model3D:
 				if (curProduct.Models3D.Count == 1 && isBigScreen) {
 					modelsFragment.ChangeStateFragment (ModelsFragment.ModelsFragmentState.DontShowModels);
 				}
@@ -1057,7 +1057,7 @@ namespace Eldeto
 					visible = false;
 				}
 				break;
-			case ModelType._Psevdo3D:
+			case ModelType.ModelPseudo3D:
 				if (curProduct.ModelsPseudo3D.Count == 1 && isBigScreen) {
 					modelsFragment.ChangeStateFragment (ModelsFragment.ModelsFragmentState.DontShowModels);
 				}
@@ -1091,7 +1091,7 @@ namespace Eldeto
 				modelsFragment.ChangeStateFragment (ModelsFragment.ModelsFragmentState.ShowModels);
 				bool bvisible = true;
 				switch (curProduct.ModelType) {
-				case ModelType._2D:
+				case ModelType.Model2D:
 					if (curProduct.Models2D.Count == 1 && isBigScreen) {
 						modelsFragment.ChangeStateFragment (ModelsFragment.ModelsFragmentState.DontShowModels);
 					}
@@ -1100,7 +1100,7 @@ namespace Eldeto
 						bvisible = false;
 					}
 					break;
-				case ModelType._3D:
+				case ModelType.Model3D:
 					if (curProduct.Models3D.Count == 1 && isBigScreen) {
 						modelsFragment.ChangeStateFragment (ModelsFragment.ModelsFragmentState.DontShowModels);
 					}
@@ -1109,7 +1109,7 @@ namespace Eldeto
 						bvisible = false;
 					}
 					break;
-				case ModelType._Psevdo3D:
+				case ModelType.ModelPseudo3D:
 					if (curProduct.ModelsPseudo3D.Count == 1 && isBigScreen) {
 						modelsFragment.ChangeStateFragment (ModelsFragment.ModelsFragmentState.DontShowModels);
 					}
@@ -1124,7 +1124,7 @@ namespace Eldeto
 
 				// On success the dialog moves to its next state and stays open until ShowModel
 				// dismisses it. On failure it is closed, but any cached models are still shown.
-				if (args.Code == UpdatersResult.Success) {
+				if (args.Code == UpdatersResult.COMPLETE) {
 					loadingDialog.NextState ();
 					if (bvisible) {
 						ChangeModel (FirstProductModel ());
@@ -1474,7 +1474,7 @@ namespace Eldeto
 			
 			// For 3D, a similar cached model is copied instead of being built from the database
 			// again.
-			if (model.Type == ModelType._3D) {
+			if (model.Type == ModelType.Model3D) {
 				foreach (var pair in drawableModelCache) {
 					if (model.IsSimilar(pair.Key)) {
 						drawableModel = pair.Value.MakeCopy(model);

@@ -45,7 +45,7 @@ namespace Eldeto
 		
 		private bool SetScreenOrientation()
 		{
-			bool isTablet = this.Resources.GetBoolean (Resource.Bool.isTablet);
+			bool isTablet = this.Resources.GetBoolean (Resource.Boolean.isTablet);
 			// Only phones are forced to portrait; the return value is not used here.
 			if (!isTablet && this.Resources.Configuration.Orientation != Android.Content.Res.Orientation.Portrait) {
 				RequestedOrientation = Android.Content.PM.ScreenOrientation.Portrait;

@@ -598,7 +598,7 @@ namespace Eldeto
 				if (!isIconField) searchView.Iconified = false;
 				if (searchText != null && searchText != string.Empty) searchView.SetQuery(searchText, false);
 
-				AutoCompleteTextView textField = ((View)searchView).FindViewById<AutoCompleteTextView>(Resource.Id.search_src_text);
+				AutoCompleteTextView textField = ((View)searchView).FindViewById<AutoCompleteTextView>(Resource.Id.abs__search_src_text);
 				textField.Click += OnClickedSearchView;
 
 				searchView.QueryTextChange += OnSearchQueryChange;
@@ -876,9 +876,9 @@ namespace Eldeto
 					{
 						DataSourcesUpdater updater = new DataSourcesUpdater(topCat);
 						UpdatersResult result = updater.Update();
-						// Any result other than UpdatingNotNeeded counts as a failure here, so the
+						// Any result other than COMPLETE counts as a failure here, so the
 						// whole pass ends with a single toast instead of one per category.
-						if (result != UpdatersResult.UpdatingNotNeeded) 
+						if (result != UpdatersResult.COMPLETE) 
 						{
 							isUpdateError = true;
 						}
@@ -903,9 +903,9 @@ namespace Eldeto
 			// обновляет заданный источник
 			void UpdateDataSource(DataSource source)
 			{
-				UpdatersResult productsResult = UpdatersResult.UpdatingNotNeeded;
+				UpdatersResult productsResult = UpdatersResult.COMPLETE;
 				// апдейт категорий
-				UpdatersResult categResult = UpdatersResult.UpdatingNotNeeded;
+				UpdatersResult categResult = UpdatersResult.COMPLETE;
 				if (DSCategoriesUpdater.IsUpdateRequired(source)) 
 				{
 					var updater = new DSCategoriesUpdater(source); 
@@ -919,9 +919,9 @@ namespace Eldeto
 				}
 				// определяем вывод сообщения об ошибке загрузки нового источника
 				string newUpdateMessage = string.Empty;
-				if (categResult != UpdatersResult.UpdatingNotNeeded) 
+				if (categResult != UpdatersResult.COMPLETE) 
 				{
-					if (productsResult != UpdatersResult.UpdatingNotNeeded) 
+					if (productsResult != UpdatersResult.COMPLETE) 
 					{
 						newUpdateMessage = Resources.GetString(Resource.String.text_update_allDataError_source);
 					}
@@ -930,7 +930,7 @@ namespace Eldeto
 						newUpdateMessage = Resources.GetString(Resource.String.text_update_dataError_source);
 					}
 				}
-				else if (productsResult != UpdatersResult.UpdatingNotNeeded) 
+				else if (productsResult != UpdatersResult.COMPLETE) 
 				{
 					newUpdateMessage = Resources.GetString(Resource.String.text_update_prodError_source);
 				}
@@ -1399,13 +1399,13 @@ namespace Eldeto
 					ChangeState(ActivityState.ShowSearch);
 				}
 				SearchFragment.FragmentState searchState;
-				// Only "product" maps to a found-product state here; any other type, including an
-				// empty string from typed queries, falls through to ShowCurrent.
+				// "product" and "source" pick their tab; any other type, including an empty string
+				// from typed queries, falls through to ShowCurrent.
 				if (type == "product") 
 				{
 					searchState = SearchFragment.FragmentState.ShowFoundProduct;
 				}
-				else if (type == "product") 
+				else if (type == "source") 
 				{
 					searchState = SearchFragment.FragmentState.ShowFoundDS; 
 				}

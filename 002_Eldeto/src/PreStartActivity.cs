@@ -137,7 +137,7 @@ namespace Eldeto
 		void SendSearchHintsRequest(string searchString)
 		{
 			// A finished request for the same phrase is shown again instead of sending a new one.
-			if (mSearchHints != null && mSearchHints.SearchPhrase == searchString && mSearchHints.State == SearchState.COMPLETED) {
+			if (mSearchHints != null && mSearchHints.SearchPhrase == searchString && mSearchHints.State == SearchState.Found) {
 				searchHintsView.ShowAsDropDown(mSearchView);
 				return;
 			}
@@ -250,7 +250,7 @@ namespace Eldeto
 			}
 			
 			if (qrScanResult != null) {
-				if (qrScanResult.Type == QRContentParser.QRContentType.Error) {
+				if (qrScanResult.Type == QRContentParser.QRContent.ContentType.Unknown) {
 					Toast.MakeText(this, Resource.String.application_dont_support_qr_code_toast, ToastLength.Short).Show();
 				} else {
 					Intent intent = new Intent (this, typeof(MainActivity));

@@ -24,6 +24,9 @@ namespace Eldeto {
 		
 		public partial class Animation {
 			
+			// aapt resource value: 0x7f04000a
+			public const int alpha_hide_animaton = 2130968586;
+			
 			// aapt resource value: 0x7f040000
 			public const int fade_in = 2130968576;
 			
@@ -39,11 +42,29 @@ namespace Eldeto {
 			// aapt resource value: 0x7f040004
 			public const int loading_data_animation = 2130968580;
 			
+			// aapt resource value: 0x7f04000b
+			public const int reset_button_hide = 2130968587;
+			
+			// aapt resource value: 0x7f04000c
+			public const int reset_button_show = 2130968588;
+			
 			// aapt resource value: 0x7f040005
 			public const int rotateDown = 2130968581;
 			
 			// aapt resource value: 0x7f040006
 			public const int rotateUp = 2130968582;
+			
+			// aapt resource value: 0x7f04000d
+			public const int rotate_animation = 2130968589;
+			
+			// aapt resource value: 0x7f04000e
+			public const int rotate_down = 2130968590;
+			
+			// aapt resource value: 0x7f04000f
+			public const int rotate_search = 2130968591;
+			
+			// aapt resource value: 0x7f040010
+			public const int rotate_up = 2130968592;
 			
 			// aapt resource value: 0x7f040007
 			public const int slide_from_bottom_to_top = 2130968583;
@@ -53,6 +74,9 @@ namespace Eldeto {
 			
 			// aapt resource value: 0x7f040009
 			public const int slide_right_to_left = 2130968585;
+			
+			// aapt resource value: 0x7f040011
+			public const int throbber = 2130968593;
 			
 			static Animation() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -522,6 +546,9 @@ namespace Eldeto {
 		
 		public partial class Boolean {
 			
+			// aapt resource value: 0x7f06000c
+			public const int IsBigTablet = 2131099660;
+			
 			// aapt resource value: 0x7f060000
 			public const int abs__action_bar_embed_tabs = 2131099648;
 			
@@ -557,6 +584,21 @@ namespace Eldeto {
 			
 			// aapt resource value: 0x7f06000b
 			public const int isBigScreen = 2131099659;
+			
+			// aapt resource value: 0x7f06000d
+			public const int isTablet = 2131099661;
+			
+			// aapt resource value: 0x7f06000e
+			public const int isTabletScreen = 2131099662;
+			
+			// aapt resource value: 0x7f06000f
+			public const int is_tablet = 2131099663;
+			
+			// aapt resource value: 0x7f060010
+			public const int tabletScreen = 2131099664;
+			
+			// aapt resource value: 0x7f060011
+			public const int two_panes = 2131099665;
 			
 			static Boolean() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -640,6 +682,9 @@ namespace Eldeto {
 			// aapt resource value: 0x7f070016
 			public const int default_underline_indicator_selected_color = 2131165206;
 			
+			// aapt resource value: 0x7f07002f
+			public const int holo_blue_light = 2131165231;
+			
 			// aapt resource value: 0x7f070021
 			public const int howto_txt_grey = 2131165217;
 			
@@ -675,6 +720,12 @@ namespace Eldeto {
 			
 			// aapt resource value: 0x7f070026
 			public const int semi_transparent_black = 2131165222;
+			
+			// aapt resource value: 0x7f070030
+			public const int tab_separator = 2131165232;
+			
+			// aapt resource value: 0x7f070031
+			public const int tab_text = 2131165233;
 			
 			// aapt resource value: 0x7f070006
 			public const int vpi__background_holo_dark = 2131165190;
@@ -848,6 +899,9 @@ namespace Eldeto {
 			// aapt resource value: 0x7f080026
 			public const int instructions_points = 2131230758;
 			
+			// aapt resource value: 0x7f08002b
+			public const int menuLayoutHeaderHeight = 2131230763;
+			
 			static Dimension() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -857,6 +911,9 @@ namespace Eldeto {
 		}
 		
 		public partial class Drawable {
+			
+			// aapt resource value: 0x7f0200f6
+			public const int Empty = 2130837750;
 			
 			// aapt resource value: 0x7f020000
 			public const int ab_app_title = 2130837504;
@@ -1233,8 +1290,35 @@ namespace Eldeto {
 			// aapt resource value: 0x7f02007c
 			public const int ar_bg_second = 2130837628;
 			
+			// aapt resource value: 0x7f0200f7
+			public const int ar_in_window_panel_back = 2130837751;
+			
 			// aapt resource value: 0x7f02007d
 			public const int ar_resize_view_levels = 2130837629;
+			
+			// aapt resource value: 0x7f0200f8
+			public const int book2 = 2130837752;
+			
+			// aapt resource value: 0x7f0200f9
+			public const int border_image_div_ar_for_sim_product = 2130837753;
+			
+			// aapt resource value: 0x7f0200fa
+			public const int border_image_div_ar_for_sim_product_selected = 2130837754;
+			
+			// aapt resource value: 0x7f0200fb
+			public const int catalog_icon = 2130837755;
+			
+			// aapt resource value: 0x7f0200fc
+			public const int custom_tab_background = 2130837756;
+			
+			// aapt resource value: 0x7f0200fd
+			public const int custom_tab_bg_selected = 2130837757;
+			
+			// aapt resource value: 0x7f0200fe
+			public const int custom_tab_border = 2130837758;
+			
+			// aapt resource value: 0x7f0200ff
+			public const int default_image = 2130837759;
 			
 			// aapt resource value: 0x7f02007e
 			public const int eldeto_logo = 2130837630;
@@ -1338,6 +1422,30 @@ namespace Eldeto {
 			// aapt resource value: 0x7f02009f
 			public const int grid_item = 2130837663;
 			
+			// aapt resource value: 0x7f020100
+			public const int hint_down = 2130837760;
+			
+			// aapt resource value: 0x7f020101
+			public const int hint_pinch = 2130837761;
+			
+			// aapt resource value: 0x7f020102
+			public const int hint_right = 2130837762;
+			
+			// aapt resource value: 0x7f020103
+			public const int hint_right_check = 2130837763;
+			
+			// aapt resource value: 0x7f020104
+			public const int hint_tap = 2130837764;
+			
+			// aapt resource value: 0x7f020105
+			public const int i_about = 2130837765;
+			
+			// aapt resource value: 0x7f020106
+			public const int i_provider_on_vd = 2130837766;
+			
+			// aapt resource value: 0x7f020107
+			public const int i_qrcode = 2130837767;
+			
 			// aapt resource value: 0x7f0200a0
 			public const int ic_about = 2130837664;
 			
@@ -1416,6 +1524,9 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0200b9
 			public const int icon_03 = 2130837689;
 			
+			// aapt resource value: 0x7f020108
+			public const int item_menu_background = 2130837768;
+			
 			// aapt resource value: 0x7f0200ba
 			public const int landscape_logo = 2130837690;
 			
@@ -1482,11 +1593,20 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0200cf
 			public const int page3_marker = 2130837711;
 			
+			// aapt resource value: 0x7f020109
+			public const int panel_back = 2130837769;
+			
+			// aapt resource value: 0x7f02010a
+			public const int popup_bg_black = 2130837770;
+			
 			// aapt resource value: 0x7f0200d0
 			public const int portrait_logo_icon = 2130837712;
 			
 			// aapt resource value: 0x7f0200d1
 			public const int portrait_logo_text = 2130837713;
+			
+			// aapt resource value: 0x7f02010b
+			public const int preloader = 2130837771;
 			
 			// aapt resource value: 0x7f0200d2
 			public const int prestart_banner = 2130837714;
@@ -1545,6 +1665,12 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0200e4
 			public const int spinner_white = 2130837732;
 			
+			// aapt resource value: 0x7f02010c
+			public const int store = 2130837772;
+			
+			// aapt resource value: 0x7f02010d
+			public const int store_grey = 2130837773;
+			
 			// aapt resource value: 0x7f0200e5
 			public const int stripes = 2130837733;
 			
@@ -1575,6 +1701,42 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0200ee
 			public const int tab_unselected_pressed_actionbarstyle = 2130837742;
 			
+			// aapt resource value: 0x7f02010e
+			public const int thumbnail_default = 2130837774;
+			
+			// aapt resource value: 0x7f02010f
+			public const int track_count_bt = 2130837775;
+			
+			// aapt resource value: 0x7f020110
+			public const int track_found_bt = 2130837776;
+			
+			// aapt resource value: 0x7f020111
+			public const int track_lost_bt = 2130837777;
+			
+			// aapt resource value: 0x7f020112
+			public const int tutorial_download_target_icon1 = 2130837778;
+			
+			// aapt resource value: 0x7f020113
+			public const int tutorial_move_icon = 2130837779;
+			
+			// aapt resource value: 0x7f020114
+			public const int tutorial_ready_icon = 2130837780;
+			
+			// aapt resource value: 0x7f020115
+			public const int tutorial_reset_icon = 2130837781;
+			
+			// aapt resource value: 0x7f020116
+			public const int tutorial_rotate_icon = 2130837782;
+			
+			// aapt resource value: 0x7f020117
+			public const int tutorial_scale_icon = 2130837783;
+			
+			// aapt resource value: 0x7f020118
+			public const int tutorial_screenshot_icon1 = 2130837784;
+			
+			// aapt resource value: 0x7f020119
+			public const int video2 = 2130837785;
+			
 			// aapt resource value: 0x7f0200ef
 			public const int vpi__tab_indicator = 2130837743;
 			
@@ -1596,6 +1758,9 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0200f5
 			public const int vpi__tab_unselected_pressed_holo = 2130837749;
 			
+			// aapt resource value: 0x7f02011a
+			public const int yellow_bt = 2130837786;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1605,6 +1770,33 @@ namespace Eldeto {
 		}
 		
 		public partial class Id {
+			
+			// aapt resource value: 0x7f0500ff
+			public const int DSConsoleEmail = 2131034367;
+			
+			// aapt resource value: 0x7f050100
+			public const int DSConsolePhone = 2131034368;
+			
+			// aapt resource value: 0x7f050101
+			public const int DSConsoleWeb = 2131034369;
+			
+			// aapt resource value: 0x7f050102
+			public const int DSLayoutConsoleEmail = 2131034370;
+			
+			// aapt resource value: 0x7f050103
+			public const int DSLayoutConsolePhone = 2131034371;
+			
+			// aapt resource value: 0x7f050104
+			public const int DSLayoutConsoleWeb = 2131034372;
+			
+			// aapt resource value: 0x7f050105
+			public const int DSLogoIV = 2131034373;
+			
+			// aapt resource value: 0x7f050106
+			public const int DSTextDescContainer = 2131034374;
+			
+			// aapt resource value: 0x7f050107
+			public const int DSTextDescription = 2131034375;
 			
 			// aapt resource value: 0x7f0500c0
 			public const int FragmentPanelProducts = 2131034304;
@@ -1738,11 +1930,35 @@ namespace Eldeto {
 			// aapt resource value: 0x7f05000b
 			public const int abs__up = 2131034123;
 			
+			// aapt resource value: 0x7f050108
+			public const int actionBarMenuButton = 2131034376;
+			
+			// aapt resource value: 0x7f050109
+			public const int actionBarMenuIcon = 2131034377;
+			
+			// aapt resource value: 0x7f05010a
+			public const int actionBarTitleBig = 2131034378;
+			
+			// aapt resource value: 0x7f05010b
+			public const int activity_root = 2131034379;
+			
+			// aapt resource value: 0x7f05010c
+			public const int arGLSurfaceLayout = 2131034380;
+			
+			// aapt resource value: 0x7f05010d
+			public const int arPanelBar = 2131034381;
+			
+			// aapt resource value: 0x7f05010e
+			public const int arPanelContent = 2131034382;
+			
 			// aapt resource value: 0x7f050058
 			public const int arPanelProductInfo = 2131034200;
 			
 			// aapt resource value: 0x7f050073
 			public const int arSeparator = 2131034227;
+			
+			// aapt resource value: 0x7f05010f
+			public const int ar_panel_info_container = 2131034383;
 			
 			// aapt resource value: 0x7f0500cf
 			public const int banner = 2131034319;
@@ -1783,20 +1999,68 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0500da
 			public const int btRepetSearch = 2131034330;
 			
+			// aapt resource value: 0x7f050110
+			public const int btn_i_cancel = 2131034384;
+			
+			// aapt resource value: 0x7f050111
+			public const int btn_i_resume = 2131034385;
+			
+			// aapt resource value: 0x7f050112
+			public const int but_repeat = 2131034386;
+			
+			// aapt resource value: 0x7f050113
+			public const int camPreviewValueLayout = 2131034387;
+			
+			// aapt resource value: 0x7f050114
+			public const int catalog_button = 2131034388;
+			
+			// aapt resource value: 0x7f050115
+			public const int catalog_icon = 2131034389;
+			
+			// aapt resource value: 0x7f050116
+			public const int catalog_text = 2131034390;
+			
+			// aapt resource value: 0x7f050117
+			public const int categoreisList = 2131034391;
+			
 			// aapt resource value: 0x7f050078
 			public const int channels_item_layout = 2131034232;
 			
 			// aapt resource value: 0x7f050055
 			public const int content = 2131034197;
 			
+			// aapt resource value: 0x7f050118
+			public const int content_container = 2131034392;
+			
+			// aapt resource value: 0x7f050119
+			public const int content_container_empty = 2131034393;
+			
+			// aapt resource value: 0x7f05011a
+			public const int content_container_error = 2131034394;
+			
+			// aapt resource value: 0x7f05011b
+			public const int content_container_progress = 2131034395;
+			
+			// aapt resource value: 0x7f05011c
+			public const int content_container_wait = 2131034396;
+			
 			// aapt resource value: 0x7f05006c
 			public const int contentf1 = 2131034220;
+			
+			// aapt resource value: 0x7f05011d
+			public const int dataSourcesPreview1 = 2131034397;
+			
+			// aapt resource value: 0x7f05011e
+			public const int data_sources_list = 2131034398;
 			
 			// aapt resource value: 0x7f05007c
 			public const int datasource_fragment_content = 2131034236;
 			
 			// aapt resource value: 0x7f050009
 			public const int disableHome = 2131034121;
+			
+			// aapt resource value: 0x7f05011f
+			public const int drawer = 2131034399;
 			
 			// aapt resource value: 0x7f0500c9
 			public const int dsCategoriesPanel = 2131034313;
@@ -1824,6 +2088,12 @@ namespace Eldeto {
 			
 			// aapt resource value: 0x7f050030
 			public const int edit_query = 2131034160;
+			
+			// aapt resource value: 0x7f050120
+			public const int errorValues_button = 2131034400;
+			
+			// aapt resource value: 0x7f050121
+			public const int errorValues_layout = 2131034401;
 			
 			// aapt resource value: 0x7f05008d
 			public const int flDataSourcePreview = 2131034253;
@@ -1858,6 +2128,9 @@ namespace Eldeto {
 			// aapt resource value: 0x7f05005a
 			public const int frSimilarProductPanelContainer = 2131034202;
 			
+			// aapt resource value: 0x7f050122
+			public const int fragment_container = 2131034402;
+			
 			// aapt resource value: 0x7f0500a0
 			public const int frameLayout1 = 2131034272;
 			
@@ -1869,6 +2142,12 @@ namespace Eldeto {
 			
 			// aapt resource value: 0x7f050045
 			public const int glViewContainer = 2131034181;
+			
+			// aapt resource value: 0x7f050123
+			public const int gridView_foundProduct = 2131034403;
+			
+			// aapt resource value: 0x7f050124
+			public const int grid_models = 2131034404;
 			
 			// aapt resource value: 0x7f0500bb
 			public const int gvProducts = 2131034299;
@@ -1891,6 +2170,21 @@ namespace Eldeto {
 			// aapt resource value: 0x7f05009f
 			public const int icon3 = 2131034271;
 			
+			// aapt resource value: 0x7f050125
+			public const int imageEldeto = 2131034405;
+			
+			// aapt resource value: 0x7f050126
+			public const int info_panel = 2131034406;
+			
+			// aapt resource value: 0x7f050127
+			public const int info_panel_buttons = 2131034407;
+			
+			// aapt resource value: 0x7f050128
+			public const int info_panel_container = 2131034408;
+			
+			// aapt resource value: 0x7f050129
+			public const int info_panel_handle = 2131034409;
+			
 			// aapt resource value: 0x7f050072
 			public const int instruction_make_target_container = 2131034226;
 			
@@ -1899,6 +2193,36 @@ namespace Eldeto {
 			
 			// aapt resource value: 0x7f050062
 			public const int interactivContainer = 2131034210;
+			
+			// aapt resource value: 0x7f05012a
+			public const int interactiveHelp = 2131034410;
+			
+			// aapt resource value: 0x7f05012b
+			public const int interactive_close = 2131034411;
+			
+			// aapt resource value: 0x7f05012c
+			public const int interactive_description = 2131034412;
+			
+			// aapt resource value: 0x7f05012d
+			public const int interactive_layout = 2131034413;
+			
+			// aapt resource value: 0x7f05012e
+			public const int interactive_main_picture = 2131034414;
+			
+			// aapt resource value: 0x7f05012f
+			public const int interactive_next = 2131034415;
+			
+			// aapt resource value: 0x7f050130
+			public const int interactive_previos = 2131034416;
+			
+			// aapt resource value: 0x7f050131
+			public const int interactive_title = 2131034417;
+			
+			// aapt resource value: 0x7f050132
+			public const int itemCaption = 2131034418;
+			
+			// aapt resource value: 0x7f050133
+			public const int itemPreview = 2131034419;
 			
 			// aapt resource value: 0x7f0500fc
 			public const int itemQR = 2131034364;
@@ -1975,6 +2299,9 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0500a3
 			public const int ivModelPreview = 2131034275;
 			
+			// aapt resource value: 0x7f050134
+			public const int ivOpenClosePanel = 2131034420;
+			
 			// aapt resource value: 0x7f05007a
 			public const int ivPreviewCategory = 2131034234;
 			
@@ -2017,6 +2344,9 @@ namespace Eldeto {
 			// aapt resource value: 0x7f050041
 			public const int linearLayout1 = 2131034177;
 			
+			// aapt resource value: 0x7f050135
+			public const int linear_instruction_make_target = 2131034421;
+			
 			// aapt resource value: 0x7f050002
 			public const int listMode = 2131034114;
 			
@@ -2050,11 +2380,20 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0500e0
 			public const int llSearchProgressView = 2131034336;
 			
+			// aapt resource value: 0x7f050136
+			public const int loadView = 2131034422;
+			
+			// aapt resource value: 0x7f050137
+			public const int loadingProgressBar = 2131034423;
+			
 			// aapt resource value: 0x7f0500f4
 			public const int loadingView = 2131034356;
 			
 			// aapt resource value: 0x7f0500f3
 			public const int logo = 2131034355;
+			
+			// aapt resource value: 0x7f050138
+			public const int logoView = 2131034424;
 			
 			// aapt resource value: 0x7f0500f5
 			public const int logo_text = 2131034357;
@@ -2064,6 +2403,15 @@ namespace Eldeto {
 			
 			// aapt resource value: 0x7f0500e5
 			public const int lvSimProducts = 2131034341;
+			
+			// aapt resource value: 0x7f050139
+			public const int lvSimilarProducts = 2131034425;
+			
+			// aapt resource value: 0x7f05013a
+			public const int mUIMakeTargetContainer = 2131034426;
+			
+			// aapt resource value: 0x7f05013b
+			public const int mainLayout = 2131034427;
 			
 			// aapt resource value: 0x7f050048
 			public const int makeTargetContainer = 2131034184;
@@ -2089,14 +2437,53 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0500f7
 			public const int menuARMenuItemInfo = 2131034359;
 			
+			// aapt resource value: 0x7f05013c
+			public const int menuFragmentContainer = 2131034428;
+			
+			// aapt resource value: 0x7f05013d
+			public const int menuItemTextView = 2131034429;
+			
+			// aapt resource value: 0x7f05013e
+			public const int menuLayoutHeader = 2131034430;
+			
+			// aapt resource value: 0x7f05013f
+			public const int menu_customMarker = 2131034431;
+			
+			// aapt resource value: 0x7f050140
+			public const int menu_download = 2131034432;
+			
 			// aapt resource value: 0x7f0500eb
 			public const int menu_fragment_content = 2131034347;
+			
+			// aapt resource value: 0x7f050141
+			public const int menu_inform = 2131034433;
+			
+			// aapt resource value: 0x7f050142
+			public const int menu_own_marker = 2131034434;
+			
+			// aapt resource value: 0x7f050143
+			public const int menu_qr = 2131034435;
+			
+			// aapt resource value: 0x7f050144
+			public const int menu_search = 2131034436;
+			
+			// aapt resource value: 0x7f050145
+			public const int menu_snapshot = 2131034437;
+			
+			// aapt resource value: 0x7f050146
+			public const int modelImagePreview = 2131034438;
 			
 			// aapt resource value: 0x7f0500a6
 			public const int modelsContainer = 2131034278;
 			
 			// aapt resource value: 0x7f0500a5
 			public const int modelsScroll = 2131034277;
+			
+			// aapt resource value: 0x7f050147
+			public const int moreSearchingPB = 2131034439;
+			
+			// aapt resource value: 0x7f050148
+			public const int myCameraValueLayout = 2131034440;
 			
 			// aapt resource value: 0x7f050015
 			public const int none = 2131034133;
@@ -2143,8 +2530,20 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0500b4
 			public const int priceTitle = 2131034292;
 			
+			// aapt resource value: 0x7f050149
+			public const int productCoast = 2131034441;
+			
+			// aapt resource value: 0x7f05014a
+			public const int productGridView = 2131034442;
+			
+			// aapt resource value: 0x7f05014b
+			public const int productImage = 2131034443;
+			
 			// aapt resource value: 0x7f05005e
 			public const int productInfoPanelTitle = 2131034206;
+			
+			// aapt resource value: 0x7f05014c
+			public const int productText = 2131034444;
 			
 			// aapt resource value: 0x7f0500cd
 			public const int productsContainer = 2131034317;
@@ -2152,8 +2551,20 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0500c2
 			public const int productsPanelContainer = 2131034306;
 			
+			// aapt resource value: 0x7f05014d
+			public const int qrcode_background = 2131034445;
+			
 			// aapt resource value: 0x7f05003c
 			public const int relativeLayout1 = 2131034172;
+			
+			// aapt resource value: 0x7f05014e
+			public const int rescanLayout = 2131034446;
+			
+			// aapt resource value: 0x7f05014f
+			public const int resetBtn = 2131034447;
+			
+			// aapt resource value: 0x7f050150
+			public const int resize_image = 2131034448;
 			
 			// aapt resource value: 0x7f050011
 			public const int right = 2131034129;
@@ -2215,8 +2626,20 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0500a8
 			public const int rootView = 2131034280;
 			
+			// aapt resource value: 0x7f050151
+			public const int rowTextView = 2131034449;
+			
+			// aapt resource value: 0x7f050152
+			public const int scale_label = 2131034450;
+			
 			// aapt resource value: 0x7f050054
 			public const int sdLowPanel = 2131034196;
+			
+			// aapt resource value: 0x7f050153
+			public const int searchBookIcon = 2131034451;
+			
+			// aapt resource value: 0x7f050154
+			public const int search_button = 2131034452;
 			
 			// aapt resource value: 0x7f0500dc
 			public const int search_fragments_container = 2131034332;
@@ -2224,8 +2647,17 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0500db
 			public const int search_tabs = 2131034331;
 			
+			// aapt resource value: 0x7f050155
+			public const int search_text = 2131034453;
+			
+			// aapt resource value: 0x7f050156
+			public const int search_view_container = 2131034454;
+			
 			// aapt resource value: 0x7f050014
 			public const int selected_view = 2131034132;
+			
+			// aapt resource value: 0x7f050157
+			public const int sep = 2131034455;
 			
 			// aapt resource value: 0x7f050008
 			public const int showCustom = 2131034120;
@@ -2236,8 +2668,14 @@ namespace Eldeto {
 			// aapt resource value: 0x7f050007
 			public const int showTitle = 2131034119;
 			
+			// aapt resource value: 0x7f050158
+			public const int simPPImageFrame = 2131034456;
+			
 			// aapt resource value: 0x7f0500e6
 			public const int simProdContent = 2131034342;
+			
+			// aapt resource value: 0x7f050159
+			public const int simProductPrev = 2131034457;
 			
 			// aapt resource value: 0x7f05005b
 			public const int similarProductPanel = 2131034203;
@@ -2248,8 +2686,32 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0500f1
 			public const int slidingmenumain = 2131034353;
 			
+			// aapt resource value: 0x7f05015a
+			public const int sourceNameView = 2131034458;
+			
+			// aapt resource value: 0x7f05015b
+			public const int spinningWheel = 2131034459;
+			
 			// aapt resource value: 0x7f050082
 			public const int storeContacts = 2131034242;
+			
+			// aapt resource value: 0x7f05015c
+			public const int storeslistview = 2131034460;
+			
+			// aapt resource value: 0x7f05015d
+			public const int surface_model_list_container = 2131034461;
+			
+			// aapt resource value: 0x7f05015e
+			public const int surface_models_list = 2131034462;
+			
+			// aapt resource value: 0x7f05015f
+			public const int surface_product_list = 2131034463;
+			
+			// aapt resource value: 0x7f050160
+			public const int surface_product_list_buttons = 2131034464;
+			
+			// aapt resource value: 0x7f050161
+			public const int surface_product_list_container = 2131034465;
 			
 			// aapt resource value: 0x7f050080
 			public const int svDescStoreInfo = 2131034240;
@@ -2263,11 +2725,23 @@ namespace Eldeto {
 			// aapt resource value: 0x7f050003
 			public const int tabMode = 2131034115;
 			
+			// aapt resource value: 0x7f050162
+			public const int textLoader = 2131034466;
+			
 			// aapt resource value: 0x7f0500e2
 			public const int textView1 = 2131034338;
 			
 			// aapt resource value: 0x7f0500d0
 			public const int textView3 = 2131034320;
+			
+			// aapt resource value: 0x7f050163
+			public const int textViewDownloadState = 2131034467;
+			
+			// aapt resource value: 0x7f050164
+			public const int textViewProvideDevelopment = 2131034468;
+			
+			// aapt resource value: 0x7f050165
+			public const int titleView = 2131034469;
 			
 			// aapt resource value: 0x7f050019
 			public const int top = 2131034137;
@@ -2296,6 +2770,9 @@ namespace Eldeto {
 			// aapt resource value: 0x7f05008c
 			public const int tvDescStoreInfo = 2131034252;
 			
+			// aapt resource value: 0x7f050166
+			public const int tvDetailsPn = 2131034470;
+			
 			// aapt resource value: 0x7f050093
 			public const int tvDevSite = 2131034259;
 			
@@ -2322,6 +2799,18 @@ namespace Eldeto {
 			
 			// aapt resource value: 0x7f050099
 			public const int tvNameFilterCategory = 2131034265;
+			
+			// aapt resource value: 0x7f050167
+			public const int tvPageLink = 2131034471;
+			
+			// aapt resource value: 0x7f050168
+			public const int tvPresentProduct = 2131034472;
+			
+			// aapt resource value: 0x7f050169
+			public const int tvPrice = 2131034473;
+			
+			// aapt resource value: 0x7f05016a
+			public const int tvPriceTitle = 2131034474;
 			
 			// aapt resource value: 0x7f0500b9
 			public const int tvProductCoast = 2131034297;
@@ -2364,6 +2853,12 @@ namespace Eldeto {
 			
 			// aapt resource value: 0x7f050004
 			public const int useLogo = 2131034116;
+			
+			// aapt resource value: 0x7f05016b
+			public const int viewDarkScreen = 2131034475;
+			
+			// aapt resource value: 0x7f05016c
+			public const int view_make_my_target = 2131034476;
 			
 			// aapt resource value: 0x7f0500be
 			public const int vpProducts = 2131034302;
@@ -2426,6 +2921,9 @@ namespace Eldeto {
 			// aapt resource value: 0x7f09000f
 			public const int menuBehiverSize = 2131296271;
 			
+			// aapt resource value: 0x7f090011
+			public const int menuWidth = 2131296273;
+			
 			// aapt resource value: 0x7f09000b
 			public const int storeDetailsLogoImageSize = 2131296267;
 			
@@ -2441,6 +2939,48 @@ namespace Eldeto {
 		}
 		
 		public partial class Layout {
+			
+			// aapt resource value: 0x7f03004d
+			public const int ActionBarCustomLayout = 2130903117;
+			
+			// aapt resource value: 0x7f03004e
+			public const int DSInfoPanel = 2130903118;
+			
+			// aapt resource value: 0x7f03004f
+			public const int DataSourceItem = 2130903119;
+			
+			// aapt resource value: 0x7f030050
+			public const int LoadingEntryList = 2130903120;
+			
+			// aapt resource value: 0x7f030051
+			public const int LoadingPanel = 2130903121;
+			
+			// aapt resource value: 0x7f030052
+			public const int MainInteractivities = 2130903122;
+			
+			// aapt resource value: 0x7f030053
+			public const int MainMenuLayout = 2130903123;
+			
+			// aapt resource value: 0x7f030054
+			public const int Menu = 2130903124;
+			
+			// aapt resource value: 0x7f030055
+			public const int ProductInfoPanel = 2130903125;
+			
+			// aapt resource value: 0x7f030056
+			public const int Product_Preview_Layout = 2130903126;
+			
+			// aapt resource value: 0x7f030057
+			public const int Products_Layout = 2130903127;
+			
+			// aapt resource value: 0x7f030058
+			public const int ScannerLayout = 2130903128;
+			
+			// aapt resource value: 0x7f030059
+			public const int SearchDSFragmentLayout = 2130903129;
+			
+			// aapt resource value: 0x7f03005a
+			public const int Splash = 2130903130;
 			
 			// aapt resource value: 0x7f030000
 			public const int abs__action_bar_home = 2130903040;
@@ -2511,6 +3051,12 @@ namespace Eldeto {
 			// aapt resource value: 0x7f030016
 			public const int actionbar_prestart = 2130903062;
 			
+			// aapt resource value: 0x7f03005b
+			public const int actionbar_textview = 2130903131;
+			
+			// aapt resource value: 0x7f03005c
+			public const int activity_pre_start = 2130903132;
+			
 			// aapt resource value: 0x7f030017
 			public const int ar_camera_overlay = 2130903063;
 			
@@ -2526,11 +3072,17 @@ namespace Eldeto {
 			// aapt resource value: 0x7f03001b
 			public const int ar_gui_layout = 2130903067;
 			
+			// aapt resource value: 0x7f03005d
+			public const int ar_layout = 2130903133;
+			
 			// aapt resource value: 0x7f03001c
 			public const int ar_lessons_gui = 2130903068;
 			
 			// aapt resource value: 0x7f03001d
 			public const int ar_make_target = 2130903069;
+			
+			// aapt resource value: 0x7f03005e
+			public const int ar_make_target_instruction = 2130903134;
 			
 			// aapt resource value: 0x7f03001e
 			public const int ar_panel = 2130903070;
@@ -2543,6 +3095,12 @@ namespace Eldeto {
 			
 			// aapt resource value: 0x7f030021
 			public const int category_item = 2130903073;
+			
+			// aapt resource value: 0x7f03005f
+			public const int custom_row_view = 2130903135;
+			
+			// aapt resource value: 0x7f030060
+			public const int data_sources = 2130903136;
 			
 			// aapt resource value: 0x7f030022
 			public const int datasouce_screen = 2130903074;
@@ -2562,6 +3120,9 @@ namespace Eldeto {
 			// aapt resource value: 0x7f030027
 			public const int developer_info_fragment = 2130903079;
 			
+			// aapt resource value: 0x7f030061
+			public const int developerlayout = 2130903137;
+			
 			// aapt resource value: 0x7f030028
 			public const int filter_categories_fragment = 2130903080;
 			
@@ -2571,8 +3132,14 @@ namespace Eldeto {
 			// aapt resource value: 0x7f03002a
 			public const int filter_category_parent_item = 2130903082;
 			
+			// aapt resource value: 0x7f030062
+			public const int fragment_qrcode = 2130903138;
+			
 			// aapt resource value: 0x7f03002b
 			public const int instruction_make_target = 2130903083;
+			
+			// aapt resource value: 0x7f030063
+			public const int layout_categories_fragment = 2130903139;
 			
 			// aapt resource value: 0x7f03002c
 			public const int listHeader = 2130903084;
@@ -2580,11 +3147,26 @@ namespace Eldeto {
 			// aapt resource value: 0x7f03002d
 			public const int loading_data_layout = 2130903085;
 			
+			// aapt resource value: 0x7f030064
+			public const int menu = 2130903140;
+			
+			// aapt resource value: 0x7f030065
+			public const int menu_category_item = 2130903141;
+			
+			// aapt resource value: 0x7f030066
+			public const int menu_datasource_item = 2130903142;
+			
+			// aapt resource value: 0x7f030067
+			public const int menu_group_datasource_item = 2130903143;
+			
 			// aapt resource value: 0x7f03002e
 			public const int model_item = 2130903086;
 			
 			// aapt resource value: 0x7f03002f
 			public const int models_fragment = 2130903087;
+			
+			// aapt resource value: 0x7f030068
+			public const int popup_search_hints = 2130903144;
 			
 			// aapt resource value: 0x7f030030
 			public const int prestart_screen = 2130903088;
@@ -2613,20 +3195,32 @@ namespace Eldeto {
 			// aapt resource value: 0x7f030038
 			public const int screenshot_dialog_content = 2130903096;
 			
+			// aapt resource value: 0x7f030069
+			public const int search_datasourece_item = 2130903145;
+			
 			// aapt resource value: 0x7f030039
 			public const int search_empty_layout = 2130903097;
 			
 			// aapt resource value: 0x7f03003a
 			public const int search_error_layout = 2130903098;
 			
+			// aapt resource value: 0x7f03006a
+			public const int search_found_product_item = 2130903146;
+			
 			// aapt resource value: 0x7f03003b
 			public const int search_fragment_layout = 2130903099;
+			
+			// aapt resource value: 0x7f03006b
+			public const int search_hint_item = 2130903147;
 			
 			// aapt resource value: 0x7f03003c
 			public const int search_hint_layout = 2130903100;
 			
 			// aapt resource value: 0x7f03003d
 			public const int search_hint_window_layout = 2130903101;
+			
+			// aapt resource value: 0x7f03006c
+			public const int search_product_fragment = 2130903148;
 			
 			// aapt resource value: 0x7f03003e
 			public const int search_products_layout = 2130903102;
@@ -2648,6 +3242,12 @@ namespace Eldeto {
 			
 			// aapt resource value: 0x7f030044
 			public const int similar_product_item = 2130903108;
+			
+			// aapt resource value: 0x7f03006d
+			public const int simproduct_listitem = 2130903149;
+			
+			// aapt resource value: 0x7f03006e
+			public const int simproducts_panel = 2130903150;
 			
 			// aapt resource value: 0x7f030045
 			public const int sliding_menu = 2130903109;
@@ -2673,6 +3273,9 @@ namespace Eldeto {
 			// aapt resource value: 0x7f03004c
 			public const int splash_screen_new = 2130903116;
 			
+			// aapt resource value: 0x7f03006f
+			public const int tableview_row_textview_parent_category = 2130903151;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -2686,8 +3289,14 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0d0000
 			public const int AR_menu = 2131558400;
 			
+			// aapt resource value: 0x7f0d0002
+			public const int Inform = 2131558402;
+			
 			// aapt resource value: 0x7f0d0001
 			public const int Main_menu = 2131558401;
+			
+			// aapt resource value: 0x7f0d0003
+			public const int ar_menu = 2131558403;
 			
 			static Menu() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -3218,6 +3827,12 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0a0014
 			public const int SplashScreenUpdating = 2131361812;
 			
+			// aapt resource value: 0x7f0a00c9
+			public const int aboutCompany = 2131361993;
+			
+			// aapt resource value: 0x7f0a00ca
+			public const int about_title = 2131361994;
+			
 			// aapt resource value: 0x7f0a0000
 			public const int abs__action_bar_home_description = 2131361792;
 			
@@ -3257,11 +3872,137 @@ namespace Eldeto {
 			// aapt resource value: 0x7f0a0007
 			public const int abs__shareactionprovider_share_with_application = 2131361799;
 			
+			// aapt resource value: 0x7f0a00cb
+			public const int app_name = 2131361995;
+			
+			// aapt resource value: 0x7f0a00cc
+			public const int application_dont_support_qr_code_toast = 2131361996;
+			
+			// aapt resource value: 0x7f0a00cd
+			public const int autoscaleDescription = 2131361997;
+			
+			// aapt resource value: 0x7f0a00ce
+			public const int autoscaleDescriptionLastStep = 2131361998;
+			
+			// aapt resource value: 0x7f0a00cf
+			public const int autoscaleDescriptionSecondStep = 2131361999;
+			
+			// aapt resource value: 0x7f0a00d0
+			public const int autoscaleDescriptionThirdStep = 2131362000;
+			
+			// aapt resource value: 0x7f0a00d1
+			public const int autoscaleTitle = 2131362001;
+			
+			// aapt resource value: 0x7f0a00d2
+			public const int autoscaleTitleLastStep = 2131362002;
+			
+			// aapt resource value: 0x7f0a00d3
+			public const int autoscaleTitleSecondStep = 2131362003;
+			
+			// aapt resource value: 0x7f0a00d4
+			public const int autoscaleTitleThirdStep = 2131362004;
+			
+			// aapt resource value: 0x7f0a00d5
+			public const int bad_search_text = 2131362005;
+			
+			// aapt resource value: 0x7f0a00d6
+			public const int bildTargetDescription = 2131362006;
+			
+			// aapt resource value: 0x7f0a00d7
+			public const int bildTargetDescriptionCanceled = 2131362007;
+			
+			// aapt resource value: 0x7f0a00d8
+			public const int bildTargetDescriptionGood = 2131362008;
+			
+			// aapt resource value: 0x7f0a00d9
+			public const int bildTargetDescriptionLast = 2131362009;
+			
+			// aapt resource value: 0x7f0a00da
+			public const int bildTargetTitle = 2131362010;
+			
+			// aapt resource value: 0x7f0a00db
+			public const int bildTargetTitleCanceled = 2131362011;
+			
+			// aapt resource value: 0x7f0a00dc
+			public const int bildTargetTitleGood = 2131362012;
+			
+			// aapt resource value: 0x7f0a00dd
+			public const int bildTargetTitleLast = 2131362013;
+			
+			// aapt resource value: 0x7f0a00de
+			public const int buttonCloseApplication = 2131362014;
+			
+			// aapt resource value: 0x7f0a00df
+			public const int buttonRepeat = 2131362015;
+			
+			// aapt resource value: 0x7f0a00e0
+			public const int button_close = 2131362016;
+			
+			// aapt resource value: 0x7f0a00e1
+			public const int categories = 2131362017;
+			
+			// aapt resource value: 0x7f0a00e2
+			public const int choose_browser = 2131362018;
+			
+			// aapt resource value: 0x7f0a00e3
+			public const int choose_email_client = 2131362019;
+			
+			// aapt resource value: 0x7f0a00e4
+			public const int choose_phone_provider = 2131362020;
+			
+			// aapt resource value: 0x7f0a00e5
+			public const int chooserTitle = 2131362021;
+			
 			// aapt resource value: 0x7f0a004b
 			public const int coastString = 2131361867;
 			
 			// aapt resource value: 0x7f0a004c
 			public const int coastStringLong = 2131361868;
+			
+			// aapt resource value: 0x7f0a00e6
+			public const int connectionError = 2131362022;
+			
+			// aapt resource value: 0x7f0a00e7
+			public const int connectionErrorTitle = 2131362023;
+			
+			// aapt resource value: 0x7f0a00e8
+			public const int create_target_error = 2131362024;
+			
+			// aapt resource value: 0x7f0a00e9
+			public const int done = 2131362025;
+			
+			// aapt resource value: 0x7f0a00ea
+			public const int download_target_message = 2131362026;
+			
+			// aapt resource value: 0x7f0a00eb
+			public const int error_scan_result = 2131362027;
+			
+			// aapt resource value: 0x7f0a00ec
+			public const int failed_load_tracker = 2131362028;
+			
+			// aapt resource value: 0x7f0a00ed
+			public const int infoPhoneDescription = 2131362029;
+			
+			// aapt resource value: 0x7f0a00ee
+			public const int infoPhoneDescriptionLast = 2131362030;
+			
+			// aapt resource value: 0x7f0a00ef
+			public const int infoPhoneTitle = 2131362031;
+			
+			// aapt resource value: 0x7f0a00f0
+			public const int infoPhoneTitleLast = 2131362032;
+			
+			// aapt resource value: 0x7f0a00f1
+			public const int infoTabletDescription = 2131362033;
+			
+			// aapt resource value: 0x7f0a00f2
+			public const int infoTabletDescriptionLast = 2131362034;
+			
+			// aapt resource value: 0x7f0a00f3
+			public const int infoTabletTitle = 2131362035;
+			
+			// aapt resource value: 0x7f0a00f4
+			public const int infoTabletTitleLast = 2131362036;
 			
 			// aapt resource value: 0x7f0a00c1
 			public const int instructions_overlay_button_cancel = 2131361985;
@@ -3301,6 +4042,198 @@ namespace Eldeto {
 			
 			// aapt resource value: 0x7f0a000e
 			public const int loadData = 2131361806;
+			
+			// aapt resource value: 0x7f0a00f5
+			public const int loadingDescription = 2131362037;
+			
+			// aapt resource value: 0x7f0a00f6
+			public const int loading_content = 2131362038;
+			
+			// aapt resource value: 0x7f0a00f7
+			public const int make_integral_target_message = 2131362039;
+			
+			// aapt resource value: 0x7f0a00f8
+			public const int menu_about_developer = 2131362040;
+			
+			// aapt resource value: 0x7f0a00f9
+			public const int menu_category_all = 2131362041;
+			
+			// aapt resource value: 0x7f0a00fa
+			public const int menu_only_on_vi_media_provider = 2131362042;
+			
+			// aapt resource value: 0x7f0a00fb
+			public const int menu_scan_qr_code = 2131362043;
+			
+			// aapt resource value: 0x7f0a00fc
+			public const int menu_search_hint = 2131362044;
+			
+			// aapt resource value: 0x7f0a00fd
+			public const int model_inserting_error_message = 2131362045;
+			
+			// aapt resource value: 0x7f0a00fe
+			public const int model_not_available = 2131362046;
+			
+			// aapt resource value: 0x7f0a00ff
+			public const int model_updating_error_message = 2131362047;
+			
+			// aapt resource value: 0x7f0a0100
+			public const int moneyFormat = 2131362048;
+			
+			// aapt resource value: 0x7f0a0101
+			public const int my_target = 2131362049;
+			
+			// aapt resource value: 0x7f0a0102
+			public const int next = 2131362050;
+			
+			// aapt resource value: 0x7f0a0103
+			public const int number_lesson = 2131362051;
+			
+			// aapt resource value: 0x7f0a0104
+			public const int onlyProgressDownloadTarget = 2131362052;
+			
+			// aapt resource value: 0x7f0a0105
+			public const int priceFormat = 2131362053;
+			
+			// aapt resource value: 0x7f0a0106
+			public const int products = 2131362054;
+			
+			// aapt resource value: 0x7f0a0107
+			public const int progress = 2131362055;
+			
+			// aapt resource value: 0x7f0a0108
+			public const int progressPreparationModel = 2131362056;
+			
+			// aapt resource value: 0x7f0a0109
+			public const int provideApps = 2131362057;
+			
+			// aapt resource value: 0x7f0a010a
+			public const int siteLinkFormat = 2131362058;
+			
+			// aapt resource value: 0x7f0a010b
+			public const int str_search_datasources = 2131362059;
+			
+			// aapt resource value: 0x7f0a010c
+			public const int str_search_products = 2131362060;
+			
+			// aapt resource value: 0x7f0a010d
+			public const int target_been_losted = 2131362061;
+			
+			// aapt resource value: 0x7f0a010e
+			public const int target_founded = 2131362062;
+			
+			// aapt resource value: 0x7f0a010f
+			public const int target_not_found = 2131362063;
+			
+			// aapt resource value: 0x7f0a0110
+			public const int text_actionbar_title_about = 2131362064;
+			
+			// aapt resource value: 0x7f0a0111
+			public const int text_empty_list = 2131362065;
+			
+			// aapt resource value: 0x7f0a0112
+			public const int text_googlePlayUrl = 2131362066;
+			
+			// aapt resource value: 0x7f0a0113
+			public const int text_openLinkWith = 2131362067;
+			
+			// aapt resource value: 0x7f0a0114
+			public const int text_search_hint = 2131362068;
+			
+			// aapt resource value: 0x7f0a0115
+			public const int text_update_allDataError_source = 2131362069;
+			
+			// aapt resource value: 0x7f0a0116
+			public const int text_update_dataError_source = 2131362070;
+			
+			// aapt resource value: 0x7f0a0117
+			public const int text_update_error_product = 2131362071;
+			
+			// aapt resource value: 0x7f0a0118
+			public const int text_update_error_source = 2131362072;
+			
+			// aapt resource value: 0x7f0a0119
+			public const int text_update_prodError_source = 2131362073;
+			
+			// aapt resource value: 0x7f0a011a
+			public const int tutorial_download_target_description1 = 2131362074;
+			
+			// aapt resource value: 0x7f0a011b
+			public const int tutorial_download_target_description2 = 2131362075;
+			
+			// aapt resource value: 0x7f0a011c
+			public const int tutorial_download_target_title1 = 2131362076;
+			
+			// aapt resource value: 0x7f0a011d
+			public const int tutorial_download_target_title2 = 2131362077;
+			
+			// aapt resource value: 0x7f0a011e
+			public const int tutorial_move_description1 = 2131362078;
+			
+			// aapt resource value: 0x7f0a011f
+			public const int tutorial_move_description2 = 2131362079;
+			
+			// aapt resource value: 0x7f0a0120
+			public const int tutorial_move_title1 = 2131362080;
+			
+			// aapt resource value: 0x7f0a0121
+			public const int tutorial_move_title2 = 2131362081;
+			
+			// aapt resource value: 0x7f0a0122
+			public const int tutorial_reset_description1 = 2131362082;
+			
+			// aapt resource value: 0x7f0a0123
+			public const int tutorial_reset_description2 = 2131362083;
+			
+			// aapt resource value: 0x7f0a0124
+			public const int tutorial_reset_description3 = 2131362084;
+			
+			// aapt resource value: 0x7f0a0125
+			public const int tutorial_reset_title1 = 2131362085;
+			
+			// aapt resource value: 0x7f0a0126
+			public const int tutorial_reset_title2 = 2131362086;
+			
+			// aapt resource value: 0x7f0a0127
+			public const int tutorial_reset_title3 = 2131362087;
+			
+			// aapt resource value: 0x7f0a0128
+			public const int tutorial_rotate_description1 = 2131362088;
+			
+			// aapt resource value: 0x7f0a0129
+			public const int tutorial_rotate_description2 = 2131362089;
+			
+			// aapt resource value: 0x7f0a012a
+			public const int tutorial_rotate_title1 = 2131362090;
+			
+			// aapt resource value: 0x7f0a012b
+			public const int tutorial_rotate_title2 = 2131362091;
+			
+			// aapt resource value: 0x7f0a012c
+			public const int tutorial_scale_description1 = 2131362092;
+			
+			// aapt resource value: 0x7f0a012d
+			public const int tutorial_scale_description2 = 2131362093;
+			
+			// aapt resource value: 0x7f0a012e
+			public const int tutorial_scale_title1 = 2131362094;
+			
+			// aapt resource value: 0x7f0a012f
+			public const int tutorial_scale_title2 = 2131362095;
+			
+			// aapt resource value: 0x7f0a0130
+			public const int tutorial_screenshot_description1 = 2131362096;
+			
+			// aapt resource value: 0x7f0a0131
+			public const int tutorial_screenshot_description2 = 2131362097;
+			
+			// aapt resource value: 0x7f0a0132
+			public const int tutorial_screenshot_title1 = 2131362098;
+			
+			// aapt resource value: 0x7f0a0133
+			public const int tutorial_screenshot_title2 = 2131362099;
+			
+			// aapt resource value: 0x7f0a0134
+			public const int updatingProductInfo = 2131362100;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -55,7 +55,7 @@ namespace Eldeto
 		
 		private bool SetScreenOrientation()
 		{
-			bool isTablet = this.Resources.GetBoolean (Resource.Bool.isTablet);
+			bool isTablet = this.Resources.GetBoolean (Resource.Boolean.isTablet);
 			if (isTablet) {                
 				if (this.Resources.Configuration.Orientation == Android.Content.Res.Orientation.Portrait) {                
 					RequestedOrientation = Android.Content.PM.ScreenOrientation.Portrait;
@@ -153,7 +153,7 @@ namespace Eldeto
             	RunOnUiThread(SetUpdatingStateActivity);                
 				CategoriesMenuUpdater categoriesMenuUpdater = new CategoriesMenuUpdater ();
 				UpdatersResult result = categoriesMenuUpdater.Update ();				
-				if (result != UpdatersResult.UpdatingSuccessful) {
+				if (result != UpdatersResult.COMPLETE) {
 					if (TopCategory.Count()==0){
 						return false;
 					}
@@ -171,7 +171,7 @@ namespace Eldeto
 			Intent intent;
 			// A launch through the eldeto scheme with a query opens MainActivity with the raw
 			// encoded query; any other launch opens PreStartActivity.
-			if (Intent.Data!=null && Intent.Data.EncodedQuery!=string.Empty){
+			if (Intent.Data!=null && !string.IsNullOrEmpty(Intent.Data.EncodedQuery)){
 				intent = new Intent (this, typeof(MainActivity));
 				string inputData = Intent.Data.EncodedQuery;				
 				string cur = inputData;

@@ -9,6 +9,8 @@ namespace JalleZo
     public enum ModelType {
         Model3D = 1,
         Model2D = 2,
+        Earth = 3,
+        Mars = 4,
         ModelPseudo3D = 5
     }
 

@@ -266,7 +266,7 @@ namespace GLutils
 
                 FireOnChangePopulationProgress(this,
                                     new OnChangePopulationProgressEventArgs(1));
-                FireOnCompletePopulation(this, new OnCompletePopulationEventArgs(true, ServerErrors.Success));
+                FireOnCompletePopulation(this, new OnCompletePopulationEventArgs(true, ServerErrors.NO_ERRORS));
             }
             else
             {
@@ -390,7 +390,7 @@ namespace GLutils
                     PopulateTextureList();
                     break;
                 case Drawable3DModelState.Populated:
-                    FireOnCompletePopulation(this, new OnCompletePopulationEventArgs(true, ServerErrors.Success));
+                    FireOnCompletePopulation(this, new OnCompletePopulationEventArgs(true, ServerErrors.NO_ERRORS));
                     break;
                 case Drawable3DModelState.Error:
                     FireOnCompletePopulation(this, 

@@ -31,7 +31,7 @@ namespace GLutils
 		/// </summary>
 		/// <value><see cref="ModelType"/></value>
 		public override ModelType Type{
-			get{ return ModelType.Pseudo3D;}
+			get{ return ModelType.ModelPseudo3D;}
 		}
 
 		internal override ModelMesh Mesh{
@@ -92,7 +92,7 @@ namespace GLutils
 					loader.GetFileAsync(textureURLs[index+1],true,DownloadPriority.Normal);
 				}else{
 					IsPopulated=true;
-					FireOnCompletePopulation(this,new OnCompletePopulationEventArgs(true,ServerErrors.Success));
+					FireOnCompletePopulation(this,new OnCompletePopulationEventArgs(true,ServerErrors.NO_ERRORS));
 				}
 			}else{
 				// A failed download stops the chain, so the textures that are already loaded stay
@@ -125,7 +125,7 @@ namespace GLutils
 		public override DrawableModel MakeCopy (IModel model)
 		{
 			DrawablePseudo3DModel retValue=null;
-			if(model.Type==ModelType.Pseudo3D){
+			if(model.Type==ModelType.ModelPseudo3D){
 				retValue=new DrawablePseudo3DModel((ModelPseudo3D)model);
 				// The sizes of this instance overwrite the sizes the constructor took from the
 				// given model.

@@ -10,7 +10,7 @@ namespace GLutils
 	public class OnCompletePopulationEventArgs : EventArgs
 	{
 		/// <summary>
-		/// On success the error code is ServerErrors.Success; a failed download passes on the
+		/// On success the error code is ServerErrors.NO_ERRORS; a failed download passes on the
 		/// loader's code, and a pseudo-3D model missing face URLs uses Unknown.
 		/// </summary>
 		public OnCompletePopulationEventArgs(bool success,ServerErrors errorCode) {

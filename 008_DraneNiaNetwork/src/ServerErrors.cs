@@ -10,6 +10,8 @@ namespace DraneNiaNetwork
         CONNECTION_ERROR = 2,
         RESPONSE_ERROR = 3,
         ACCESS_FOLDER_ERROR = 4,
-        OTHER_WEB_ERROR = 5
+        OTHER_WEB_ERROR = 5,
+        BadInputParameter = 6,
+        Unknown = 7
     }
 }

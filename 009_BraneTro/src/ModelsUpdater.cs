@@ -7,13 +7,12 @@ using DraneNiaNetwork.Async;
 using DraneNiaNetwork;
 using DraneNiaMappers.Mappers;
 using DraneNiaMappers.Models;
-using DraneNiaNotification;
 
 namespace BraneTro
 {
     /// <summary>
-    /// Syncs the 2D or 3D display models of one product. The kind of model written depends on the
-    /// product's ModelType, so a product of any other type stores nothing.
+    /// Syncs the 2D, 3D or pseudo-3D display models of one product. The kind of model written
+    /// depends on the product's ModelType, so a product of any other type stores nothing.
     /// </summary>
     public class ModelsUpdater : UpdaterAbs
     {
@@ -35,7 +34,7 @@ namespace BraneTro
         public override UpdatersResult Update()
         {
             RequestResult rr = Server.GetModels(product.ProductID, time);
-            if (rr.resultCode != ServerErrors.NoError)
+            if (rr.resultCode != ServerErrors.NO_ERRORS)
                 return this.GetUpdateErrorFromServerError(rr.resultCode);
             UpdateData(rr.resultJsonString);
             return ResultCode;
@@ -141,6 +140,38 @@ namespace BraneTro
                                             m2D.TextureURL = m.TextureURL;
                                         }
                                         m2D.Save();
+                                    }
+                                    break;
+                                case ModelType.ModelPseudo3D:
+                                    ModelPseudo3D mPs3D = CSObject<ModelPseudo3D, int>.ReadSafe(modelInfo.ID);
+                                    if (mPs3D == null)
+                                    {
+                                        mPs3D = CSObject<ModelPseudo3D>.New();
+                                        mPs3D.ModelID = modelInfo.ID;
+                                        isUpdate = true;
+                                    }
+                                    else if (mPs3D.UpdateTime < modelInfo.Ts)
+                                        isUpdate = true;
+                                    if (isUpdate)
+                                    {
+                                        mPs3D.Active = modelInfo.IsActive;
+                                        mPs3D.UpdateTime = modelInfo.Ts;
+                                        if (modelInfo.IsActive)
+                                        {
+                                            ModelPs3DMapped m = (ModelPs3DMapped)modelInfo.model;
+                                            mPs3D.PreviewImageURL = m.PreviewImg;
+                                            mPs3D.Depth = m.Depth;
+                                            mPs3D.Height = m.Height;
+                                            mPs3D.Width = m.Width;
+                                            mPs3D.Product = product;
+                                            mPs3D.LeftTextureURL = m.LeftTextureURL;
+                                            mPs3D.RightTextureURL = m.RightTextureURL;
+                                            mPs3D.TopTextureURL = m.TopTextureURL;
+                                            mPs3D.BottomTextureURL = m.BottomTextureURL;
+                                            mPs3D.FrontTextureURL = m.FrontTextureURL;
+                                            mPs3D.RearTextureURL = m.RearTextureURL;
+                                        }
+                                        mPs3D.Save();
                                     }
                                     break;
                                 default:

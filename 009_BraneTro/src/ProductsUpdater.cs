@@ -6,7 +6,6 @@ using System.Data;
 using DraneNiaNetwork.Async;
 using DraneNiaNetwork;
 using DraneNiaMappers.Mappers;
-using DraneNiaMappers.Exceptions;
 using DraneNiaMappers.Models;
 
 namespace BraneTro
@@ -33,7 +32,7 @@ namespace BraneTro
         public override UpdatersResult Update()
         {
             RequestResult rr = Server.GetProducts(time, source.DataSourceID);
-            if (rr.resultCode != ServerErrors.NoError)
+            if (rr.resultCode != ServerErrors.NO_ERRORS)
                 return this.GetUpdateErrorFromServerError(rr.resultCode);
             UpdateData(rr.resultJsonString);
             return ResultCode;

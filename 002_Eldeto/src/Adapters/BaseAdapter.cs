@@ -8,6 +8,19 @@ namespace Eldeto.Adapters
 	public abstract class BaseAdapter<T> : ArrayAdapter<T>
 	{
 		protected Android.Views.LayoutInflater inflater;
+
+		protected BaseAdapter (Context context) : base (context, 0)
+		{
+			inflater = (LayoutInflater)context.GetSystemService (Context.LayoutInflaterService);
+		}
+
+		/// <summary>
+		/// The adapter works on the given list itself, so Add and Clear change it.
+		/// </summary>
+		protected BaseAdapter (Context context, System.Collections.Generic.IList<T> list) : base (context, 0, list)
+		{
+			inflater = (LayoutInflater)context.GetSystemService (Context.LayoutInflaterService);
+		}
 		
 		/// <summary>
 		/// Layout resource inflated for each new row view.

@@ -65,7 +65,7 @@ namespace Eldeto.Adapters
                         string type = (sender as Eldeto.Views.EllipsizingTextView)!.Spetialstring;
                         var message = new NotificationCenter.Notification(this, 
                                         new Eldeto.AppNotifications.OnClickSearchHintNotification(
-                                            name: fullText,
+                                            text: fullText,
                                             type: type)
                                         );
 
@@ -82,7 +82,7 @@ namespace Eldeto.Adapters
                         string type = (sender as Eldeto.Views.SearchHintImageView)!.HintType;
                         var message = new NotificationCenter.Notification(this,
                                             new Eldeto.AppNotifications.OnClickShowSearchHintNotification(
-                                                            hintID: hintID,
+                                                            ID: hintID,
                                                             type: type)
                                     );
 

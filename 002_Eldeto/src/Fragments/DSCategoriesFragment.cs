@@ -3,7 +3,6 @@ using Xamarin.ActionbarSherlockBinding.App;
 using Android.Views;
 using Android.OS;
 using Android.Content;
-using Eldeto.Core;
 using JalleZo;
 using Android.Widget;
 using Eldeto.Views;

@@ -180,6 +180,17 @@ namespace Eldeto.Fragments
             }
         }
 
+        public override View? OnCreateView(LayoutInflater? inflater, ViewGroup? container, Bundle? savedInstanceState)
+        {
+            mainView = inflater!.Inflate(Resource.Layout.search_fragment_layout, container, false);
+            InitViews();
+            // A search requested before the view existed runs now.
+            if (isWaitState)
+            {
+                SearchData(lastSearchString!, state);
+            }
+            return mainView;
+        }
 
 		private void InitViews(){
             if (GetDataSourceFragment() != null)

@@ -178,7 +178,7 @@ namespace Eldeto.Fragments
                             mListener!.OnSearchProductComleted(SearchProductState.Found);
                         }
                         else
-                            if (mSearcher != null && (mSearcher.State == SearchState.error || mSearcher.State == SearchState.notFound))
+                            if (mSearcher != null && (mSearcher.State == SearchState.Error || mSearcher.State == SearchState.NotFound))
                             {
                                 AppMoreData();
                             }
@@ -237,7 +237,7 @@ namespace Eldeto.Fragments
 
             // Appended on the worker thread before the UI post, so the counts below already
             // include this page.
-            if (e.State == SearchState.found)
+            if (e.State == SearchState.Found)
             {
                 foundList.AddRange(e.FoundData!);
             }
@@ -246,7 +246,7 @@ namespace Eldeto.Fragments
             {
                 switch (e.State)
                 {
-                    case SearchState.error:
+                    case SearchState.Error:
                         if (!IsDetached)
                         {
                             if (foundList.Count == 0)
@@ -260,7 +260,7 @@ namespace Eldeto.Fragments
                         }
                         break;
 
-                    case SearchState.notFound:
+                    case SearchState.NotFound:
                         if (!IsDetached)
                         {
                             if (foundList.Count == 0)
@@ -273,7 +273,7 @@ namespace Eldeto.Fragments
                             }
                         }
                         break;
-                    case SearchState.found:
+                    case SearchState.Found:
                         // Page 1 builds a new adapter; later pages append to it.
                         if (mCurrentPage == 1)
                         {

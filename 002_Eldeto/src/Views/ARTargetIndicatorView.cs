@@ -10,7 +10,6 @@ using Android.Content.Res;
 using System.Threading;
 using Android.Runtime;
 using Android.Gestures;
-using MonoVuforia.Native;
 using JalleZo;
 using Vici.CoolStorage;
 

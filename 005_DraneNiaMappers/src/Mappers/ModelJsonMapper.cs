@@ -27,8 +27,8 @@ namespace DraneNiaMappers.Mappers
             {
                 JObject jsonModel = (JObject)allData[JsonKeys.Model.IModel.Model];
 
-                // The integer type code is cast straight to the enum: 1 gives Model3D and 2 gives
-                // Model2D.
+                // The integer type code is cast straight to the enum: 1 gives Model3D, 2 gives
+                // Model2D and 5 gives ModelPseudo3D.
                 ModelTypeMapped modelType = (ModelTypeMapped)jsonModel[JsonKeys.Model.IModel.Type].Value<int>();
                 switch (modelType)
                 {
@@ -44,10 +44,22 @@ namespace DraneNiaMappers.Mappers
                         tempModel3D.TextureURL = jsonModel[JsonKeys.Model.Model3D.TextureURL].Value<string>();
                         modelResult = tempModel3D;
                         break;
+                    case ModelTypeMapped.ModelPseudo3D:
+                        ModelPs3DMapped tempModelPs3D = new ModelPs3DMapped();
+                        tempModelPs3D.Type = modelType;
+                        tempModelPs3D.Depth = jsonModel[JsonKeys.Model.ModelPs3D.Depth].Value<int>();
+                        tempModelPs3D.LeftTextureURL = jsonModel[JsonKeys.Model.ModelPs3D.LeftTextureURL].Value<string>();
+                        tempModelPs3D.RightTextureURL = jsonModel[JsonKeys.Model.ModelPs3D.RightTextureURL].Value<string>();
+                        tempModelPs3D.TopTextureURL = jsonModel[JsonKeys.Model.ModelPs3D.TopTextureURL].Value<string>();
+                        tempModelPs3D.BottomTextureURL = jsonModel[JsonKeys.Model.ModelPs3D.BottomTextureURL].Value<string>();
+                        tempModelPs3D.FrontTextureURL = jsonModel[JsonKeys.Model.ModelPs3D.FrontTextureURL].Value<string>();
+                        tempModelPs3D.RearTextureURL = jsonModel[JsonKeys.Model.ModelPs3D.RearTextureURL].Value<string>();
+                        modelResult = tempModelPs3D;
+                        break;
                     default:
                         break;
                 }
-                // Height and Width are shared by both kinds, so they are read once after the
+                // Height and Width are shared by all kinds, so they are read once after the
                 // switch, from the nested model object.
                 modelResult.Height = jsonModel[JsonKeys.Model.IModel.Height].Value<int>();
                 modelResult.Width = jsonModel[JsonKeys.Model.IModel.Width].Value<int>();

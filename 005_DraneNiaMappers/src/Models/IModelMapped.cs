@@ -1,7 +1,7 @@
 namespace DraneNiaMappers.Models
 {
     /// <summary>
-    /// Shared size and preview data of 2D and 3D display models.
+    /// Shared size and preview data of 2D, 3D and pseudo-3D display models.
     /// </summary>
     public interface IModelMapped
     {
@@ -35,6 +35,6 @@ namespace DraneNiaMappers.Models
         /// <summary>
         /// These values match the integer codes in the service JSON.
         /// </summary>
-        Model3D = 1, Model2D = 2, 
+        Model3D = 1, Model2D = 2, ModelPseudo3D = 5
     }
 }

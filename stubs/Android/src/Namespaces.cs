@@ -1,5 +1,7 @@
-// Stand-in for Mono.Android: the namespaces Org.Json and Android.App, which
-// 008_DraneNiaNetwork/src/ServerAbs.cs names in using lines without using a type of them.
+// Stand-in for Mono.Android: namespaces that the project's files name in using lines without
+// using a type of them (Org.Json: 008_DraneNiaNetwork/src/ServerAbs.cs, MainActivity.cs;
+// Android.Media, Hardware, Gestures, Webkit, Animation, OS.Storage: 002_Eldeto's activities
+// and views).
 namespace Org.Json
 {
     internal static class NamespaceMarker
@@ -7,7 +9,42 @@ namespace Org.Json
     }
 }
 
-namespace Android.App
+namespace Android.Media
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace Android.Hardware
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace Android.Gestures
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace Android.Webkit
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace Android.Animation
+{
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace Android.OS.Storage
 {
     internal static class NamespaceMarker
     {

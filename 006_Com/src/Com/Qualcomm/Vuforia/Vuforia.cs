@@ -46,7 +46,7 @@ namespace Com.Qualcomm.Vuforia
 			get { return class_ref; }
 		}
 
-		protected override Type ThresholdType {
+		protected override global::System.Type ThresholdType {
 			get { return typeof (Vuforia); }
 		}
 
@@ -227,7 +227,7 @@ namespace Com.Qualcomm.Vuforia
 
 		static IntPtr id_setInitParameters_Landroid_app_Activity_I;
 		[Register ("setInitParameters", "(Landroid/app/Activity;I)V", "")]
-		public static void SetInitParameters (Android.App.Activity p0, int p1)
+		public static void SetInitParameters (global::Android.App.Activity p0, int p1)
 		{
 			if (id_setInitParameters_Landroid_app_Activity_I == IntPtr.Zero)
 				id_setInitParameters_Landroid_app_Activity_I = JNIEnv.GetStaticMethodID (class_ref, "setInitParameters", "(Landroid/app/Activity;I)V");
@@ -318,7 +318,7 @@ namespace Com.Qualcomm.Vuforia
 				get { return class_ref; }
 			}
 
-			protected override Type ThresholdType {
+			protected override global::System.Type ThresholdType {
 				get { return typeof (IUpdateCallbackInterfaceInvoker); }
 			}
 

@@ -1,0 +1,486 @@
+// Stand-in for Android.App.Activity: its life cycle is run by Host (StartActivity, Finish,
+// Back); its window holds a decor view whose content frame (android:id/content) takes the
+// layout given to SetContentView; its options menu is made after it resumes.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Content.PM;
+using Android.OS;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+
+namespace Android.App
+{
+    [Register ("android/app/Activity", DoNotGenerateAcw = true)]
+    public class Activity : ContextThemeWrapper
+    {
+        internal enum LifeState
+        {
+            Initialized,
+            Created,
+            Started,
+            Resumed,
+            Paused,
+            Stopped,
+            Destroyed,
+        }
+
+        Window window;
+        readonly Dictionary<int, Dialog> managedDialogs = new Dictionary<int, Dialog> ();
+        string title;
+        internal LifeState State;
+        internal Activity Caller;
+        internal int RequestCode = -1;
+        internal Result ResultCode = Result.Canceled;
+        internal Intent ResultData;
+        internal IMenu OptionsMenu;
+
+        public Activity ()
+        {
+        }
+
+        protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+        {
+        }
+
+        public Intent Intent { get; set; }
+
+        public virtual Window Window {
+            get { return window ?? (window = new Window (this)); }
+        }
+
+        public LayoutInflater LayoutInflater {
+            get { return new LayoutInflater (this); }
+        }
+
+        public virtual MenuInflater MenuInflater {
+            get { return new MenuInflater (this); }
+        }
+
+        public IWindowManager WindowManager {
+            get { return (IWindowManager) GetSystemService (WindowService); }
+        }
+
+        public Application Application {
+            get { return (Application) Application.Context; }
+        }
+
+        public bool IsFinishing { get; internal set; }
+
+        public bool IsDestroyed {
+            get { return State == LifeState.Destroyed; }
+        }
+
+        public virtual bool IsChangingConfigurations {
+            get { return false; }
+        }
+
+        public string Title {
+            get { return title; }
+            set {
+                title = value;
+                Host.NotifyChanged ();
+            }
+        }
+
+        public void SetTitle (int titleId)
+        {
+            Title = GetString (titleId);
+        }
+
+        public Android.Graphics.Color TitleColor { get; set; }
+
+        public ScreenOrientation RequestedOrientation { get; set; }
+
+        public View CurrentFocus {
+            get { return Window.DecorView.FindFocus (); }
+        }
+
+        public Java.Lang.Object LastNonConfigurationInstance {
+            get { return null; }
+        }
+
+        public virtual Java.Lang.Object OnRetainNonConfigurationInstance ()
+        {
+            return null;
+        }
+
+        // Life cycle
+
+        protected virtual void OnCreate (Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnPostCreate (Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnStart ()
+        {
+        }
+
+        protected virtual void OnRestart ()
+        {
+        }
+
+        protected virtual void OnResume ()
+        {
+        }
+
+        protected virtual void OnPostResume ()
+        {
+        }
+
+        protected virtual void OnPause ()
+        {
+        }
+
+        protected virtual void OnStop ()
+        {
+        }
+
+        protected virtual void OnDestroy ()
+        {
+        }
+
+        protected virtual void OnSaveInstanceState (Bundle outState)
+        {
+        }
+
+        protected virtual void OnRestoreInstanceState (Bundle savedInstanceState)
+        {
+        }
+
+        protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data)
+        {
+        }
+
+        protected virtual void OnNewIntent (Intent intent)
+        {
+        }
+
+        public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig)
+        {
+        }
+
+        public virtual void OnLowMemory ()
+        {
+        }
+
+        public virtual void OnWindowFocusChanged (bool hasFocus)
+        {
+        }
+
+        public virtual void OnAttachedToWindow ()
+        {
+        }
+
+        public virtual void OnBackPressed ()
+        {
+            Finish ();
+        }
+
+        public virtual bool OnKeyDown (Keycode keyCode, KeyEvent e)
+        {
+            if (keyCode == Keycode.Back) {
+                OnBackPressed ();
+                return true;
+            }
+            return false;
+        }
+
+        public virtual bool OnKeyUp (Keycode keyCode, KeyEvent e)
+        {
+            return false;
+        }
+
+        public virtual bool OnTouchEvent (MotionEvent e)
+        {
+            return false;
+        }
+
+        /// <summary>Called by the inflater for every element; the fragment activities answer &lt;fragment&gt; here.</summary>
+        public virtual View OnCreateView (string name, Context context, IAttributeSet attrs)
+        {
+            return null;
+        }
+
+        public virtual View OnCreateView (View parent, string name, Context context, IAttributeSet attrs)
+        {
+            return OnCreateView (name, context, attrs);
+        }
+
+        // Host's calls into the life cycle
+
+        internal void PerformCreate (Bundle state)
+        {
+            OnCreate (state);
+            State = LifeState.Created;
+            if (state != null)
+                OnRestoreInstanceState (state);
+        }
+
+        internal void PerformStart (bool restart)
+        {
+            if (restart)
+                OnRestart ();
+            OnStart ();
+            State = LifeState.Started;
+        }
+
+        internal void PerformPostCreate (Bundle state)
+        {
+            OnPostCreate (state);
+        }
+
+        internal void PerformResume ()
+        {
+            OnResume ();
+            State = LifeState.Resumed;
+            OnPostResume ();
+            if (OptionsMenu == null)
+                PerformCreateOptionsMenu ();
+        }
+
+        internal void PerformCreateOptionsMenu ()
+        {
+            var menu = new Menu (this);
+            OptionsMenu = menu;
+            OnCreateOptionsMenu (menu);
+            OnPrepareOptionsMenu (menu);
+            Host.NotifyChanged ();
+        }
+
+        internal void PerformPause ()
+        {
+            OnPause ();
+            State = LifeState.Paused;
+        }
+
+        internal void PerformStop ()
+        {
+            OnSaveInstanceState (new Bundle ());
+            OnStop ();
+            State = LifeState.Stopped;
+        }
+
+        internal void PerformDestroy ()
+        {
+            foreach (Dialog d in managedDialogs.Values)
+                if (d.IsShowing)
+                    d.Dismiss ();
+            OnDestroy ();
+            State = LifeState.Destroyed;
+        }
+
+        internal void PerformActivityResult (int requestCode, Result resultCode, Intent data)
+        {
+            OnActivityResult (requestCode, resultCode, data);
+        }
+
+        // Menus
+
+        public virtual bool OnCreateOptionsMenu (IMenu menu)
+        {
+            return true;
+        }
+
+        public virtual bool OnPrepareOptionsMenu (IMenu menu)
+        {
+            return true;
+        }
+
+        public virtual bool OnOptionsItemSelected (IMenuItem item)
+        {
+            return false;
+        }
+
+        public virtual bool OnMenuItemSelected (int featureId, IMenuItem item)
+        {
+            return OnOptionsItemSelected (item);
+        }
+
+        public virtual void InvalidateOptionsMenu ()
+        {
+            RunOnUiThread (() => {
+                if (State != LifeState.Destroyed)
+                    PerformCreateOptionsMenu ();
+            });
+        }
+
+        public virtual void OpenOptionsMenu ()
+        {
+        }
+
+        public virtual void CloseOptionsMenu ()
+        {
+        }
+
+        // Content
+
+        public virtual void SetContentView (int layoutResID)
+        {
+            ViewGroup content = ContentFrame;
+            content.RemoveAllViews ();
+            LayoutInflater.Inflate (layoutResID, content, true);
+            OnContentChanged ();
+        }
+
+        public virtual void SetContentView (View view)
+        {
+            ViewGroup content = ContentFrame;
+            content.RemoveAllViews ();
+            content.AddView (view);
+            OnContentChanged ();
+        }
+
+        public virtual void SetContentView (View view, ViewGroup.LayoutParams @params)
+        {
+            ViewGroup content = ContentFrame;
+            content.RemoveAllViews ();
+            content.AddView (view, @params);
+            OnContentChanged ();
+        }
+
+        public virtual void AddContentView (View view, ViewGroup.LayoutParams @params)
+        {
+            ContentFrame.AddView (view, @params);
+        }
+
+        public virtual void OnContentChanged ()
+        {
+        }
+
+        ViewGroup ContentFrame {
+            get { return (ViewGroup) Window.DecorView.FindViewById (Android.Resource.Id.Content); }
+        }
+
+        public virtual View FindViewById (int id)
+        {
+            return Window.FindViewById (id);
+        }
+
+        public T FindViewById<T> (int id) where T : View
+        {
+            return (T) FindViewById (id);
+        }
+
+        public bool RequestWindowFeature (WindowFeatures featureId)
+        {
+            return Window.RequestFeature (featureId);
+        }
+
+        public void SetProgressBarIndeterminateVisibility (bool visible)
+        {
+        }
+
+        public void OverridePendingTransition (int enterAnim, int exitAnim)
+        {
+        }
+
+        // Threads, activities, results
+
+        public void RunOnUiThread (Action action)
+        {
+            if (Looper.MainLooper.IsCurrentThread)
+                action ();
+            else
+                new Handler (Looper.MainLooper).Post (action);
+        }
+
+        public void RunOnUiThread (Java.Lang.IRunnable action)
+        {
+            RunOnUiThread (action.Run);
+        }
+
+        public override void StartActivity (Intent intent)
+        {
+            Host.StartActivity (this, intent, -1);
+        }
+
+        public virtual void StartActivityForResult (Intent intent, int requestCode)
+        {
+            Host.StartActivity (this, intent, requestCode);
+        }
+
+        public void StartActivityForResult (Type activityType, int requestCode)
+        {
+            StartActivityForResult (new Intent (this, activityType), requestCode);
+        }
+
+        public void SetResult (Result resultCode)
+        {
+            ResultCode = resultCode;
+        }
+
+        public void SetResult (Result resultCode, Intent data)
+        {
+            ResultCode = resultCode;
+            ResultData = data;
+        }
+
+        public virtual void Finish ()
+        {
+            Host.Finish (this);
+        }
+
+        /// <summary>Finishes the activity this one started with requestCode, if it is still there.</summary>
+        public virtual void FinishActivity (int requestCode)
+        {
+            Host.FinishActivity (this, requestCode);
+        }
+
+        public virtual void Recreate ()
+        {
+            Host.Recreate (this);
+        }
+
+        // Managed dialogs
+
+        protected virtual Dialog OnCreateDialog (int id)
+        {
+            return null;
+        }
+
+        protected virtual Dialog OnCreateDialog (int id, Bundle args)
+        {
+            return OnCreateDialog (id);
+        }
+
+        protected virtual void OnPrepareDialog (int id, Dialog dialog)
+        {
+        }
+
+        public void ShowDialog (int id)
+        {
+            Dialog d;
+            if (!managedDialogs.TryGetValue (id, out d)) {
+                d = OnCreateDialog (id, null);
+                if (d == null)
+                    throw new ArgumentException ("Activity#onCreateDialog did not create a dialog for id " + id);
+                managedDialogs [id] = d;
+            }
+            OnPrepareDialog (id, d);
+            d.Show ();
+        }
+
+        public void DismissDialog (int id)
+        {
+            Dialog d;
+            if (!managedDialogs.TryGetValue (id, out d))
+                throw new ArgumentException ("no dialog with id " + id + " was ever shown via Activity#showDialog");
+            d.Dismiss ();
+        }
+
+        public void RemoveDialog (int id)
+        {
+            Dialog d;
+            if (managedDialogs.TryGetValue (id, out d)) {
+                if (d.IsShowing)
+                    d.Dismiss ();
+                managedDialogs.Remove (id);
+            }
+        }
+    }
+}

@@ -1,0 +1,173 @@
+// Stand-in for Android.Content.ISharedPreferences: values kept in an XML file per name under
+// the app's data folder, as Android keeps them.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Android.Runtime;
+
+namespace Android.Content
+{
+    [Register ("android/content/SharedPreferences", DoNotGenerateAcw = true)]
+    public interface ISharedPreferences : IJavaObject
+    {
+        bool Contains (string key);
+        ISharedPreferencesEditor Edit ();
+        IDictionary<string, object> All { get; }
+        bool GetBoolean (string key, bool defValue);
+        float GetFloat (string key, float defValue);
+        int GetInt (string key, int defValue);
+        long GetLong (string key, long defValue);
+        string GetString (string key, string defValue);
+    }
+
+    [Register ("android/content/SharedPreferences$Editor", DoNotGenerateAcw = true)]
+    public interface ISharedPreferencesEditor : IJavaObject
+    {
+        void Apply ();
+        ISharedPreferencesEditor Clear ();
+        bool Commit ();
+        ISharedPreferencesEditor PutBoolean (string key, bool value);
+        ISharedPreferencesEditor PutFloat (string key, float value);
+        ISharedPreferencesEditor PutInt (string key, int value);
+        ISharedPreferencesEditor PutLong (string key, long value);
+        ISharedPreferencesEditor PutString (string key, string value);
+        ISharedPreferencesEditor Remove (string key);
+    }
+
+    sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
+    {
+        static readonly Dictionary<string, SharedPreferences> open = new Dictionary<string, SharedPreferences> ();
+        readonly string file;
+        readonly Dictionary<string, object> values = new Dictionary<string, object> ();
+
+        SharedPreferences (string file)
+        {
+            this.file = file;
+            if (!System.IO.File.Exists (file))
+                return;
+            foreach (XElement e in XDocument.Load (file).Root.Elements ()) {
+                string key = (string) e.Attribute ("name");
+                string v = (string) e.Attribute ("value");
+                switch (e.Name.LocalName) {
+                case "string": values [key] = e.Value; break;
+                case "boolean": values [key] = bool.Parse (v); break;
+                case "int": values [key] = int.Parse (v); break;
+                case "long": values [key] = long.Parse (v); break;
+                case "float": values [key] = float.Parse (v, System.Globalization.CultureInfo.InvariantCulture); break;
+                }
+            }
+        }
+
+        public static SharedPreferences Open (string folder, string name)
+        {
+            string file = Path.Combine (folder, name + ".xml");
+            lock (open) {
+                SharedPreferences p;
+                if (!open.TryGetValue (file, out p))
+                    open [file] = p = new SharedPreferences (file);
+                return p;
+            }
+        }
+
+        T Read<T> (string key, T defValue)
+        {
+            lock (values) {
+                object v;
+                return values.TryGetValue (key, out v) && v is T t ? t : defValue;
+            }
+        }
+
+        public bool Contains (string key) { lock (values) return values.ContainsKey (key); }
+        public IDictionary<string, object> All { get { lock (values) return new Dictionary<string, object> (values); } }
+        public bool GetBoolean (string key, bool defValue) { return Read (key, defValue); }
+        public float GetFloat (string key, float defValue) { return Read (key, defValue); }
+        public int GetInt (string key, int defValue) { return Read (key, defValue); }
+        public long GetLong (string key, long defValue) { return Read (key, defValue); }
+        public string GetString (string key, string defValue) { return Read (key, defValue); }
+
+        public ISharedPreferencesEditor Edit ()
+        {
+            return new Editor (this);
+        }
+
+        void Save ()
+        {
+            var root = new XElement ("map");
+            lock (values) {
+                foreach (var kv in values) {
+                    switch (kv.Value) {
+                    case string s: root.Add (new XElement ("string", new XAttribute ("name", kv.Key), s)); break;
+                    case bool b: root.Add (new XElement ("boolean", new XAttribute ("name", kv.Key), new XAttribute ("value", b ? "true" : "false"))); break;
+                    case int i: root.Add (new XElement ("int", new XAttribute ("name", kv.Key), new XAttribute ("value", i))); break;
+                    case long l: root.Add (new XElement ("long", new XAttribute ("name", kv.Key), new XAttribute ("value", l))); break;
+                    case float f: root.Add (new XElement ("float", new XAttribute ("name", kv.Key), new XAttribute ("value", f.ToString (System.Globalization.CultureInfo.InvariantCulture)))); break;
+                    }
+                }
+                Directory.CreateDirectory (Path.GetDirectoryName (file));
+                new XDocument (root).Save (file);
+            }
+        }
+
+        sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
+        {
+            readonly SharedPreferences prefs;
+            readonly Dictionary<string, object> changes = new Dictionary<string, object> ();
+            readonly HashSet<string> removed = new HashSet<string> ();
+            bool clear;
+
+            public Editor (SharedPreferences prefs)
+            {
+                this.prefs = prefs;
+            }
+
+            ISharedPreferencesEditor Put (string key, object value)
+            {
+                changes [key] = value;
+                return this;
+            }
+
+            public ISharedPreferencesEditor PutBoolean (string key, bool value) { return Put (key, value); }
+            public ISharedPreferencesEditor PutFloat (string key, float value) { return Put (key, value); }
+            public ISharedPreferencesEditor PutInt (string key, int value) { return Put (key, value); }
+            public ISharedPreferencesEditor PutLong (string key, long value) { return Put (key, value); }
+            public ISharedPreferencesEditor PutString (string key, string value) { return Put (key, value); }
+
+            public ISharedPreferencesEditor Remove (string key)
+            {
+                removed.Add (key);
+                return this;
+            }
+
+            public ISharedPreferencesEditor Clear ()
+            {
+                clear = true;
+                return this;
+            }
+
+            public bool Commit ()
+            {
+                lock (prefs.values) {
+                    if (clear)
+                        prefs.values.Clear ();
+                    foreach (string key in removed)
+                        prefs.values.Remove (key);
+                    foreach (var kv in changes) {
+                        if (kv.Value == null)
+                            prefs.values.Remove (kv.Key);
+                        else
+                            prefs.values [kv.Key] = kv.Value;
+                    }
+                }
+                prefs.Save ();
+                return true;
+            }
+
+            public void Apply ()
+            {
+                Commit ();
+            }
+        }
+    }
+}

@@ -1,0 +1,305 @@
+// Stand-in for Android.Views' menus: IMenu, IMenuItem, ISubMenu and the menu inflater that
+// fills a menu from the app's menu/*.xml.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+using Android.App;
+using Android.Content;
+using Android.Content.Res;
+using Android.Graphics.Drawables;
+using Android.Runtime;
+
+namespace Android.Views
+{
+    [Flags]
+    public enum ShowAsAction
+    {
+        Never = 0,
+        IfRoom = 1,
+        Always = 2,
+        WithText = 4,
+        CollapseActionView = 8,
+    }
+
+    [Register ("android/view/Menu", DoNotGenerateAcw = true)]
+    public interface IMenu : IJavaObject
+    {
+        int Size ();
+        IMenuItem GetItem (int index);
+        IMenuItem FindItem (int id);
+        IMenuItem Add (string title);
+        IMenuItem Add (int groupId, int itemId, int order, string title);
+        ISubMenu AddSubMenu (string title);
+        ISubMenu AddSubMenu (int groupId, int itemId, int order, string title);
+        void RemoveItem (int id);
+        void Clear ();
+        bool HasVisibleItems { get; }
+        void SetGroupVisible (int group, bool visible);
+    }
+
+    [Register ("android/view/SubMenu", DoNotGenerateAcw = true)]
+    public interface ISubMenu : IMenu
+    {
+        IMenuItem Item { get; }
+    }
+
+    [Register ("android/view/MenuItem", DoNotGenerateAcw = true)]
+    public interface IMenuItem : IJavaObject
+    {
+        int ItemId { get; }
+        int GroupId { get; }
+        int Order { get; }
+        string TitleFormatted { get; }
+        IMenuItem SetTitle (string title);
+        IMenuItem SetTitle (int title);
+        IMenuItem SetIcon (int iconRes);
+        IMenuItem SetIcon (Drawable icon);
+        IMenuItem SetVisible (bool visible);
+        IMenuItem SetEnabled (bool enabled);
+        IMenuItem SetCheckable (bool checkable);
+        IMenuItem SetChecked (bool @checked);
+        IMenuItem SetActionView (View view);
+        IMenuItem SetActionView (int resId);
+        void SetShowAsAction (ShowAsAction actionEnum);
+        bool IsVisible { get; }
+        bool IsEnabled { get; }
+        bool IsChecked { get; }
+        View ActionView { get; }
+        bool HasSubMenu { get; }
+        ISubMenu SubMenu { get; }
+    }
+
+    /// <summary>The phone's menu: items in order.</summary>
+    public class Menu : Java.Lang.Object, IMenu
+    {
+        readonly List<MenuItem> items = new List<MenuItem> ();
+
+        public Menu (Context context)
+        {
+            Context = context;
+        }
+
+        public Context Context { get; private set; }
+
+        public IList<MenuItem> Items {
+            get { return items.ToList (); }
+        }
+
+        public int Size () { return items.Count; }
+        public IMenuItem GetItem (int index) { return items [index]; }
+
+        public IMenuItem FindItem (int id)
+        {
+            foreach (MenuItem i in items) {
+                if (i.ItemId == id)
+                    return i;
+                IMenuItem sub = i.SubMenu?.FindItem (id);
+                if (sub != null)
+                    return sub;
+            }
+            return null;
+        }
+
+        public IMenuItem Add (string title)
+        {
+            return Add (0, 0, 0, title);
+        }
+
+        public IMenuItem Add (int groupId, int itemId, int order, string title)
+        {
+            var item = new MenuItem (this, itemId, groupId, title) { Order = order };
+            items.Add (item);
+            Host.NotifyChanged ();
+            return item;
+        }
+
+        public ISubMenu AddSubMenu (string title)
+        {
+            return AddSubMenu (0, 0, 0, title);
+        }
+
+        public ISubMenu AddSubMenu (int groupId, int itemId, int order, string title)
+        {
+            var item = (MenuItem) Add (groupId, itemId, order, title);
+            var sub = new SubMenu (Context, item);
+            item.SubMenuValue = sub;
+            return sub;
+        }
+
+        public void RemoveItem (int id)
+        {
+            items.RemoveAll (i => i.ItemId == id);
+            Host.NotifyChanged ();
+        }
+
+        public void Clear ()
+        {
+            items.Clear ();
+            Host.NotifyChanged ();
+        }
+
+        public bool HasVisibleItems {
+            get { return items.Any (i => i.IsVisible); }
+        }
+
+        public void SetGroupVisible (int group, bool visible)
+        {
+            foreach (MenuItem i in items.Where (i => i.GroupId == group))
+                i.SetVisible (visible);
+        }
+    }
+
+    public sealed class SubMenu : Menu, ISubMenu
+    {
+        public SubMenu (Context context, MenuItem item) : base (context)
+        {
+            Item = item;
+        }
+
+        public IMenuItem Item { get; private set; }
+    }
+
+    public class MenuItem : Java.Lang.Object, IMenuItem
+    {
+        readonly Menu menu;
+        string title;
+
+        public MenuItem (Menu menu, int id, int groupId, string title)
+        {
+            this.menu = menu;
+            ItemId = id;
+            GroupId = groupId;
+            this.title = title;
+            IsVisible = true;
+            IsEnabled = true;
+        }
+
+        public int ItemId { get; private set; }
+        public int GroupId { get; private set; }
+        public int Order { get; internal set; }
+        public string TitleFormatted { get { return title; } }
+        public string Title { get { return title; } }
+        public bool IsVisible { get; private set; }
+        public bool IsEnabled { get; private set; }
+        public bool IsCheckable { get; private set; }
+        public bool IsChecked { get; private set; }
+        public View ActionView { get; private set; }
+        public ShowAsAction ShowAsAction { get; private set; }
+        internal SubMenu SubMenuValue;
+        public bool HasSubMenu { get { return SubMenuValue != null; } }
+        public ISubMenu SubMenu { get { return SubMenuValue; } }
+
+        /// <summary>Raised when the item is chosen, before the activity hears of it; a handler sets Handled to stop there.</summary>
+        public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
+
+        internal bool Click ()
+        {
+            if (MenuItemClick == null)
+                return false;
+            var e = new MenuItemClickEventArgs (this);
+            MenuItemClick (this, e);
+            return e.Handled;
+        }
+
+        IMenuItem Changed ()
+        {
+            Host.NotifyChanged ();
+            return this;
+        }
+
+        public IMenuItem SetTitle (string title) { this.title = title; return Changed (); }
+        public IMenuItem SetTitle (int title) { return SetTitle (menu.Context.GetString (title)); }
+        public IMenuItem SetIcon (int iconRes) { return this; }
+        public IMenuItem SetIcon (Drawable icon) { return this; }
+        public IMenuItem SetVisible (bool visible) { IsVisible = visible; return Changed (); }
+        public IMenuItem SetEnabled (bool enabled) { IsEnabled = enabled; return Changed (); }
+        public IMenuItem SetCheckable (bool checkable) { IsCheckable = checkable; return this; }
+        public IMenuItem SetChecked (bool @checked) { IsChecked = @checked; return Changed (); }
+        public IMenuItem SetActionView (View view) { ActionView = view; return Changed (); }
+        public IMenuItem SetActionView (int resId) { return SetActionView (new LayoutInflater (menu.Context).Inflate (resId, null)); }
+        public void SetShowAsAction (ShowAsAction actionEnum) { ShowAsAction = actionEnum; }
+
+        public class MenuItemClickEventArgs : EventArgs
+        {
+            public MenuItemClickEventArgs (IMenuItem item)
+            {
+                Item = item;
+            }
+
+            public IMenuItem Item { get; private set; }
+            public bool Handled { get; set; }
+        }
+    }
+
+    /// <summary>Fills a menu from a menu/*.xml resource.</summary>
+    [Register ("android/view/MenuInflater", DoNotGenerateAcw = true)]
+    public class MenuInflater : Java.Lang.Object
+    {
+        readonly Context context;
+
+        public MenuInflater (Context context)
+        {
+            this.context = context;
+        }
+
+        public void Inflate (int menuRes, IMenu menu)
+        {
+            Fill (context, ResourceTable.LoadXml (menuRes).Root, menu);
+        }
+
+        /// <summary>Adds the items of a &lt;menu&gt; element to menu, calling made for each item added with its element.</summary>
+        public static void Fill (Context context, XElement menuElement, IMenu menu, Action<IMenuItem, XElement> made = null)
+        {
+            XNamespace a = ResourceTable.AndroidNs;
+            foreach (XElement e in menuElement.Elements ()) {
+                if (e.Name.LocalName == "group") {
+                    Fill (context, e, menu, made);
+                    continue;
+                }
+                if (e.Name.LocalName != "item")
+                    continue;
+                int group = ResourceTable.IdOfReference ((string) e.Parent.Attribute (a + "id"));
+                int id = ResourceTable.IdOfReference ((string) e.Attribute (a + "id"));
+                int order = int.TryParse ((string) e.Attribute (a + "orderInCategory"), out int o) ? o : 0;
+                string title = ResourceTable.Resolve ((string) e.Attribute (a + "title"));
+                XElement subMenu = e.Element ("menu");
+                IMenuItem item;
+                if (subMenu != null) {
+                    ISubMenu sub = menu.AddSubMenu (e.Parent.Name.LocalName == "group" ? group : 0, id, order, title);
+                    Fill (context, subMenu, sub, made);
+                    item = sub.Item;
+                } else {
+                    item = menu.Add (e.Parent.Name.LocalName == "group" ? group : 0, id, order, title);
+                }
+                string visible = ResourceTable.Resolve ((string) e.Attribute (a + "visible")) ?? ResourceTable.Resolve ((string) e.Parent.Attribute (a + "visible"));
+                if (visible != null)
+                    item.SetVisible (bool.Parse (visible));
+                string enabled = ResourceTable.Resolve ((string) e.Attribute (a + "enabled"));
+                if (enabled != null)
+                    item.SetEnabled (bool.Parse (enabled));
+                string checkable = (string) e.Attribute (a + "checkable");
+                if (checkable != null)
+                    item.SetCheckable (bool.Parse (checkable));
+                string show = (string) e.Attribute (a + "showAsAction");
+                if (show != null)
+                    item.SetShowAsAction (ParseShowAsAction (show));
+                made?.Invoke (item, e);
+            }
+        }
+
+        public static ShowAsAction ParseShowAsAction (string value)
+        {
+            ShowAsAction r = ShowAsAction.Never;
+            foreach (string part in value.Split ('|')) {
+                switch (part.Trim ()) {
+                case "ifRoom": r |= ShowAsAction.IfRoom; break;
+                case "always": r |= ShowAsAction.Always; break;
+                case "withText": r |= ShowAsAction.WithText; break;
+                case "collapseActionView": r |= ShowAsAction.CollapseActionView; break;
+                }
+            }
+            return r;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in for Android's bundled Apache HttpClient interfaces (org.apache.http), which the
+// Vuforia and Volley bindings name in signatures; handles from Java are wrapped by the invokers.
+using System;
+using Android.Runtime;
+
+namespace Org.Apache.Http
+{
+    [Register ("org/apache/http/HttpResponse", DoNotGenerateAcw = true)]
+    public interface IHttpResponse : IJavaObject
+    {
+    }
+
+    sealed class IHttpResponseInvoker : Java.Lang.Object, IHttpResponse
+    {
+        public IHttpResponseInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+        {
+        }
+    }
+}
+
+namespace Org.Apache.Http.Client.Methods
+{
+    [Register ("org/apache/http/client/methods/HttpUriRequest", DoNotGenerateAcw = true)]
+    public interface IHttpUriRequest : IJavaObject
+    {
+    }
+
+    sealed class IHttpUriRequestInvoker : Java.Lang.Object, IHttpUriRequest
+    {
+        public IHttpUriRequestInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+        {
+        }
+    }
+}
