@@ -501,8 +501,15 @@ namespace Eldeto
 				GL.BindTexture (All.Texture2D, texture.TextureID);
 				GL.TexParameter (All.Texture2D, All.TextureMinFilter, (int)All.Linear);
 				GL.TexParameter (All.Texture2D, All.TextureMagFilter, (int)All.Linear);
-				All format = texture.Type == TextureType.Bgra ? All.BgraExt : All.Rgba;
-				GL.TexImage2D (All.Texture2D, 0, (int)format, texture.Width, texture.Height, 0, format, All.UnsignedByte, texture.PngData);
+				int[] pixels = texture.PngData;
+				if (texture.Type == TextureType.Bgra) {
+					// GL ES 2.0 takes RGBA bytes only, so blue and red change places.
+					pixels = new int[texture.PngData.Length];
+					for (int i = 0; i < pixels.Length; i++) {
+						pixels [i] = SwapRedBlue (texture.PngData [i]);
+					}
+				}
+				GL.TexImage2D (All.Texture2D, 0, (int)All.Rgba, texture.Width, texture.Height, 0, All.Rgba, All.UnsignedByte, pixels);
 				uploadedTextures.Add (texture);
 			}
 			GL.BindTexture (All.Texture2D, texture.TextureID);
@@ -571,9 +578,7 @@ namespace Eldeto
 			int[] colors = new int[pixels.Length];
 			for (int y = 0; y < viewHeight; y++) {
 				for (int x = 0; x < viewWidth; x++) {
-					int pixel = pixels [y * viewWidth + x];
-					colors [(viewHeight - 1 - y) * viewWidth + x] =
-						(pixel & unchecked((int)0xFF00FF00)) | ((pixel & 0xFF) << 16) | ((pixel >> 16) & 0xFF);
+					colors [(viewHeight - 1 - y) * viewWidth + x] = SwapRedBlue (pixels [y * viewWidth + x]);
 				}
 			}
 			Bitmap screenshot = Bitmap.CreateBitmap (colors, viewWidth, viewHeight, Bitmap.Config.Argb8888);
@@ -582,6 +587,15 @@ namespace Eldeto
 			if (handler != null) {
 				handler (this, new OnScreenshotArgs (screenshot));
 			}
+		}
+
+		/// <summary>
+		/// Exchanges the first and third bytes of a pixel, which turns RGBA bytes into an ARGB int
+		/// and back.
+		/// </summary>
+		private static int SwapRedBlue (int pixel)
+		{
+			return (pixel & unchecked((int)0xFF00FF00)) | ((pixel & 0xFF) << 16) | ((pixel >> 16) & 0xFF);
 		}
 
 		#endregion

@@ -12,47 +12,20 @@ namespace OpenTK.Graphics.ES20
 {
     public enum All
     {
-        Zero = 0,
-        NoError = 0,
-        Points = 0x0000,
-        Lines = 0x0001,
         Triangles = 0x0004,
-        TriangleStrip = 0x0005,
-        TriangleFan = 0x0006,
-        One = 1,
         DepthBufferBit = 0x0100,
-        Less = 0x0201,
-        Lequal = 0x0203,
-        SrcAlpha = 0x0302,
-        OneMinusSrcAlpha = 0x0303,
-        Front = 0x0404,
-        Back = 0x0405,
-        Cw = 0x0900,
-        Ccw = 0x0901,
-        CullFace = 0x0B44,
         DepthTest = 0x0B71,
-        Blend = 0x0BE2,
         Texture2D = 0x0DE1,
         UnsignedByte = 0x1401,
         UnsignedShort = 0x1403,
-        UnsignedInt = 0x1405,
         Float = 0x1406,
         Rgb = 0x1907,
         Rgba = 0x1908,
-        Nearest = 0x2600,
         Linear = 0x2601,
         TextureMagFilter = 0x2800,
         TextureMinFilter = 0x2801,
-        TextureWrapS = 0x2802,
-        TextureWrapT = 0x2803,
-        Repeat = 0x2901,
         ColorBufferBit = 0x4000,
-        ClampToEdge = 0x812F,
         Texture0 = 0x84C0,
-        Texture1 = 0x84C1,
-        ArrayBuffer = 0x8892,
-        ElementArrayBuffer = 0x8893,
-        StaticDraw = 0x88E4,
         FragmentShader = 0x8B30,
         VertexShader = 0x8B31,
         CompileStatus = 0x8B81,
@@ -63,24 +36,6 @@ namespace OpenTK.Graphics.ES20
     public enum ErrorCode
     {
         NoError = 0,
-    }
-
-    public enum TextureTarget
-    {
-        Texture2D = 0x0DE1,
-    }
-
-    public enum TextureUnit
-    {
-        Texture0 = 0x84C0,
-        Texture1 = 0x84C1,
-    }
-
-    [Flags]
-    public enum ClearBufferMask
-    {
-        DepthBufferBit = 0x0100,
-        ColorBufferBit = 0x4000,
     }
 
     /// <summary>
@@ -105,7 +60,6 @@ namespace OpenTK.Graphics.ES20
         static int lastId;
         static readonly Dictionary<int, Shader> shaders = new Dictionary<int, Shader>();
         static readonly Dictionary<int, Program> programs = new Dictionary<int, Program>();
-        static readonly HashSet<int> textures = new HashSet<int>();
 
         static int NextId()
         {
@@ -159,14 +113,6 @@ namespace OpenTK.Graphics.ES20
         public static void GetShaderInfoLog(int shader, int bufSize, ref int length, StringBuilder infoLog)
         {
             length = 0;
-        }
-
-        public static void DeleteShader(int shader)
-        {
-            lock (sync)
-            {
-                shaders.Remove(shader);
-            }
         }
 
         public static int CreateProgram()
@@ -233,14 +179,6 @@ namespace OpenTK.Graphics.ES20
         {
         }
 
-        public static void DeleteProgram(int program)
-        {
-            lock (sync)
-            {
-                programs.Remove(program);
-            }
-        }
-
         /// <summary>
         /// A name that the linked program's shaders mention gets the next free location of that
         /// program; any other name gets -1, as in GL.
@@ -286,31 +224,11 @@ namespace OpenTK.Graphics.ES20
             lock (sync)
             {
                 for (int i = 0; i < n; i++)
-                {
                     textureIds[i] = NextId();
-                    textures.Add(textureIds[i]);
-                }
             }
-        }
-
-        public static void DeleteTextures(int n, int[] textureIds)
-        {
-            lock (sync)
-            {
-                for (int i = 0; i < n; i++)
-                    textures.Remove(textureIds[i]);
-            }
-        }
-
-        public static void ActiveTexture(TextureUnit texture)
-        {
         }
 
         public static void ActiveTexture(All texture)
-        {
-        }
-
-        public static void BindTexture(TextureTarget target, int texture)
         {
         }
 
@@ -318,23 +236,11 @@ namespace OpenTK.Graphics.ES20
         {
         }
 
-        public static void TexParameter(TextureTarget target, All pname, int param)
-        {
-        }
-
         public static void TexParameter(All target, All pname, int param)
         {
         }
 
-        public static void TexImage2D<T>(TextureTarget target, int level, int internalformat, int width, int height, int border, All format, All type, T[] pixels) where T : struct
-        {
-        }
-
         public static void TexImage2D<T>(All target, int level, int internalformat, int width, int height, int border, All format, All type, T[] pixels) where T : struct
-        {
-        }
-
-        public static void TexImage2D(All target, int level, int internalformat, int width, int height, int border, All format, All type, IntPtr pixels)
         {
         }
         #endregion
@@ -352,31 +258,11 @@ namespace OpenTK.Graphics.ES20
         {
         }
 
-        public static void Clear(ClearBufferMask mask)
-        {
-        }
-
         public static void Enable(All cap)
         {
         }
 
         public static void Disable(All cap)
-        {
-        }
-
-        public static void BlendFunc(All sfactor, All dfactor)
-        {
-        }
-
-        public static void CullFace(All mode)
-        {
-        }
-
-        public static void FrontFace(All mode)
-        {
-        }
-
-        public static void DepthFunc(All func)
         {
         }
 
@@ -392,23 +278,7 @@ namespace OpenTK.Graphics.ES20
         {
         }
 
-        public static void VertexAttribPointer(int index, int size, All type, bool normalized, int stride, IntPtr ptr)
-        {
-        }
-
         public static void Uniform1(int location, int x)
-        {
-        }
-
-        public static void Uniform1(int location, float x)
-        {
-        }
-
-        public static void Uniform3(int location, float x, float y, float z)
-        {
-        }
-
-        public static void Uniform4(int location, float x, float y, float z, float w)
         {
         }
 
@@ -416,15 +286,7 @@ namespace OpenTK.Graphics.ES20
         {
         }
 
-        public static void DrawArrays(All mode, int first, int count)
-        {
-        }
-
         public static void DrawElements<T>(All mode, int count, All type, T[] indices) where T : struct
-        {
-        }
-
-        public static void Finish()
         {
         }
         #endregion
@@ -437,11 +299,6 @@ namespace OpenTK.Graphics.ES20
         {
             Span<byte> bytes = MemoryMarshal.AsBytes(pixels.AsSpan());
             bytes.Slice(0, Math.Min(bytes.Length, width * height * BytesPerPixel(format, type))).Clear();
-        }
-
-        public static unsafe void ReadPixels(int x, int y, int width, int height, All format, All type, IntPtr pixels)
-        {
-            new Span<byte>((void*)pixels, width * height * BytesPerPixel(format, type)).Clear();
         }
 
         static int BytesPerPixel(All format, All type)

@@ -1,5 +1,6 @@
 // Stand-in for Xamarin's OpenTK-1.0 (part of the Android host): the vector structs that
-// 004_GLutils uses, with their real arithmetic.
+// 004_GLutils keeps its OBJ data in. Vectors with equal components are equal, as ObjLoader's
+// vertex de-duplication needs.
 using System;
 
 namespace OpenTK
@@ -19,36 +20,6 @@ namespace OpenTK
             Y = y;
         }
 
-        public float Length
-        {
-            get { return (float)Math.Sqrt(X * X + Y * Y); }
-        }
-
-        public static Vector2 operator +(Vector2 left, Vector2 right)
-        {
-            return new Vector2(left.X + right.X, left.Y + right.Y);
-        }
-
-        public static Vector2 operator -(Vector2 left, Vector2 right)
-        {
-            return new Vector2(left.X - right.X, left.Y - right.Y);
-        }
-
-        public static Vector2 operator *(Vector2 vector, float scale)
-        {
-            return new Vector2(vector.X * scale, vector.Y * scale);
-        }
-
-        public static bool operator ==(Vector2 left, Vector2 right)
-        {
-            return left.Equals(right);
-        }
-
-        public static bool operator !=(Vector2 left, Vector2 right)
-        {
-            return !left.Equals(right);
-        }
-
         public bool Equals(Vector2 other)
         {
             return X == other.X && Y == other.Y;
@@ -62,11 +33,6 @@ namespace OpenTK
         public override int GetHashCode()
         {
             return HashCode.Combine(X, Y);
-        }
-
-        public override string ToString()
-        {
-            return String.Format("({0}, {1})", X, Y);
         }
     }
 
@@ -87,36 +53,6 @@ namespace OpenTK
             Z = z;
         }
 
-        public float Length
-        {
-            get { return (float)Math.Sqrt(X * X + Y * Y + Z * Z); }
-        }
-
-        public static Vector3 operator +(Vector3 left, Vector3 right)
-        {
-            return new Vector3(left.X + right.X, left.Y + right.Y, left.Z + right.Z);
-        }
-
-        public static Vector3 operator -(Vector3 left, Vector3 right)
-        {
-            return new Vector3(left.X - right.X, left.Y - right.Y, left.Z - right.Z);
-        }
-
-        public static Vector3 operator *(Vector3 vector, float scale)
-        {
-            return new Vector3(vector.X * scale, vector.Y * scale, vector.Z * scale);
-        }
-
-        public static bool operator ==(Vector3 left, Vector3 right)
-        {
-            return left.Equals(right);
-        }
-
-        public static bool operator !=(Vector3 left, Vector3 right)
-        {
-            return !left.Equals(right);
-        }
-
         public bool Equals(Vector3 other)
         {
             return X == other.X && Y == other.Y && Z == other.Z;
@@ -130,11 +66,6 @@ namespace OpenTK
         public override int GetHashCode()
         {
             return HashCode.Combine(X, Y, Z);
-        }
-
-        public override string ToString()
-        {
-            return String.Format("({0}, {1}, {2})", X, Y, Z);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace Phone
             DataFolder = Path.GetFullPath (dataFolder);
             string home = Path.Combine (DataFolder, "home");
             Directory.CreateDirectory (home);
-            Environment.SetEnvironmentVariable ("HOME", home);
+            System.Environment.SetEnvironmentVariable ("HOME", home);
         }
 
         /// <summary>

@@ -55,7 +55,7 @@ commands (one a line):
                     try {
                         reply = device.Do (line);
                     } catch (Exception e) {
-                        reply = e.Message;
+                        reply = e.Message + (e.InnerException == null ? "" : "\n" + e.InnerException);
                     }
                 }
                 if (reply != null)

@@ -73,23 +73,36 @@ namespace Phone
 
         /// <summary>
         /// Loads every assembly found beside the phone afresh; the framework's come from the
-        /// process. As Xamarin's loader, it takes "Name.dll" as the assembly Name.
+        /// process.
         /// </summary>
         sealed class PhoneContext : AssemblyLoadContext
         {
             protected override Assembly Load (AssemblyName name)
             {
-                string simple = name.Name.EndsWith (".dll", StringComparison.OrdinalIgnoreCase) ? name.Name.Substring (0, name.Name.Length - 4) : name.Name;
-                string file = Path.Combine (AppContext.BaseDirectory, simple + ".dll");
-                if (File.Exists (file))
-                    return LoadFromAssemblyPath (file);
-                if (simple != name.Name) {
-                    try {
-                        return Default.LoadFromAssemblyName (new AssemblyName (simple));
-                    } catch (FileNotFoundException) {
-                    }
+                if (name.Name.EndsWith (".dll", StringComparison.OrdinalIgnoreCase))
+                    return Named (name.Name);
+                string file = Path.Combine (AppContext.BaseDirectory, name.Name + ".dll");
+                return File.Exists (file) ? LoadFromAssemblyPath (file) : null;
+            }
+
+            /// <summary>
+            /// As Xamarin's loader, takes "Name.dll" as the assembly Name: loads Name and answers
+            /// the name asked for with an empty assembly of that name.
+            /// </summary>
+            Assembly Named (string fileName)
+            {
+                LoadFromAssemblyName (new AssemblyName (fileName.Substring (0, fileName.Length - 4)));
+                lock (this) {
+                    foreach (Assembly loaded in Assemblies)
+                        if (loaded.GetName ().Name == fileName)
+                            return loaded;
+                    var named = new System.Reflection.Emit.PersistedAssemblyBuilder (new AssemblyName (fileName), typeof (object).Assembly);
+                    named.DefineDynamicModule (fileName);
+                    var image = new MemoryStream ();
+                    named.Save (image);
+                    image.Position = 0;
+                    return LoadFromStream (image);
                 }
-                return null;
             }
         }
     }

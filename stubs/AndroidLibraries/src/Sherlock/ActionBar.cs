@@ -98,7 +98,7 @@ namespace Xamarin.ActionbarSherlockBinding.App
 
         static int Id (string name)
         {
-            return Android.Content.Res.ResourceTable.Id ("id", name);
+            return Android.Content.Res.ResourceTable.IdNamed (name);
         }
 
         void Apply ()
@@ -136,8 +136,12 @@ namespace Xamarin.ActionbarSherlockBinding.App
 
         public override void SetTitle (string text)
         {
-            title.Text = text ?? "";
             activity.Title = text;
+        }
+
+        internal void ShowTitle (string text)
+        {
+            title.Text = text ?? "";
         }
 
         public override void SetSubtitle (string subtitle) { }

@@ -49,6 +49,12 @@ namespace Xamarin.ActionbarSherlockBinding.App
             InvalidateOptionsMenu ();
         }
 
+        protected override void OnTitleChanged (Java.Lang.ICharSequence title, Android.Graphics.Color color)
+        {
+            base.OnTitleChanged (title, color);
+            actionBar?.ShowTitle (title?.ToString ());
+        }
+
         void Refresh ()
         {
             actionBar?.ShowActions (menu?.Inner);

@@ -31,9 +31,9 @@ namespace Xamarin.ActionbarSherlockBinding.Widget
         public SearchView (Context context, IAttributeSet attrs) : base (context, attrs)
         {
             Orientation = Horizontal;
-            searchButton = new ImageView (context) { Id = ResourceTable.Id ("id", "abs__search_button") };
-            queryField = new AutoCompleteTextView (context) { Id = ResourceTable.Id ("id", "abs__search_src_text"), ImeOptions = ImeAction.Search };
-            closeButton = new ImageView (context) { Id = ResourceTable.Id ("id", "abs__search_close_btn") };
+            searchButton = new ImageView (context) { Id = ResourceTable.IdNamed ("abs__search_button") };
+            queryField = new AutoCompleteTextView (context) { Id = ResourceTable.IdNamed ("abs__search_src_text"), ImeOptions = ImeAction.Search };
+            closeButton = new ImageView (context) { Id = ResourceTable.IdNamed ("abs__search_close_btn") };
             AddView (searchButton);
             AddView (queryField);
             AddView (closeButton);

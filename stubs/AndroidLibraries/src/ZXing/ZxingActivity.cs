@@ -53,7 +53,7 @@ namespace ZXing.Mobile
                 return;
             string text = MobileBarcodeScanner.TakeCameraCode();
             if (!string.IsNullOrEmpty(text))
-                End(new Result(text));
+                End(new Result(text, null, null, BarcodeFormat.QR_CODE));
         }
 
         protected override void OnCreate(Bundle savedInstanceState)

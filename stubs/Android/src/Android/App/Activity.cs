@@ -80,8 +80,13 @@ namespace Android.App
             get { return title; }
             set {
                 title = value;
+                OnTitleChanged (value == null ? null : new Java.Lang.String (value), TitleColor);
                 Host.NotifyChanged ();
             }
+        }
+
+        protected virtual void OnTitleChanged (Java.Lang.ICharSequence title, Android.Graphics.Color color)
+        {
         }
 
         public void SetTitle (int titleId)
@@ -181,10 +186,13 @@ namespace Android.App
             Finish ();
         }
 
+        bool trackingBack;
+
+        /// <summary>Back is tracked on its way down and acted on when it comes up, as on Android.</summary>
         public virtual bool OnKeyDown (Keycode keyCode, KeyEvent e)
         {
             if (keyCode == Keycode.Back) {
-                OnBackPressed ();
+                trackingBack = true;
                 return true;
             }
             return false;
@@ -192,6 +200,11 @@ namespace Android.App
 
         public virtual bool OnKeyUp (Keycode keyCode, KeyEvent e)
         {
+            if (keyCode == Keycode.Back && trackingBack) {
+                trackingBack = false;
+                OnBackPressed ();
+                return true;
+            }
             return false;
         }
 

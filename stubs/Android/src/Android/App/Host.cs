@@ -24,7 +24,6 @@ namespace Android.App
         static readonly List<PopupWindow> popups = new List<PopupWindow> ();
         static readonly List<string> toasts = new List<string> ();
         static readonly List<Intent> otherApps = new List<Intent> ();
-        static readonly List<Intent> broadcasts = new List<Intent> ();
         static long version;
         static bool resolverInstalled;
 
@@ -55,6 +54,18 @@ namespace Android.App
         /// </summary>
         public static void Start (Assembly app, Intent intent = null)
         {
+            // A phone started again (a new test, say) begins with an empty screen.
+            foreach (Activity left in Activities) {
+                if (left.State != Activity.LifeState.Destroyed)
+                    left.Window.Detach ();
+            }
+            lock (sync) {
+                stack.Clear ();
+                dialogs.Clear ();
+                popups.Clear ();
+                toasts.Clear ();
+                otherApps.Clear ();
+            }
             App = app;
             ResourceTable.AppAssembly = app;
             InstallResolver ();
@@ -123,7 +134,11 @@ namespace Android.App
             }
         }
 
-        /// <summary>Xamarin's loader takes "Name.dll" as an assembly name; resolve it by simple name from the app folder.</summary>
+        /// <summary>
+        /// Xamarin's loader takes "Name.dll" as an assembly name and loads Name from the app. .NET
+        /// wants the assembly it gets back to bear the name asked for, so once Name is loaded (from
+        /// the app folder, or the framework) an empty assembly called "Name.dll" answers the call.
+        /// </summary>
         static void InstallResolver ()
         {
             lock (sync) {
@@ -137,12 +152,15 @@ namespace Android.App
                 string simple = name.Name.Substring (0, name.Name.Length - 4);
                 string file = Path.Combine (AppContext.BaseDirectory, simple + ".dll");
                 if (File.Exists (file))
-                    return context.LoadFromAssemblyPath (file);
-                try {
-                    return context.LoadFromAssemblyName (new AssemblyName (simple));
-                } catch (FileNotFoundException) {
-                    return null;
-                }
+                    context.LoadFromAssemblyPath (file);
+                else
+                    context.LoadFromAssemblyName (new AssemblyName (simple));
+                var named = new System.Reflection.Emit.PersistedAssemblyBuilder (new AssemblyName (name.Name), typeof (object).Assembly);
+                named.DefineDynamicModule (name.Name);
+                var image = new MemoryStream ();
+                named.Save (image);
+                image.Position = 0;
+                return context.LoadFromStream (image);
             };
         }
 
@@ -219,16 +237,27 @@ namespace Android.App
             return activity.OptionsMenu;
         }
 
+        /// <summary>Whether a view is shown and lies (at least partly) on the phone's screen.</summary>
+        public static bool IsOnScreen (View view)
+        {
+            var r = new Android.Graphics.Rect ();
+            if (!view.GetGlobalVisibleRect (r))
+                return false;
+            var m = Resources.System.DisplayMetrics;
+            return r.Right > 0 && r.Bottom > 0 && r.Left < m.WidthPixels && r.Top < m.HeightPixels;
+        }
+
         /// <summary>The entry name of a resource id ("search_button", "android:id/home"...); null if unknown.</summary>
         public static string IdName (int id)
         {
             return ResourceTable.Name (id);
         }
 
-        /// <summary>The id of an id name (as in @+id/name); 0 if unknown.</summary>
+        /// <summary>The id of an id name: the app's (as in @+id/name), else the platform's (home, button1...); 0 if unknown.</summary>
         public static int IdOf (string name)
         {
-            return ResourceTable.Id ("id", name);
+            int id = ResourceTable.Id ("id", name);
+            return id != 0 ? id : ResourceTable.Id ("id", name.StartsWith ("android:", StringComparison.Ordinal) ? name : "android:" + name);
         }
 
         internal static void ShowToast (string text)
@@ -292,8 +321,16 @@ namespace Android.App
                 return;
             }
             Activity a = CurrentActivity;
-            if (a != null && !a.OnKeyDown (Keycode.Back, new KeyEvent (KeyEventActions.Down, Keycode.Back)))
-                a.OnBackPressed ();
+            if (a == null)
+                return;
+            // The key goes to the views before the keyboard (DispatchKeyEventPreIme), then to the activity.
+            View root = a.Window.DecorView;
+            var down = new KeyEvent (KeyEventActions.Down, Keycode.Back);
+            if (!root.DispatchKeyEventPreIme (down))
+                a.OnKeyDown (Keycode.Back, down);
+            var up = new KeyEvent (KeyEventActions.Up, Keycode.Back);
+            if (!root.DispatchKeyEventPreIme (up))
+                a.OnKeyUp (Keycode.Back, up);
         }
 
         /// <summary>Selects an item of the current activity's options menu (or the action bar's home item).</summary>

@@ -133,7 +133,7 @@ namespace Android.Graphics
             using (var canvas = new SKCanvas (result)) {
                 canvas.Clear (SKColors.Transparent);
                 canvas.Translate (-bounds.Left, -bounds.Top);
-                canvas.Concat (ref sk);
+                canvas.Concat (in sk);
                 using (var paint = new SKPaint { FilterQuality = filter ? SKFilterQuality.Medium : SKFilterQuality.None })
                     canvas.DrawBitmap (region.bitmap, 0, 0, paint);
             }

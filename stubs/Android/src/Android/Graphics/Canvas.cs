@@ -239,7 +239,7 @@ namespace Android.Graphics
         {
             canvas.Save ();
             SKMatrix m = matrix.ToSKMatrix ();
-            canvas.Concat (ref m);
+            canvas.Concat (in m);
             DrawBitmap (bitmap, 0, 0, paint);
             canvas.Restore ();
         }

@@ -620,6 +620,11 @@ namespace Android.Views
 
         public virtual bool DispatchKeyEventPreIme (KeyEvent e)
         {
+            return OnKeyPreIme (e.KeyCode, e);
+        }
+
+        public virtual bool OnKeyPreIme (Keycode keyCode, KeyEvent e)
+        {
             return false;
         }
 

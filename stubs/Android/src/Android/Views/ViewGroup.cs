@@ -196,6 +196,17 @@ namespace Android.Views
             return null;
         }
 
+        /// <summary>Passes the key on towards the focused view.</summary>
+        public override bool DispatchKeyEventPreIme (Android.Views.KeyEvent e)
+        {
+            if (IsFocused)
+                return base.DispatchKeyEventPreIme (e);
+            foreach (View child in children.ToList ())
+                if (child.HasFocus)
+                    return child.DispatchKeyEventPreIme (e);
+            return false;
+        }
+
         public override View FindFocus ()
         {
             if (IsFocused)

@@ -355,20 +355,20 @@ namespace Android.Widget
 
         internal abstract IAdapter AdapterCore { get; }
 
-        public int Count {
+        public virtual int Count {
             get { return AdapterCore?.Count ?? 0; }
         }
 
-        public Java.Lang.Object GetItemAtPosition (int position)
+        public virtual Java.Lang.Object GetItemAtPosition (int position)
         {
             IAdapter a = AdapterCore;
-            return a == null || position < 0 ? null : a.GetItem (position);
+            return a == null || position < 0 || position >= a.Count ? null : a.GetItem (position);
         }
 
-        public long GetItemIdAtPosition (int position)
+        public virtual long GetItemIdAtPosition (int position)
         {
             IAdapter a = AdapterCore;
-            return a == null || position < 0 ? InvalidRowId : a.GetItemId (position);
+            return a == null || position < 0 || position >= a.Count ? InvalidRowId : a.GetItemId (position);
         }
 
         public View EmptyView { get; set; }
@@ -480,7 +480,8 @@ namespace Android.Widget
 
     /// <summary>
     /// A scrolling list: its children are the header views, the views of the items in the rows it
-    /// has room for (from FirstVisiblePosition) and the footer views.
+    /// has room for and the footer views. Positions count as on Android: the headers first, then
+    /// the adapter's items, then the footers.
     /// </summary>
     [Register ("android/widget/AbsListView", DoNotGenerateAcw = true)]
     public abstract class AbsListView : AdapterView<IListAdapter>
@@ -545,12 +546,37 @@ namespace Android.Widget
         {
         }
 
+        int Headers {
+            get { return headers.Count; }
+        }
+
+        int Items {
+            get { return adapter?.Count ?? 0; }
+        }
+
+        public override int Count {
+            get { return Headers + Items + footers.Count; }
+        }
+
+        public override Java.Lang.Object GetItemAtPosition (int position)
+        {
+            int i = position - Headers;
+            return i < 0 || i >= Items ? null : adapter.GetItem (i);
+        }
+
+        public override long GetItemIdAtPosition (int position)
+        {
+            int i = position - Headers;
+            return i < 0 || i >= Items ? -1 : adapter.GetItemId (i);
+        }
+
+        /// <summary>The first position shown (the headers stay on top).</summary>
         public int FirstVisiblePosition {
-            get { return first; }
+            get { return first == 0 ? 0 : Headers + first; }
         }
 
         public int LastVisiblePosition {
-            get { return first + itemViews.Count - 1; }
+            get { return first + itemViews.Count >= Items ? Count - 1 : Headers + first + itemViews.Count - 1; }
         }
 
         /// <summary>Items shown per row.</summary>
@@ -576,18 +602,19 @@ namespace Android.Widget
         public override void SetSelection (int position)
         {
             base.SetSelection (position);
-            ScrollTo (position);
+            ScrollTo (position - Headers);
         }
 
         public void SmoothScrollToPosition (int position)
         {
-            if (position < first || position > LastVisiblePosition)
-                ScrollTo (Math.Max (0, position - Rows * Columns + 1));
+            if (position < FirstVisiblePosition || position > LastVisiblePosition)
+                ScrollTo (Math.Max (0, position - Headers - Rows * Columns + 1));
         }
 
+        /// <summary>Scrolls so that the adapter's item at position comes first.</summary>
         void ScrollTo (int position)
         {
-            int count = Count;
+            int count = Items;
             position = Math.Max (0, Math.Min (position, count - 1));
             position -= position % Columns;
             if (position == first)
@@ -602,13 +629,18 @@ namespace Android.Widget
             });
         }
 
-        /// <summary>The view shown for position (made through the adapter if it is out of sight).</summary>
+        /// <summary>The view shown for a position (made through the adapter if the item is out of sight).</summary>
         public View ViewAt (int position)
         {
-            int i = position - first;
+            if (position < Headers)
+                return headers [position];
+            int item = position - Headers;
+            if (item >= Items)
+                return footers [item - Items];
+            int i = item - first;
             if (i >= 0 && i < itemViews.Count)
                 return itemViews [i];
-            return adapter?.GetView (position, null, this);
+            return adapter?.GetView (item, null, this);
         }
 
         void RemoveViewSilently (View v)
@@ -679,9 +711,9 @@ namespace Android.Widget
             if (dirty || changed) {
                 dirty = false;
                 Fill ();
-                int total = adapter?.Count ?? 0;
-                scrollListener?.OnScroll (this, first, itemViews.Count, total);
-                Scroll?.Invoke (this, new ScrollEventArgs (this, first, itemViews.Count, total));
+                int visible = LastVisiblePosition - FirstVisiblePosition + 1;
+                scrollListener?.OnScroll (this, FirstVisiblePosition, visible, Count);
+                Scroll?.Invoke (this, new ScrollEventArgs (this, FirstVisiblePosition, visible, Count));
             }
             int width = r - l;
             int columns = Columns;
@@ -708,16 +740,35 @@ namespace Android.Widget
             }
         }
 
-        /// <summary>A click on the item view of position (scrolling it into sight first), as the phone's finger does.</summary>
+        /// <summary>The position of the row a view (or a view inside it) shows; InvalidPosition if none.</summary>
+        public int GetPositionForView (View view)
+        {
+            View row = view;
+            while (row != null && row.Parent != this)
+                row = row.Parent as View;
+            if (row == null)
+                return InvalidPosition;
+            int i = headers.IndexOf (row);
+            if (i >= 0)
+                return i;
+            i = itemViews.IndexOf (row);
+            if (i >= 0)
+                return Headers + first + i;
+            i = footers.IndexOf (row);
+            return i >= 0 ? Headers + Items + i : InvalidPosition;
+        }
+
+        /// <summary>A click on the row at a position (scrolled into sight first), as the phone's finger does.</summary>
         public bool ClickItem (int position)
         {
-            if (adapter == null || position < 0 || position >= adapter.Count)
+            if (position < 0 || position >= Count)
                 return false;
-            if (position < first || position > LastVisiblePosition) {
-                ScrollTo (position);
+            int item = position - Headers;
+            if (item >= 0 && item < Items && (item < first || item >= first + itemViews.Count)) {
+                ScrollTo (item);
                 Fill ();
             }
-            return PerformItemClick (ViewAt (position), position, adapter.GetItemId (position));
+            return PerformItemClick (ViewAt (position), position, GetItemIdAtPosition (position));
         }
 
         sealed class Observer : DataSetObserver

@@ -75,9 +75,11 @@ namespace Android.Content.Res
                         if (f.FieldType != typeof (int))
                             continue;
                         int id = (int) f.GetValue (null);
+                        // The platform's entries are named as on Android (android:id/home).
+                        string name = prefix == "" ? f.Name : prefix + f.Name.ToLowerInvariant ();
                         if (!n.ContainsKey (id))
-                            n [id] = Tuple.Create (type, prefix + f.Name);
-                        i [type + "/" + prefix + f.Name] = id;
+                            n [id] = Tuple.Create (type, name);
+                        i [type + "/" + name] = id;
                     }
                 }
             }
@@ -108,16 +110,22 @@ namespace Android.Content.Res
             lock (sync) {
                 LoadNames ();
                 int id;
-                if (ids.TryGetValue (type + "/" + name, out id))
+                return ids.TryGetValue (type + "/" + name, out id) ? id : 0;
+            }
+        }
+
+        /// <summary>The id named name, made (as aapt does for @+id/) when the Resource class lacks it.</summary>
+        public static int IdNamed (string name)
+        {
+            lock (sync) {
+                LoadNames ();
+                int id;
+                if (ids.TryGetValue ("id/" + name, out id))
                     return id;
-                if (type == "id") {
-                    // An id named only in a layout (@+id/) that the Resource class lacks gets its own number.
-                    id = 0x7f7f0000 + ids.Count;
-                    ids [type + "/" + name] = id;
-                    names [id] = Tuple.Create (type, name);
-                    return id;
-                }
-                return 0;
+                id = 0x7f7f0000 + ids.Count;
+                ids ["id/" + name] = id;
+                names [id] = Tuple.Create ("id", name);
+                return id;
             }
         }
 
@@ -126,6 +134,7 @@ namespace Android.Content.Res
         {
             if (string.IsNullOrEmpty (reference) || reference [0] != '@' && reference [0] != '?')
                 return 0;
+            bool create = reference.StartsWith ("@+id/", StringComparison.Ordinal);
             string r = reference.Substring (1).TrimStart ('+');
             bool android = r.StartsWith ("android:", StringComparison.Ordinal);
             if (android)
@@ -133,7 +142,8 @@ namespace Android.Content.Res
             int slash = r.IndexOf ('/');
             if (slash < 0)
                 return 0;
-            return Id (r.Substring (0, slash), (android ? "android:" : "") + r.Substring (slash + 1));
+            string type = r.Substring (0, slash), name = (android ? "android:" : "") + r.Substring (slash + 1);
+            return create ? IdNamed (name) : Id (type, name);
         }
 
         /// <summary>The resource file of a type folder (layout, menu, ...) for a name; null when missing.</summary>
@@ -142,7 +152,9 @@ namespace Android.Content.Res
             string dir = Path.Combine (Folder, type);
             if (!Directory.Exists (dir))
                 return null;
-            return Directory.GetFiles (dir).FirstOrDefault (f => string.Equals (Path.GetFileNameWithoutExtension (f), name, StringComparison.OrdinalIgnoreCase));
+            string[] files = Directory.GetFiles (dir);
+            return files.FirstOrDefault (f => Path.GetFileNameWithoutExtension (f) == name)
+                ?? files.FirstOrDefault (f => string.Equals (Path.GetFileNameWithoutExtension (f), name, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>The XML file behind a layout/menu/xml id.</summary>

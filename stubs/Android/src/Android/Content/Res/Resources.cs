@@ -83,7 +83,7 @@ namespace Android.Content.Res
         {
             var entry = ResourceTable.Lookup (id);
             if (entry != null && entry.Item2.StartsWith ("android:", StringComparison.Ordinal)) {
-                string v = ResourceTable.Resolve ("@android:" + type + "/" + entry.Item2.Substring (8).ToLowerInvariant ().Replace ("darkergray", "darker_gray"));
+                string v = ResourceTable.Resolve ("@android:" + type + "/" + entry.Item2.Substring (8).Replace ("darkergray", "darker_gray"));
                 if (v != null)
                     return v;
             }
