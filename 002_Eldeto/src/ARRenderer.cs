@@ -231,7 +231,11 @@ namespace Eldeto
 				return;
 			}
 			if (state == RenderState.MatrixRender) {
-				model.Transformations.Scale = Math.Min (MarkerSize.Width, MarkerSize.Height) / (2 * ModelRadius (model));
+				if (model.Mesh != null) {
+					model.Transformations.ScaleToFit (MarkerSize);
+				} else {
+					model.Transformations.Scale = Math.Min (MarkerSize.Width, MarkerSize.Height) / (2 * ModelRadius (model));
+				}
 			}
 			if (mActivity.CurModel != null) {
 				mActivity.OnModelScaleChanged ();

@@ -138,6 +138,7 @@ namespace Eldeto.Adapters
 		{
 			currentDSCategory = newCategory;			
 			Update ();
+			Refresh ();
 		}
 
 		public void ChangeSource (DataSource newSource)
@@ -146,6 +147,7 @@ namespace Eldeto.Adapters
 			// Switching source drops the category, because it belongs to the old source.
 			currentDSCategory = null;
 			Update ();			
+			Refresh ();
 		}
 
 		public void Update ()

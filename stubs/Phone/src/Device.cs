@@ -43,7 +43,9 @@ namespace Phone
         {
             DataFolder = Path.GetFullPath (dataFolder);
             string home = Path.Combine (DataFolder, "home");
-            Directory.CreateDirectory (home);
+            // The app's personal folder (Environment.SpecialFolder.Personal), as on Android; its
+            // database goes beside it, into home/Library.
+            Directory.CreateDirectory (Path.Combine (home, "Documents"));
             System.Environment.SetEnvironmentVariable ("HOME", home);
         }
 
@@ -73,10 +75,19 @@ namespace Phone
         }
 
         /// <summary>
-        /// Stops the UI loop; the app's threads end with the process.
+        /// Closes the app's activities (so it stops its camera and drawing threads) and stops the
+        /// UI loop.
         /// </summary>
         public void Quit ()
         {
+            if (Crash == null && uiThread != null && uiThread.IsAlive) {
+                OnUi (() => {
+                    foreach (Activity a in Host.Activities.Reverse ())
+                        a.Finish ();
+                    return 0;
+                });
+                WaitIdle (0.3, 5);
+            }
             Looper.MainLooper.Quit ();
             uiThread?.Join (TimeSpan.FromSeconds (5));
         }
@@ -97,7 +108,7 @@ namespace Phone
         {
             if (Crash != null)
                 return "crash: " + Crash;
-            return OnUi (Render);
+            return OnUi (Render, true);
         }
 
         /// <summary>
@@ -155,14 +166,24 @@ namespace Phone
             return Screen ();
         }
 
-        T OnUi<T> (Func<T> action)
+        /// <summary>
+        /// Runs action on the UI thread and waits for it; afterDrawing: once the messages due (the
+        /// layout and drawing of the last changes among them) have run, as the eye sees a frame.
+        /// </summary>
+        T OnUi<T> (Func<T> action, bool afterDrawing = false)
         {
             if (Thread.CurrentThread == uiThread)
                 return action ();
             T result = default (T);
             Exception error = null;
             var done = new ManualResetEventSlim ();
-            Host.Post (() => {
+            int waits = 0;
+            Action run = null;
+            run = () => {
+                if (afterDrawing && Looper.MainLooper.NextDueIn () == 0 && waits++ < 50) {
+                    Host.Post (run);
+                    return;
+                }
                 try {
                     result = action ();
                 } catch (Exception e) {
@@ -170,11 +191,13 @@ namespace Phone
                 } finally {
                     done.Set ();
                 }
-            });
+            };
+            Host.Post (run);
+            DateTime end = DateTime.UtcNow + CommandTimeout;
             while (!done.Wait (100)) {
                 if (Crash != null || !uiThread.IsAlive)
-                    return default (T);
-                if (!done.Wait (CommandTimeout))
+                    throw new InvalidOperationException ("The app crashed: " + Crash);
+                if (DateTime.UtcNow > end)
                     throw new TimeoutException ("The UI thread does not answer.");
             }
             if (error != null)
@@ -403,11 +426,19 @@ namespace Phone
             var group = v as ViewGroup;
             if (group == null)
                 return;
-            int headers = (v as ListView)?.HeaderViewsCount ?? 0;
+            // A list's rows go by their positions (headers first, as on Android).
+            var positions = new Dictionary<View, int> ();
+            if (list != null) {
+                int headers = (v as ListView)?.HeaderViewsCount ?? 0;
+                for (int p = 0; p < headers; p++)
+                    positions [list.ViewAt (p)] = p;
+                for (int p = Math.Max (headers, list.FirstVisiblePosition); p <= list.LastVisiblePosition; p++)
+                    positions [list.ViewAt (p)] = p;
+            }
             for (int i = 0; i < group.ChildCount; i++) {
                 View child = group.GetChildAt (i);
-                int position = list == null ? -1 : list.FirstVisiblePosition + i - headers;
-                if (list != null && i >= headers && position <= list.LastVisiblePosition && child.Visibility == ViewStates.Visible) {
+                int position;
+                if (positions.TryGetValue (child, out position) && child.Visibility == ViewStates.Visible) {
                     text.Append (' ', depth * 2).Append ('[').Append (position).AppendLine ("]");
                     Render (child, text, depth + 1);
                 } else {

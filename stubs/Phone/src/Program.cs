@@ -60,13 +60,26 @@ commands (one a line):
                 }
                 if (reply != null)
                     Print (reply);
-                device.WaitIdle ();
-                if (device.Crash != null)
+                if (!Settle (device))
                     break;
             }
-            device.WaitIdle ();
-            device.Quit ();
+            if (Settle (device))
+                device.Quit ();
             return device.Crash == null ? 0 : 1;
+        }
+
+        /// <summary>
+        /// Waits until the screen stands still, so that piped commands follow the app; false
+        /// once the app has crashed.
+        /// </summary>
+        static bool Settle (Device device)
+        {
+            try {
+                device.WaitIdle ();
+            } catch (Exception e) {
+                Print (e.Message);
+            }
+            return device.Crash == null;
         }
 
         /// <summary>

@@ -259,8 +259,8 @@ namespace Com.Qualcomm.Vuforia
         static FrameState Frame ()
         {
             var frame = new FrameState ();
-            if (initialized && TargetInView && imageTracker != null) {
-                foreach (var dataSet in imageTracker.Active)
+            if (initialized && TargetInView) {
+                foreach (var dataSet in ImageTracker ().Active)
                     foreach (var trackable in dataSet.Trackables)
                         frame.Results.Add (new ResultState {
                             // A 3x4 pose, row by row: no rotation, TargetDistance ahead.
