@@ -158,7 +158,10 @@ namespace Android.Runtime
         internal static void AttachPeer (IntPtr handle, Java.Lang.Object peer)
         {
             Entry e = GetEntry (handle);
-            if (e != null)
+            Java.Lang.Object live;
+            // The first living wrapper stays the peer, so a second one dropped later doesn't
+            // take the handle with it.
+            if (e != null && (e.Peer == null || !e.Peer.TryGetTarget (out live)))
                 e.Peer = new WeakReference<Java.Lang.Object> (peer);
         }
 

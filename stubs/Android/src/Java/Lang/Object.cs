@@ -92,6 +92,10 @@ namespace Java.Lang
         {
             if (handle == IntPtr.Zero)
                 return null;
+            JNIEnv.Entry entry = JNIEnv.GetEntry (handle);
+            Object peer = null;
+            if (entry != null && entry.Peer != null && entry.Peer.TryGetTarget (out peer) && (type == null || type.IsInstanceOfType (peer)))
+                return peer;
             object target = JNIEnv.Resolve (handle);
             if (target is IJavaObject jo && (type == null || type.IsInstanceOfType (jo)))
                 return jo;
