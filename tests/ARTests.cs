@@ -22,8 +22,6 @@ namespace Tests
         public ARTests()
         {
             ContentServerFixture.EnsureStarted();
-            // .NET takes HOME/Documents as the personal folder, where the app keeps its settings.
-            Directory.CreateDirectory(Path.Combine(data, "home", "Documents"));
         }
 
         public void Dispose()
