@@ -51,11 +51,6 @@ namespace Phone
             return (string) Call ("WaitFor", text, seconds);
         }
 
-        public string WaitIdle ()
-        {
-            return (string) Call ("WaitIdle", 0.7, 15.0);
-        }
-
         public void Dispose ()
         {
             Call ("Quit");

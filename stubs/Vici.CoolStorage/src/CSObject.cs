@@ -44,11 +44,6 @@ namespace Vici.CoolStorage
             get { return ValueOf(Class.PrimaryKey); }
         }
 
-        internal bool IsNew
-        {
-            get { return isNew; }
-        }
-
         internal bool IsChanged
         {
             get { return isNew || changed.Count > 0; }

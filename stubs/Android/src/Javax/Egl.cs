@@ -17,7 +17,6 @@ namespace Javax.Microedition.Khronos.Egl
     [Register ("javax/microedition/khronos/egl/EGLContext", DoNotGenerateAcw = true)]
     public class EGLContext : Java.Lang.Object
     {
-        internal int ClientVersion = 1;
     }
 
     [Register ("javax/microedition/khronos/egl/EGLDisplay", DoNotGenerateAcw = true)]
@@ -25,16 +24,9 @@ namespace Javax.Microedition.Khronos.Egl
     {
     }
 
-    [Register ("javax/microedition/khronos/egl/EGLSurface", DoNotGenerateAcw = true)]
-    public class EGLSurface : Java.Lang.Object
-    {
-    }
-
     public static class EGL10
     {
         public const int EglSuccess = 0x3000;
-        public const int EglBadConfig = 0x3005;
-        public const int EglBadDisplay = 0x3008;
         public const int EglBufferSize = 0x3020;
         public const int EglAlphaSize = 0x3021;
         public const int EglBlueSize = 0x3022;
@@ -45,8 +37,6 @@ namespace Javax.Microedition.Khronos.Egl
         public const int EglNone = 0x3038;
         public const int EglRenderableType = 0x3040;
         public static readonly EGLContext EglNoContext = new EGLContext ();
-        public static readonly EGLDisplay EglNoDisplay = new EGLDisplay ();
-        public static readonly EGLSurface EglNoSurface = new EGLSurface ();
         public static readonly Java.Lang.Object EglDefaultDisplay = new Java.Lang.Object ();
     }
 
@@ -60,7 +50,6 @@ namespace Javax.Microedition.Khronos.Egl
         bool EglGetConfigAttrib (EGLDisplay display, EGLConfig config, int attribute, int[] value);
         EGLContext EglCreateContext (EGLDisplay display, EGLConfig config, EGLContext shareContext, int[] attribList);
         bool EglDestroyContext (EGLDisplay display, EGLContext context);
-        bool EglTerminate (EGLDisplay display);
     }
 
     /// <summary>The phone's EGL.</summary>
@@ -140,19 +129,10 @@ namespace Javax.Microedition.Khronos.Egl
 
         public EGLContext EglCreateContext (EGLDisplay display, EGLConfig config, EGLContext shareContext, int[] attribList)
         {
-            var context = new EGLContext ();
-            for (int i = 0; attribList != null && i + 1 < attribList.Length && attribList [i] != EGL10.EglNone; i += 2)
-                if (attribList [i] == 0x3098)
-                    context.ClientVersion = attribList [i + 1];
-            return context;
+            return new EGLContext ();
         }
 
         public bool EglDestroyContext (EGLDisplay display, EGLContext context)
-        {
-            return true;
-        }
-
-        public bool EglTerminate (EGLDisplay display)
         {
             return true;
         }

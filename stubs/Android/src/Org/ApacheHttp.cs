@@ -1,5 +1,5 @@
 // Stand-in for Android's bundled Apache HttpClient interfaces (org.apache.http), which the
-// Vuforia and Volley bindings name in signatures; handles from Java are wrapped by the invokers.
+// Vuforia and Volley bindings name in signatures; handles from Java are wrapped by the invoker.
 using System;
 using Android.Runtime;
 
@@ -8,13 +8,6 @@ namespace Org.Apache.Http
     [Register ("org/apache/http/HttpResponse", DoNotGenerateAcw = true)]
     public interface IHttpResponse : IJavaObject
     {
-    }
-
-    sealed class IHttpResponseInvoker : Java.Lang.Object, IHttpResponse
-    {
-        public IHttpResponseInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
-        {
-        }
     }
 }
 

@@ -24,7 +24,6 @@ namespace Android.Runtime
         public string Signature { get; set; }
         public string Connector { get; set; }
         public bool DoNotGenerateAcw { get; set; }
-        public int ApiSince { get; set; }
     }
 
     [AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
@@ -36,7 +35,6 @@ namespace Android.Runtime
     {
         DoNotTransfer = 0,
         TransferLocalRef = 1,
-        TransferGlobalRef = 2,
     }
 
     public interface IJavaObject : IDisposable
@@ -47,19 +45,13 @@ namespace Android.Runtime
     /// <summary>One JNI call argument: a primitive value or an object handle.</summary>
     public struct JValue
     {
-        public static readonly JValue Zero = new JValue (IntPtr.Zero);
-
         /// <summary>The boxed primitive, or an IntPtr handle for objects.</summary>
         public readonly object Value;
 
         public JValue (bool value) { Value = value; }
-        public JValue (sbyte value) { Value = value; }
-        public JValue (char value) { Value = value; }
-        public JValue (short value) { Value = value; }
         public JValue (int value) { Value = value; }
         public JValue (long value) { Value = value; }
         public JValue (float value) { Value = value; }
-        public JValue (double value) { Value = value; }
         public JValue (IntPtr value) { Value = value; }
         public JValue (IJavaObject value) { Value = value == null ? IntPtr.Zero : value.Handle; }
     }

@@ -36,10 +36,7 @@ namespace Android.Runtime
         public JValue[] Args { get; internal set; }
 
         public int Int (int i) { return Convert.ToInt32 (Args [i].Value); }
-        public long Long (int i) { return Convert.ToInt64 (Args [i].Value); }
         public float Float (int i) { return Convert.ToSingle (Args [i].Value); }
-        public double Double (int i) { return Convert.ToDouble (Args [i].Value); }
-        public bool Bool (int i) { return Convert.ToBoolean (Args [i].Value); }
 
         /// <summary>The Java-side object an argument's handle stands for (string, array, state or managed peer).</summary>
         public object Target (int i)
@@ -48,11 +45,6 @@ namespace Android.Runtime
         }
 
         public string String (int i) { return Target (i) as string; }
-
-        public T Object<T> (int i) where T : class, IJavaObject
-        {
-            return Java.Lang.Object.GetObject<T> ((IntPtr) Args [i].Value, JniHandleOwnership.DoNotTransfer);
-        }
     }
 
     public static class JNIEnv
@@ -87,8 +79,6 @@ namespace Android.Runtime
         static readonly ConditionalWeakTable<object, Entry> byTarget = new ConditionalWeakTable<object, Entry> ();
         static readonly Dictionary<string, JavaClassHandler> handlers = new Dictionary<string, JavaClassHandler> ();
         static readonly Dictionary<string, object> staticFields = new Dictionary<string, object> ();
-
-        public static IntPtr Handle { get { return (IntPtr) 1; } }
 
         /// <summary>Registers a stand-in Java class under its slash-separated name.</summary>
         public static void RegisterClass (string className, JavaClassHandler handler)
@@ -222,11 +212,6 @@ namespace Android.Runtime
             return cachedJniClassHandle;
         }
 
-        public static IntPtr FindClass (Type type)
-        {
-            return FindClass (JavaName (type));
-        }
-
         static string ClassName (IntPtr classRef)
         {
             return (Resolve (classRef) as ClassRef)?.Name;
@@ -289,7 +274,6 @@ namespace Android.Runtime
 
         public static IntPtr NewGlobalRef (IntPtr jobject) { return jobject; }
         public static void DeleteGlobalRef (IntPtr jobject) { }
-        public static IntPtr NewLocalRef (IntPtr jobject) { return jobject; }
 
         /// <summary>Drops a handle nothing managed holds on to.</summary>
         public static void DeleteLocalRef (IntPtr jobject)
@@ -306,11 +290,6 @@ namespace Android.Runtime
         public static IntPtr ToLocalJniHandle (IJavaObject value)
         {
             return value == null ? IntPtr.Zero : value.Handle;
-        }
-
-        public static IntPtr ToJniHandle (IJavaObject value)
-        {
-            return ToLocalJniHandle (value);
         }
 
         // Strings and arrays
@@ -334,11 +313,6 @@ namespace Android.Runtime
             return array == null ? IntPtr.Zero : Add (new Entry { Target = (T[]) array.Clone (), ClassName = "[" });
         }
 
-        public static IntPtr NewArray (Array array, Type elementType)
-        {
-            return array == null ? IntPtr.Zero : Add (new Entry { Target = array.Clone (), ClassName = "[" });
-        }
-
         public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
         {
             Array source = Resolve (array_ptr) as Array;
@@ -350,16 +324,6 @@ namespace Android.Runtime
             if (transfer != JniHandleOwnership.DoNotTransfer)
                 DeleteLocalRef (array_ptr);
             return copy;
-        }
-
-        public static T[] GetArray<T> (IntPtr array_ptr)
-        {
-            return (T[]) GetArray (array_ptr, JniHandleOwnership.DoNotTransfer, typeof (T));
-        }
-
-        public static int GetArrayLength (IntPtr array_ptr)
-        {
-            return (Resolve (array_ptr) as Array)?.Length ?? 0;
         }
 
         /// <summary>Copies a Java array into a managed one.</summary>
@@ -428,22 +392,12 @@ namespace Android.Runtime
             return Create (JavaName (type), jniCtorSignature, constructorParameters);
         }
 
-        public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, params JValue[] constructorParameters)
-        {
-            return Create (jniClassName, jniCtorSignature, constructorParameters);
-        }
-
         public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters)
         {
         }
 
         public static void FinishCreateInstance (IntPtr instance, string jniCtorSignature, params JValue[] constructorParameters)
         {
-        }
-
-        public static IntPtr NewObject (IntPtr jclass, IntPtr jmethod, params JValue[] parms)
-        {
-            return StartCreateInstance (jclass, jmethod, parms);
         }
 
         static object Invoke (IntPtr instance, IntPtr methodId, JValue[] args)
@@ -475,29 +429,20 @@ namespace Android.Runtime
 
         public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod, parms); }
         public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Value<bool> (Invoke (jobject, jmethod, parms)); }
-        public static sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Value<sbyte> (Invoke (jobject, jmethod, parms)); }
-        public static char CallCharMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Value<char> (Invoke (jobject, jmethod, parms)); }
-        public static short CallShortMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Value<short> (Invoke (jobject, jmethod, parms)); }
         public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Value<int> (Invoke (jobject, jmethod, parms)); }
-        public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Value<long> (Invoke (jobject, jmethod, parms)); }
         public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Value<float> (Invoke (jobject, jmethod, parms)); }
-        public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return Value<double> (Invoke (jobject, jmethod, parms)); }
         public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms) { return ToHandle (Invoke (jobject, jmethod, parms)); }
 
         public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (jobject, jmethod, parms); }
         public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Value<bool> (Invoke (jobject, jmethod, parms)); }
         public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Value<int> (Invoke (jobject, jmethod, parms)); }
-        public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Value<long> (Invoke (jobject, jmethod, parms)); }
         public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Value<float> (Invoke (jobject, jmethod, parms)); }
-        public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Value<double> (Invoke (jobject, jmethod, parms)); }
         public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return ToHandle (Invoke (jobject, jmethod, parms)); }
 
         public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { Invoke (IntPtr.Zero, jmethod, parms); }
         public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Value<bool> (Invoke (IntPtr.Zero, jmethod, parms)); }
         public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Value<int> (Invoke (IntPtr.Zero, jmethod, parms)); }
         public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Value<long> (Invoke (IntPtr.Zero, jmethod, parms)); }
-        public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Value<float> (Invoke (IntPtr.Zero, jmethod, parms)); }
-        public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return Value<double> (Invoke (IntPtr.Zero, jmethod, parms)); }
         public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms) { return ToHandle (Invoke (IntPtr.Zero, jmethod, parms)); }
 
         // Fields: kept per object (static ones per class); a field never set asks the class's stand-in.
@@ -544,42 +489,20 @@ namespace Android.Runtime
             }
         }
 
-        /// <summary>The value a stand-in class's field holds on a Java-side object (for the stand-ins themselves).</summary>
-        public static object GetFieldValue (object self, string name)
-        {
-            lock (sync) {
-                Entry e;
-                object v = null;
-                if (self != null && byTarget.TryGetValue (self, out e) && e.Fields != null)
-                    e.Fields.TryGetValue (name, out v);
-                return v;
-            }
-        }
-
         public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) { return Value<bool> (GetField (jobject, jfieldID, false)); }
         public static int GetIntField (IntPtr jobject, IntPtr jfieldID) { return Value<int> (GetField (jobject, jfieldID, false)); }
         public static long GetLongField (IntPtr jobject, IntPtr jfieldID) { return Value<long> (GetField (jobject, jfieldID, false)); }
-        public static float GetFloatField (IntPtr jobject, IntPtr jfieldID) { return Value<float> (GetField (jobject, jfieldID, false)); }
-        public static double GetDoubleField (IntPtr jobject, IntPtr jfieldID) { return Value<double> (GetField (jobject, jfieldID, false)); }
         public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) { return ToHandle (GetField (jobject, jfieldID, false)); }
 
-        public static bool GetStaticBooleanField (IntPtr jclass, IntPtr jfieldID) { return Value<bool> (GetField (jclass, jfieldID, true)); }
         public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) { return Value<int> (GetField (jclass, jfieldID, true)); }
-        public static long GetStaticLongField (IntPtr jclass, IntPtr jfieldID) { return Value<long> (GetField (jclass, jfieldID, true)); }
-        public static float GetStaticFloatField (IntPtr jclass, IntPtr jfieldID) { return Value<float> (GetField (jclass, jfieldID, true)); }
         public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) { return ToHandle (GetField (jclass, jfieldID, true)); }
 
         public static void SetField (IntPtr jobject, IntPtr jfieldID, bool val) { PutField (jobject, jfieldID, val, false); }
         public static void SetField (IntPtr jobject, IntPtr jfieldID, int val) { PutField (jobject, jfieldID, val, false); }
         public static void SetField (IntPtr jobject, IntPtr jfieldID, long val) { PutField (jobject, jfieldID, val, false); }
-        public static void SetField (IntPtr jobject, IntPtr jfieldID, float val) { PutField (jobject, jfieldID, val, false); }
-        public static void SetField (IntPtr jobject, IntPtr jfieldID, double val) { PutField (jobject, jfieldID, val, false); }
         public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr val) { PutField (jobject, jfieldID, Resolve (val), false); }
 
-        public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, bool val) { PutField (jclass, jfieldID, val, true); }
         public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, int val) { PutField (jclass, jfieldID, val, true); }
-        public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, long val) { PutField (jclass, jfieldID, val, true); }
-        public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, float val) { PutField (jclass, jfieldID, val, true); }
         public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, IntPtr val) { PutField (jclass, jfieldID, Resolve (val), true); }
     }
 

@@ -36,25 +36,6 @@ namespace Java.Interop
             return null;
         }
 
-        /// <summary>The managed type registered for a slash-separated Java class name, or null.</summary>
-        public static Type GetJavaToManagedType (string javaType)
-        {
-            int slash = javaType.LastIndexOf ('/');
-            string package = slash < 0 ? "" : javaType.Substring (0, slash);
-            List<Converter<string, Type>> list;
-            lock (sync) {
-                if (!packages.TryGetValue (package, out list))
-                    return null;
-                list = new List<Converter<string, Type>> (list);
-            }
-            foreach (var lookup in list) {
-                Type t = lookup (javaType);
-                if (t != null)
-                    return t;
-            }
-            return null;
-        }
-
         /// <summary>Calls the RegisterPackages of each binding assembly given, as the runtime does at start.</summary>
         public static void RegisterAssembly (Assembly assembly)
         {

@@ -4,7 +4,6 @@
 using System;
 using System.Linq;
 using Android.Content;
-using Android.Graphics.Drawables;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
@@ -15,7 +14,6 @@ namespace Xamarin.ActionbarSherlockBinding.App
     [Register ("com/actionbarsherlock/app/ActionBar", DoNotGenerateAcw = true)]
     public abstract class ActionBar : Java.Lang.Object
     {
-        public const int DisplayUseLogo = 1;
         public const int DisplayShowHome = 2;
         public const int DisplayHomeAsUp = 4;
         public const int DisplayShowTitle = 8;
@@ -23,48 +21,28 @@ namespace Xamarin.ActionbarSherlockBinding.App
 
         public abstract Context ThemedContext { get; }
         public abstract int Height { get; }
-        public abstract bool IsShowing { get; }
         public string Title {
             get { return TitleText; }
             set { SetTitle (value); }
         }
 
         protected abstract string TitleText { get; }
-        public abstract View CustomView { get; }
-        public abstract int DisplayOptions { get; }
         public abstract void Hide ();
         public abstract void Show ();
         public abstract void SetTitle (int resId);
         public abstract void SetTitle (string title);
-        public abstract void SetSubtitle (string subtitle);
-        public abstract void SetCustomView (View view);
         public abstract void SetCustomView (View view, LayoutParams layoutParams);
-        public abstract void SetCustomView (int resId);
         public abstract void SetDisplayOptions (int options, int mask);
-        public abstract void SetIcon (int resId);
-        public abstract void SetLogo (int resId);
-        public abstract void SetBackgroundDrawable (Drawable d);
-        public abstract void SetHomeButtonEnabled (bool enabled);
 
         public void SetDisplayShowHomeEnabled (bool showHome) { SetDisplayOptions (showHome ? DisplayShowHome : 0, DisplayShowHome); }
         public void SetDisplayHomeAsUpEnabled (bool showHomeAsUp) { SetDisplayOptions (showHomeAsUp ? DisplayHomeAsUp : 0, DisplayHomeAsUp); }
         public void SetDisplayShowTitleEnabled (bool showTitle) { SetDisplayOptions (showTitle ? DisplayShowTitle : 0, DisplayShowTitle); }
         public void SetDisplayShowCustomEnabled (bool showCustom) { SetDisplayOptions (showCustom ? DisplayShowCustom : 0, DisplayShowCustom); }
-        public void SetDisplayUseLogoEnabled (bool useLogo) { SetDisplayOptions (useLogo ? DisplayUseLogo : 0, DisplayUseLogo); }
 
         [Register ("com/actionbarsherlock/app/ActionBar$LayoutParams", DoNotGenerateAcw = true)]
         public new class LayoutParams : ViewGroup.MarginLayoutParams
         {
-            public GravityFlags Gravity;
-
-            public LayoutParams (int width, int height) : base (width, height) { }
             public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
-            public LayoutParams (int gravity) : base (WrapContent, MatchParent) { Gravity = (GravityFlags) gravity; }
-        }
-
-        [Register ("com/actionbarsherlock/app/ActionBar$Tab", DoNotGenerateAcw = true)]
-        public abstract class Tab : Java.Lang.Object
-        {
         }
     }
 
@@ -126,10 +104,7 @@ namespace Xamarin.ActionbarSherlockBinding.App
 
         public override Context ThemedContext { get { return activity; } }
         public override int Height { get { return (int) (48 * activity.Resources.DisplayMetrics.Density); } }
-        public override bool IsShowing { get { return bar.Visibility == ViewStates.Visible; } }
         protected override string TitleText { get { return title.Text; } }
-        public override View CustomView { get { return custom.ChildCount > 0 ? custom.GetChildAt (0) : null; } }
-        public override int DisplayOptions { get { return options; } }
         public override void Hide () { bar.Visibility = ViewStates.Gone; }
         public override void Show () { bar.Visibility = ViewStates.Visible; }
         public override void SetTitle (int resId) { SetTitle (activity.GetString (resId)); }
@@ -144,9 +119,6 @@ namespace Xamarin.ActionbarSherlockBinding.App
             title.Text = text ?? "";
         }
 
-        public override void SetSubtitle (string subtitle) { }
-        public override void SetCustomView (View view) { SetCustomView (view, new LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.MatchParent)); }
-
         public override void SetCustomView (View view, LayoutParams layoutParams)
         {
             custom.RemoveAllViews ();
@@ -155,20 +127,10 @@ namespace Xamarin.ActionbarSherlockBinding.App
             Apply ();
         }
 
-        public override void SetCustomView (int resId)
-        {
-            SetCustomView (new LayoutInflater (activity).Inflate (resId, custom, false));
-        }
-
         public override void SetDisplayOptions (int options, int mask)
         {
             this.options = (this.options & ~mask) | (options & mask);
             Apply ();
         }
-
-        public override void SetIcon (int resId) { }
-        public override void SetLogo (int resId) { }
-        public override void SetBackgroundDrawable (Drawable d) { bar.SetBackgroundDrawable (d); }
-        public override void SetHomeButtonEnabled (bool enabled) { }
     }
 }

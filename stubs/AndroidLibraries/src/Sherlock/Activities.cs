@@ -19,10 +19,6 @@ namespace Xamarin.ActionbarSherlockBinding.App
         {
         }
 
-        protected SherlockFragmentActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-        }
-
         public ActionBar SupportActionBar {
             get { return actionBar ?? (actionBar = new ActionBarImpl (this)); }
         }
@@ -33,20 +29,6 @@ namespace Xamarin.ActionbarSherlockBinding.App
 
         public void SetSupportProgressBarIndeterminateVisibility (bool visible)
         {
-        }
-
-        public void SetSupportProgressBarVisibility (bool visible)
-        {
-        }
-
-        public bool RequestWindowFeature (long featureId)
-        {
-            return true;
-        }
-
-        public override void SupportInvalidateOptionsMenu ()
-        {
-            InvalidateOptionsMenu ();
         }
 
         protected override void OnTitleChanged (Java.Lang.ICharSequence title, Android.Graphics.Color color)
@@ -109,15 +91,6 @@ namespace Xamarin.ActionbarSherlockBinding.App
 
         public SherlockFragmentActivity SherlockActivity {
             get { return Activity as SherlockFragmentActivity; }
-        }
-
-        public virtual void OnCreateOptionsMenu (IMenu menu, MenuInflater inflater)
-        {
-        }
-
-        public virtual bool OnOptionsItemSelected (IMenuItem item)
-        {
-            return false;
         }
     }
 }

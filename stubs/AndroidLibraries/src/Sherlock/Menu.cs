@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.Content.Res;
-using Android.Graphics.Drawables;
 using Android.Runtime;
 using Android.Views;
 
@@ -15,33 +14,15 @@ namespace Xamarin.ActionbarSherlockBinding.Views
     public interface IMenu : IJavaObject
     {
         IMenuItem FindItem (int id);
-        IMenuItem GetItem (int index);
-        int Size ();
-        IMenuItem Add (string title);
-        IMenuItem Add (int groupId, int itemId, int order, string title);
-        void RemoveItem (int id);
-        void Clear ();
-        void SetGroupVisible (int group, bool visible);
-        bool HasVisibleItems { get; }
     }
 
     [Register ("com/actionbarsherlock/view/MenuItem", DoNotGenerateAcw = true)]
     public interface IMenuItem : IJavaObject
     {
         int ItemId { get; }
-        int GroupId { get; }
-        string TitleFormatted { get; }
-        bool IsVisible { get; }
-        bool IsEnabled { get; }
         View ActionView { get; }
         IMenuItem SetVisible (bool visible);
-        IMenuItem SetEnabled (bool enabled);
-        IMenuItem SetTitle (int title);
-        IMenuItem SetTitle (string title);
-        IMenuItem SetIcon (int iconRes);
-        IMenuItem SetIcon (Drawable icon);
         IMenuItem SetActionView (View view);
-        IMenuItem SetActionView (int resId);
         void SetShowAsAction (int actionEnum);
     }
 
@@ -70,14 +51,6 @@ namespace Xamarin.ActionbarSherlockBinding.Views
         }
 
         public IMenuItem FindItem (int id) { return Wrap (Inner.FindItem (id)); }
-        public IMenuItem GetItem (int index) { return Wrap (Inner.GetItem (index)); }
-        public int Size () { return Inner.Size (); }
-        public IMenuItem Add (string title) { return Wrap (Inner.Add (title)); }
-        public IMenuItem Add (int groupId, int itemId, int order, string title) { return Wrap (Inner.Add (groupId, itemId, order, title)); }
-        public void RemoveItem (int id) { Inner.RemoveItem (id); Changed?.Invoke (); }
-        public void Clear () { Inner.Clear (); items.Clear (); Changed?.Invoke (); }
-        public void SetGroupVisible (int group, bool visible) { Inner.SetGroupVisible (group, visible); Changed?.Invoke (); }
-        public bool HasVisibleItems { get { return Inner.HasVisibleItems; } }
     }
 
     sealed class SherlockMenuItem : Java.Lang.Object, IMenuItem
@@ -99,19 +72,9 @@ namespace Xamarin.ActionbarSherlockBinding.Views
         }
 
         public int ItemId { get { return Inner.ItemId; } }
-        public int GroupId { get { return Inner.GroupId; } }
-        public string TitleFormatted { get { return Inner.TitleFormatted; } }
-        public bool IsVisible { get { return Inner.IsVisible; } }
-        public bool IsEnabled { get { return Inner.IsEnabled; } }
         public View ActionView { get { return Inner.ActionView; } }
         public IMenuItem SetVisible (bool visible) { Inner.SetVisible (visible); return Changed (); }
-        public IMenuItem SetEnabled (bool enabled) { Inner.SetEnabled (enabled); return Changed (); }
-        public IMenuItem SetTitle (int title) { Inner.SetTitle (title); return Changed (); }
-        public IMenuItem SetTitle (string title) { Inner.SetTitle (title); return Changed (); }
-        public IMenuItem SetIcon (int iconRes) { Inner.SetIcon (iconRes); return this; }
-        public IMenuItem SetIcon (Drawable icon) { Inner.SetIcon (icon); return this; }
         public IMenuItem SetActionView (View view) { Inner.SetActionView (view); return Changed (); }
-        public IMenuItem SetActionView (int resId) { Inner.SetActionView (resId); return Changed (); }
         public void SetShowAsAction (int actionEnum) { Inner.SetShowAsAction ((ShowAsAction) actionEnum); Changed (); }
     }
 

@@ -22,7 +22,6 @@ namespace Xamarin.ActionbarSherlockBinding.Widget
         bool iconifiedByDefault = true;
         View.IOnClickListener searchClickListener;
         IOnCloseListener closeListener;
-        IOnQueryTextListener queryTextListener;
 
         public SearchView (Context context) : this (context, null)
         {
@@ -49,10 +48,6 @@ namespace Xamarin.ActionbarSherlockBinding.Widget
             UpdateViews ();
         }
 
-        protected SearchView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-        }
-
         public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
         public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
         public event EventHandler<CloseEventArgs> Close;
@@ -77,19 +72,6 @@ namespace Xamarin.ActionbarSherlockBinding.Widget
             }
         }
 
-        public bool IconifiedByDefault {
-            get { return iconifiedByDefault; }
-        }
-
-        public void SetIconifiedByDefault (bool iconified)
-        {
-            iconifiedByDefault = iconified;
-            UpdateViews ();
-        }
-
-        public bool SubmitButtonEnabled { get; set; }
-        public int MaxWidth { get; set; }
-
         public void SetOnSearchClickListener (View.IOnClickListener listener)
         {
             searchClickListener = listener;
@@ -98,11 +80,6 @@ namespace Xamarin.ActionbarSherlockBinding.Widget
         public void SetOnCloseListener (IOnCloseListener listener)
         {
             closeListener = listener;
-        }
-
-        public void SetOnQueryTextListener (IOnQueryTextListener listener)
-        {
-            queryTextListener = listener;
         }
 
         /// <summary>Sets the queryField's text (telling the change listeners) and submits it when asked and not empty.</summary>
@@ -154,8 +131,6 @@ namespace Xamarin.ActionbarSherlockBinding.Widget
 
         void OnTextChanged (string text)
         {
-            if (queryTextListener != null && queryTextListener.OnQueryTextChange (text))
-                return;
             QueryTextChange?.Invoke (this, new QueryTextChangeEventArgs (false, text));
         }
 
@@ -164,14 +139,7 @@ namespace Xamarin.ActionbarSherlockBinding.Widget
             string query = queryField.Text;
             if (query.Length == 0)
                 return;
-            if (queryTextListener != null && queryTextListener.OnQueryTextSubmit (query))
-                return;
             QueryTextSubmit?.Invoke (this, new QueryTextSubmitEventArgs (false, query));
-        }
-
-        public override bool DispatchKeyEventPreIme (KeyEvent e)
-        {
-            return base.DispatchKeyEventPreIme (e);
         }
 
         public class QueryTextChangeEventArgs : EventArgs
@@ -212,13 +180,6 @@ namespace Xamarin.ActionbarSherlockBinding.Widget
         public interface IOnCloseListener : IJavaObject
         {
             bool OnClose ();
-        }
-
-        [Register ("com/actionbarsherlock/widget/SearchView$OnQueryTextListener", DoNotGenerateAcw = true)]
-        public interface IOnQueryTextListener : IJavaObject
-        {
-            bool OnQueryTextChange (string newText);
-            bool OnQueryTextSubmit (string query);
         }
     }
 }

@@ -17,14 +17,7 @@ namespace Com.Slidingmenu.Lib
     [Register ("com/slidingmenu/lib/SlidingMenu", DoNotGenerateAcw = true)]
     public class SlidingMenu : FrameLayout
     {
-        public const int TouchmodeMargin = 0;
         public const int TouchmodeFullscreen = 1;
-        public const int TouchmodeNone = 2;
-        public const int Left = 0;
-        public const int Right = 1;
-        public const int LeftRight = 2;
-        public const int SlidingWindow = 0;
-        public const int SlidingContent = 1;
 
         readonly FrameLayout above;
         readonly FrameLayout behind;
@@ -57,15 +50,9 @@ namespace Com.Slidingmenu.Lib
         }
 
         public int BehindOffset { get; set; }
-        public int BehindWidth { get; set; }
         public float BehindScrollScale { get; set; }
         public bool SlidingEnabled { get; set; } = true;
         public int TouchModeAbove { get; set; }
-        public int TouchModeBehind { get; set; }
-        public int Mode { get; set; }
-        public int ShadowWidth { get; set; }
-        public bool FadeEnabled { get; set; }
-        public float FadeDegree { get; set; }
 
         public bool IsMenuShowing {
             get { return behind.Visibility == ViewStates.Visible; }
@@ -116,11 +103,6 @@ namespace Com.Slidingmenu.Lib
             content.AddView (this, new ViewGroup.LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
         }
 
-        public void ShowMenu ()
-        {
-            ShowMenu (true);
-        }
-
         public void ShowMenu (bool animate)
         {
             if (!SlidingEnabled)
@@ -161,9 +143,6 @@ namespace Com.Slidingmenu.Lib
         public void AddIgnoredView (View v) { ignored.Add (v); }
         public void RemoveIgnoredView (View v) { ignored.Remove (v); }
         public void ClearIgnoredViews () { ignored.Clear (); }
-        public void SetShadowDrawable (int resId) { }
-        public void SetShadowWidthRes (int resId) { }
-        public void SetBehindOffsetRes (int resId) { BehindOffset = Resources.GetDimensionPixelSize (resId); }
     }
 
     /// <summary>A Sherlock fragment activity whose content sits above a sliding menu.</summary>
@@ -173,10 +152,6 @@ namespace Com.Slidingmenu.Lib
         SlidingMenu menu;
 
         public SlidingFragmentActivity ()
-        {
-        }
-
-        protected SlidingFragmentActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
         {
         }
 
@@ -201,39 +176,13 @@ namespace Com.Slidingmenu.Lib
             menu.Content = view;
         }
 
-        public override void SetContentView (View view, ViewGroup.LayoutParams @params)
-        {
-            view.LayoutParameters = @params;
-            menu.Content = view;
-        }
-
         public void SetBehindContentView (int layoutResID)
         {
             menu.SetMenu (layoutResID);
         }
 
-        public void SetBehindContentView (View view)
-        {
-            menu.Menu = view;
-        }
-
         public void SetSlidingActionBarEnabled (bool slidingActionBarEnabled)
         {
-        }
-
-        public void Toggle ()
-        {
-            menu.Toggle ();
-        }
-
-        public void ShowMenu ()
-        {
-            menu.ShowMenu ();
-        }
-
-        public void ShowContent ()
-        {
-            menu.ShowContent ();
         }
     }
 }

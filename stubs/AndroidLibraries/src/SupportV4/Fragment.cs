@@ -36,18 +36,12 @@ namespace Android.Support.V4.App
         public bool RetainInstance { get; set; }
         public string Tag { get; internal set; }
         public int Id { get; internal set; }
-        public bool IsHidden { get; internal set; }
         public bool IsDetached { get; internal set; }
         public bool IsRemoving { get; internal set; }
-        public bool HasOptionsMenu { get; private set; }
         public bool UserVisibleHint { get; set; } = true;
 
         public FragmentActivity Activity {
             get { return Manager?.Activity; }
-        }
-
-        public FragmentManager FragmentManager {
-            get { return Manager; }
         }
 
         public FragmentManager ChildFragmentManager {
@@ -68,22 +62,6 @@ namespace Android.Support.V4.App
             get { return view; }
         }
 
-        public bool IsAdded {
-            get { return Manager != null && !IsRemoving; }
-        }
-
-        public bool IsResumed {
-            get { return State == FragmentManager.Resumed; }
-        }
-
-        public bool IsVisible {
-            get { return IsAdded && !IsHidden && view != null && view.Visibility == ViewStates.Visible; }
-        }
-
-        public bool IsInLayout {
-            get { return false; }
-        }
-
         public Resources Resources {
             get { return Activity.Resources; }
         }
@@ -98,19 +76,9 @@ namespace Android.Support.V4.App
             return Resources.GetString (resId, formatArgs);
         }
 
-        public void SetHasOptionsMenu (bool hasMenu)
-        {
-            HasOptionsMenu = hasMenu;
-        }
-
         public void StartActivity (Intent intent)
         {
             Activity.StartActivity (intent);
-        }
-
-        public void StartActivityForResult (Intent intent, int requestCode)
-        {
-            Activity.StartActivityForResult (intent, requestCode);
         }
 
         public virtual void OnAttach (Android.App.Activity activity) { }
@@ -126,10 +94,7 @@ namespace Android.Support.V4.App
         public virtual void OnDestroy () { }
         public virtual void OnDetach () { }
         public virtual void OnSaveInstanceState (Bundle outState) { }
-        public virtual void OnHiddenChanged (bool hidden) { }
         public virtual void OnConfigurationChanged (Configuration newConfig) { }
-        public virtual void OnLowMemory () { }
-        public virtual void OnActivityResult (int requestCode, int resultCode, Intent data) { }
 
         /// <summary>Moves the fragment step by step to state (see FragmentManager's states).</summary>
         internal void MoveTo (int target)
@@ -196,8 +161,6 @@ namespace Android.Support.V4.App
                 (view.Parent as ViewGroup)?.RemoveView (view);
                 container.AddView (view);
             }
-            if (IsHidden)
-                view.Visibility = ViewStates.Gone;
             OnViewCreated (view, null);
         }
     }
@@ -214,7 +177,6 @@ namespace Android.Support.V4.App
         readonly FragmentActivity activity;
         readonly List<Fragment> added = new List<Fragment> ();
         readonly List<Action> pending = new List<Action> ();
-        readonly Stack<List<Action>> backStack = new Stack<List<Action>> ();
         int state;
         bool scheduled;
 
@@ -239,10 +201,6 @@ namespace Android.Support.V4.App
             get { return added.Count == 0 ? null : added.ToList (); }
         }
 
-        public int BackStackEntryCount {
-            get { return backStack.Count; }
-        }
-
         internal ViewGroup FindContainer (int id)
         {
             View v = ParentFragment != null ? ParentFragment.View?.FindViewById (id) : activity.FindViewById (id);
@@ -261,11 +219,6 @@ namespace Android.Support.V4.App
             return tag == null ? null : added.LastOrDefault (f => f.Tag == tag);
         }
 
-        public Fragment FindFragmentById (int id)
-        {
-            return added.LastOrDefault (f => f.Id == id);
-        }
-
         /// <summary>Runs the committed transactions now.</summary>
         public bool ExecutePendingTransactions ()
         {
@@ -280,21 +233,6 @@ namespace Android.Support.V4.App
             return any;
         }
 
-        public bool PopBackStackImmediate ()
-        {
-            ExecutePendingTransactions ();
-            if (backStack.Count == 0)
-                return false;
-            foreach (Action undo in backStack.Pop ())
-                undo ();
-            return true;
-        }
-
-        public void PopBackStack ()
-        {
-            Enqueue (() => PopBackStackImmediate ());
-        }
-
         internal void Enqueue (Action a)
         {
             pending.Add (a);
@@ -302,11 +240,6 @@ namespace Android.Support.V4.App
                 return;
             scheduled = true;
             new Handler (Looper.MainLooper).Post (() => ExecutePendingTransactions ());
-        }
-
-        internal void PushBackStack (List<Action> undo)
-        {
-            backStack.Push (undo);
         }
 
         internal void AddFragment (Fragment f, int containerId, string tag)
@@ -352,16 +285,6 @@ namespace Android.Support.V4.App
             f.MoveTo (state);
         }
 
-        internal void SetHidden (Fragment f, bool hidden)
-        {
-            if (f.IsHidden == hidden)
-                return;
-            f.IsHidden = hidden;
-            if (f.View != null)
-                f.View.Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
-            f.OnHiddenChanged (hidden);
-        }
-
         /// <summary>Moves every fragment to the host's new state.</summary>
         internal void MoveTo (int newState)
         {
@@ -380,14 +303,8 @@ namespace Android.Support.V4.App
     [Register ("android/support/v4/app/FragmentTransaction", DoNotGenerateAcw = true)]
     public class FragmentTransaction : Java.Lang.Object
     {
-        public const int TransitFragmentOpen = 4097;
-        public const int TransitFragmentClose = 8194;
-        public const int TransitFragmentFade = 4099;
-
         readonly FragmentManager manager;
         readonly List<Action> ops = new List<Action> ();
-        readonly List<Action> undo = new List<Action> ();
-        bool addToBackStack;
         bool committed;
 
         internal FragmentTransaction (FragmentManager manager)
@@ -395,11 +312,9 @@ namespace Android.Support.V4.App
             this.manager = manager;
         }
 
-        FragmentTransaction Op (Action op, Action reverse)
+        FragmentTransaction Op (Action op)
         {
             ops.Add (op);
-            if (reverse != null)
-                undo.Insert (0, reverse);
             return this;
         }
 
@@ -415,7 +330,7 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction Add (int containerViewId, Fragment fragment, string tag)
         {
-            return Op (() => manager.AddFragment (fragment, containerViewId, tag), () => manager.RemoveFragment (fragment));
+            return Op (() => manager.AddFragment (fragment, containerViewId, tag));
         }
 
         public FragmentTransaction Replace (int containerViewId, Fragment fragment)
@@ -426,60 +341,28 @@ namespace Android.Support.V4.App
         /// <summary>Removes the fragments in the container, then adds fragment there.</summary>
         public FragmentTransaction Replace (int containerViewId, Fragment fragment, string tag)
         {
-            var removed = new List<Fragment> ();
             return Op (() => {
                 foreach (Fragment old in (manager.Fragments ?? new List<Fragment> ()).Where (f => f.Id == containerViewId && f != fragment)) {
-                    removed.Add (old);
                     manager.RemoveFragment (old);
                 }
                 if (fragment.Manager == null)
                     manager.AddFragment (fragment, containerViewId, tag);
-            }, () => {
-                manager.RemoveFragment (fragment);
-                foreach (Fragment old in removed)
-                    manager.AddFragment (old, containerViewId, old.Tag);
             });
         }
 
         public FragmentTransaction Remove (Fragment fragment)
         {
-            int id = fragment.Id;
-            string tag = fragment.Tag;
-            return Op (() => manager.RemoveFragment (fragment), () => manager.AddFragment (fragment, id, tag));
-        }
-
-        public FragmentTransaction Hide (Fragment fragment)
-        {
-            return Op (() => manager.SetHidden (fragment, true), () => manager.SetHidden (fragment, false));
-        }
-
-        public FragmentTransaction Show (Fragment fragment)
-        {
-            return Op (() => manager.SetHidden (fragment, false), () => manager.SetHidden (fragment, true));
+            return Op (() => manager.RemoveFragment (fragment));
         }
 
         public FragmentTransaction Detach (Fragment fragment)
         {
-            return Op (() => manager.DetachFragment (fragment), () => manager.AttachFragment (fragment));
+            return Op (() => manager.DetachFragment (fragment));
         }
 
         public FragmentTransaction Attach (Fragment fragment)
         {
-            return Op (() => manager.AttachFragment (fragment), () => manager.DetachFragment (fragment));
-        }
-
-        public FragmentTransaction AddToBackStack (string name)
-        {
-            addToBackStack = true;
-            return this;
-        }
-
-        public FragmentTransaction SetTransition (int transit) { return this; }
-        public FragmentTransaction SetCustomAnimations (int enter, int exit) { return this; }
-        public FragmentTransaction SetCustomAnimations (int enter, int exit, int popEnter, int popExit) { return this; }
-
-        public bool IsEmpty {
-            get { return ops.Count == 0; }
+            return Op (() => manager.AttachFragment (fragment));
         }
 
         /// <summary>Queues the operations for the UI loop, as Android does.</summary>
@@ -491,10 +374,8 @@ namespace Android.Support.V4.App
             manager.Enqueue (() => {
                 foreach (Action op in ops)
                     op ();
-                if (addToBackStack)
-                    manager.PushBackStack (undo);
             });
-            return addToBackStack ? manager.BackStackEntryCount : -1;
+            return -1;
         }
 
         public int CommitAllowingStateLoss ()

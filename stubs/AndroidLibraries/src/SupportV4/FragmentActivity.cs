@@ -1,6 +1,5 @@
 // Stand-in for the support library's FragmentActivity: an activity with a FragmentManager
 // whose fragments follow the activity's life cycle.
-using System;
 using Android.Content.Res;
 using Android.OS;
 using Android.Runtime;
@@ -13,10 +12,6 @@ namespace Android.Support.V4.App
         FragmentManager fragments;
 
         public FragmentActivity ()
-        {
-        }
-
-        protected FragmentActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
         {
         }
 
@@ -73,11 +68,6 @@ namespace Android.Support.V4.App
         {
             base.OnConfigurationChanged (newConfig);
             SupportFragmentManager.DispatchConfigurationChanged (newConfig);
-        }
-
-        public virtual void SupportInvalidateOptionsMenu ()
-        {
-            InvalidateOptionsMenu ();
         }
     }
 }

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
-using Android.Database;
 using Android.Runtime;
 using Android.Support.V4.App;
 using Android.Util;
@@ -16,18 +15,6 @@ namespace Android.Support.V4.View
     [Register ("android/support/v4/view/PagerAdapter", DoNotGenerateAcw = true)]
     public abstract class PagerAdapter : Java.Lang.Object
     {
-        public const int PositionUnchanged = -1;
-        public const int PositionNone = -2;
-        readonly List<DataSetObserver> observers = new List<DataSetObserver> ();
-
-        protected PagerAdapter ()
-        {
-        }
-
-        protected PagerAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-        }
-
         public abstract int Count { get; }
         public abstract bool IsViewFromObject (Android.Views.View view, Java.Lang.Object @object);
 
@@ -36,25 +23,10 @@ namespace Android.Support.V4.View
         public virtual void SetPrimaryItem (ViewGroup container, int position, Java.Lang.Object @object) { }
         public virtual void StartUpdate (ViewGroup container) { }
         public virtual void FinishUpdate (ViewGroup container) { }
-        public virtual int GetItemPosition (Java.Lang.Object @object) { return PositionUnchanged; }
 
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted (int position)
         {
             return null;
-        }
-
-        public string GetPageTitle (int position)
-        {
-            return GetPageTitleFormatted (position)?.ToString ();
-        }
-
-        public void RegisterDataSetObserver (DataSetObserver observer) { observers.Add (observer); }
-        public void UnregisterDataSetObserver (DataSetObserver observer) { observers.Remove (observer); }
-
-        public virtual void NotifyDataSetChanged ()
-        {
-            foreach (var o in observers.ToList ())
-                o.OnChanged ();
         }
     }
 
@@ -65,24 +37,10 @@ namespace Android.Support.V4.View
         int current;
         readonly Dictionary<int, Java.Lang.Object> items = new Dictionary<int, Java.Lang.Object> ();
         readonly List<IOnPageChangeListener> listeners = new List<IOnPageChangeListener> ();
-        readonly Observer observer;
-
-        public ViewPager (Context context) : base (context)
-        {
-            observer = new Observer (this);
-        }
 
         public ViewPager (Context context, IAttributeSet attrs) : base (context, attrs)
         {
-            observer = new Observer (this);
         }
-
-        protected ViewPager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-            observer = new Observer (this);
-        }
-
-        public event EventHandler<PageSelectedEventArgs> PageSelected;
 
         public int OffscreenPageLimit { get; set; } = 1;
 
@@ -90,7 +48,6 @@ namespace Android.Support.V4.View
             get { return adapter; }
             set {
                 if (adapter != null) {
-                    adapter.UnregisterDataSetObserver (observer);
                     adapter.StartUpdate (this);
                     foreach (var kv in items.ToList ())
                         adapter.DestroyItem (this, kv.Key, kv.Value);
@@ -99,30 +56,9 @@ namespace Android.Support.V4.View
                 }
                 adapter = value;
                 current = 0;
-                if (adapter != null) {
-                    adapter.RegisterDataSetObserver (observer);
+                if (adapter != null)
                     Populate ();
-                }
             }
-        }
-
-        public int CurrentItem {
-            get { return current; }
-            set { SetCurrentItem (value, true); }
-        }
-
-        public void SetCurrentItem (int item, bool smoothScroll)
-        {
-            if (adapter == null || adapter.Count == 0)
-                return;
-            item = Math.Max (0, Math.Min (item, adapter.Count - 1));
-            if (item == current && items.Count > 0)
-                return;
-            current = item;
-            Populate ();
-            foreach (var l in listeners.ToList ())
-                l.OnPageSelected (item);
-            PageSelected?.Invoke (this, new PageSelectedEventArgs (item));
         }
 
         public void SetOnPageChangeListener (IOnPageChangeListener listener)
@@ -130,11 +66,6 @@ namespace Android.Support.V4.View
             listeners.Clear ();
             if (listener != null)
                 listeners.Add (listener);
-        }
-
-        public void AddOnPageChangeListener (IOnPageChangeListener listener)
-        {
-            listeners.Add (listener);
         }
 
         /// <summary>Makes the pages from current - limit to current + limit and drops the others.</summary>
@@ -159,22 +90,6 @@ namespace Android.Support.V4.View
             RequestLayout ();
         }
 
-        void DataChanged ()
-        {
-            adapter.StartUpdate (this);
-            foreach (var kv in items.ToList ()) {
-                int pos = adapter.GetItemPosition (kv.Value);
-                if (pos == PagerAdapter.PositionNone) {
-                    adapter.DestroyItem (this, kv.Key, kv.Value);
-                    items.Remove (kv.Key);
-                }
-            }
-            adapter.FinishUpdate (this);
-            if (current >= adapter.Count)
-                current = Math.Max (0, adapter.Count - 1);
-            Populate ();
-        }
-
         /// <summary>Each page's view fills the pager, offset by its distance from the current page.</summary>
         protected override void OnLayout (bool changed, int l, int t, int r, int b)
         {
@@ -189,31 +104,6 @@ namespace Android.Support.V4.View
                 child.Measure (MeasureSpec.MakeMeasureSpec (w, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec (h, MeasureSpecMode.Exactly));
                 child.Layout (x, 0, x + w, h);
             }
-        }
-
-        sealed class Observer : DataSetObserver
-        {
-            readonly ViewPager pager;
-
-            public Observer (ViewPager pager)
-            {
-                this.pager = pager;
-            }
-
-            public override void OnChanged ()
-            {
-                pager.DataChanged ();
-            }
-        }
-
-        public class PageSelectedEventArgs : EventArgs
-        {
-            public PageSelectedEventArgs (int position)
-            {
-                Position = position;
-            }
-
-            public int Position { get; private set; }
         }
 
         [Register ("android/support/v4/view/ViewPager$OnPageChangeListener", DoNotGenerateAcw = true)]
@@ -238,10 +128,6 @@ namespace Android.Support.V4.App
         protected FragmentPagerAdapter (FragmentManager fm)
         {
             manager = fm;
-        }
-
-        protected FragmentPagerAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
         }
 
         public abstract Fragment GetItem (int position);
@@ -315,10 +201,6 @@ namespace Android.Support.V4.Util
     public class LruCache : Android.Util.LruCache
     {
         public LruCache (int maxSize) : base (maxSize)
-        {
-        }
-
-        protected LruCache (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
         {
         }
     }

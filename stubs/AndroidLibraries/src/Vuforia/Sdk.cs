@@ -57,35 +57,30 @@ namespace Com.Qualcomm.Vuforia
     [Register ("com/qualcomm/vuforia/Tracker", DoNotGenerateAcw = true)]
     public class Tracker : Java.Lang.Object
     {
-        internal static IntPtr java_class_handle;
         protected Tracker (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
     }
 
     [Register ("com/qualcomm/vuforia/Trackable", DoNotGenerateAcw = true)]
     public class Trackable : Java.Lang.Object
     {
-        internal static IntPtr java_class_handle;
         protected Trackable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
     }
 
     [Register ("com/qualcomm/vuforia/ImageTarget", DoNotGenerateAcw = true)]
     public class ImageTarget : Trackable
     {
-        internal static new IntPtr java_class_handle;
         protected ImageTarget (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
     }
 
     [Register ("com/qualcomm/vuforia/Area", DoNotGenerateAcw = true)]
     public class Area : Java.Lang.Object
     {
-        internal static IntPtr java_class_handle;
         protected Area (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
     }
 
     [Register ("com/qualcomm/vuforia/Rectangle", DoNotGenerateAcw = true)]
     public class Rectangle : Area
     {
-        internal static new IntPtr java_class_handle;
         protected Rectangle (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
     }
 

@@ -33,7 +33,6 @@ namespace Android.App
         internal Activity Caller;
         internal int RequestCode = -1;
         internal Result ResultCode = Result.Canceled;
-        internal Intent ResultData;
         internal IMenu OptionsMenu;
 
         public Activity ()
@@ -54,27 +53,11 @@ namespace Android.App
             get { return new LayoutInflater (this); }
         }
 
-        public virtual MenuInflater MenuInflater {
-            get { return new MenuInflater (this); }
-        }
-
         public IWindowManager WindowManager {
             get { return (IWindowManager) GetSystemService (WindowService); }
         }
 
-        public Application Application {
-            get { return (Application) Application.Context; }
-        }
-
         public bool IsFinishing { get; internal set; }
-
-        public bool IsDestroyed {
-            get { return State == LifeState.Destroyed; }
-        }
-
-        public virtual bool IsChangingConfigurations {
-            get { return false; }
-        }
 
         public string Title {
             get { return title; }
@@ -97,19 +80,6 @@ namespace Android.App
         public Android.Graphics.Color TitleColor { get; set; }
 
         public ScreenOrientation RequestedOrientation { get; set; }
-
-        public View CurrentFocus {
-            get { return Window.DecorView.FindFocus (); }
-        }
-
-        public Java.Lang.Object LastNonConfigurationInstance {
-            get { return null; }
-        }
-
-        public virtual Java.Lang.Object OnRetainNonConfigurationInstance ()
-        {
-            return null;
-        }
 
         // Life cycle
 
@@ -161,23 +131,7 @@ namespace Android.App
         {
         }
 
-        protected virtual void OnNewIntent (Intent intent)
-        {
-        }
-
         public virtual void OnConfigurationChanged (Android.Content.Res.Configuration newConfig)
-        {
-        }
-
-        public virtual void OnLowMemory ()
-        {
-        }
-
-        public virtual void OnWindowFocusChanged (bool hasFocus)
-        {
-        }
-
-        public virtual void OnAttachedToWindow ()
         {
         }
 
@@ -205,11 +159,6 @@ namespace Android.App
                 OnBackPressed ();
                 return true;
             }
-            return false;
-        }
-
-        public virtual bool OnTouchEvent (MotionEvent e)
-        {
             return false;
         }
 
@@ -322,14 +271,6 @@ namespace Android.App
             });
         }
 
-        public virtual void OpenOptionsMenu ()
-        {
-        }
-
-        public virtual void CloseOptionsMenu ()
-        {
-        }
-
         // Content
 
         public virtual void SetContentView (int layoutResID)
@@ -356,11 +297,6 @@ namespace Android.App
             OnContentChanged ();
         }
 
-        public virtual void AddContentView (View view, ViewGroup.LayoutParams @params)
-        {
-            ContentFrame.AddView (view, @params);
-        }
-
         public virtual void OnContentChanged ()
         {
         }
@@ -379,19 +315,6 @@ namespace Android.App
             return (T) FindViewById (id);
         }
 
-        public bool RequestWindowFeature (WindowFeatures featureId)
-        {
-            return Window.RequestFeature (featureId);
-        }
-
-        public void SetProgressBarIndeterminateVisibility (bool visible)
-        {
-        }
-
-        public void OverridePendingTransition (int enterAnim, int exitAnim)
-        {
-        }
-
         // Threads, activities, results
 
         public void RunOnUiThread (Action action)
@@ -400,11 +323,6 @@ namespace Android.App
                 action ();
             else
                 new Handler (Looper.MainLooper).Post (action);
-        }
-
-        public void RunOnUiThread (Java.Lang.IRunnable action)
-        {
-            RunOnUiThread (action.Run);
         }
 
         public override void StartActivity (Intent intent)
@@ -417,22 +335,6 @@ namespace Android.App
             Host.StartActivity (this, intent, requestCode);
         }
 
-        public void StartActivityForResult (Type activityType, int requestCode)
-        {
-            StartActivityForResult (new Intent (this, activityType), requestCode);
-        }
-
-        public void SetResult (Result resultCode)
-        {
-            ResultCode = resultCode;
-        }
-
-        public void SetResult (Result resultCode, Intent data)
-        {
-            ResultCode = resultCode;
-            ResultData = data;
-        }
-
         public virtual void Finish ()
         {
             Host.Finish (this);
@@ -442,11 +344,6 @@ namespace Android.App
         public virtual void FinishActivity (int requestCode)
         {
             Host.FinishActivity (this, requestCode);
-        }
-
-        public virtual void Recreate ()
-        {
-            Host.Recreate (this);
         }
 
         // Managed dialogs
@@ -476,24 +373,6 @@ namespace Android.App
             }
             OnPrepareDialog (id, d);
             d.Show ();
-        }
-
-        public void DismissDialog (int id)
-        {
-            Dialog d;
-            if (!managedDialogs.TryGetValue (id, out d))
-                throw new ArgumentException ("no dialog with id " + id + " was ever shown via Activity#showDialog");
-            d.Dismiss ();
-        }
-
-        public void RemoveDialog (int id)
-        {
-            Dialog d;
-            if (managedDialogs.TryGetValue (id, out d)) {
-                if (d.IsShowing)
-                    d.Dismiss ();
-                managedDialogs.Remove (id);
-            }
         }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for Android.App.Application: the one application object of the app on the phone.
-using System;
 using System.Reflection;
 using Android.Content;
 using Android.Runtime;
@@ -15,10 +14,6 @@ namespace Android.App
         {
         }
 
-        protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-        }
-
         /// <summary>The application context.</summary>
         public static Context Context {
             get { return Current ?? (Current = new Application ()); }
@@ -26,19 +21,6 @@ namespace Android.App
 
         public virtual void OnCreate ()
         {
-        }
-
-        internal static string PackageNameOf (Context context)
-        {
-            Assembly app = Android.Content.Res.ResourceTable.AppAssembly ?? context.GetType ().Assembly;
-            return app.GetName ().Name.ToLowerInvariant ();
-        }
-
-        internal static string VersionName {
-            get {
-                Assembly app = Android.Content.Res.ResourceTable.AppAssembly;
-                return app == null ? "1.0" : app.GetName ().Version.ToString (2);
-            }
         }
     }
 }

@@ -1,6 +1,6 @@
-// Stand-in for Android.App's Dialog, AlertDialog (with its Builder) and ProgressDialog. A
+// Stand-in for Android.App's Dialog and AlertDialog (with its Builder). A
 // dialog is a window of its own (a decor view); Host lists those showing. An AlertDialog's
-// parts are views with the platform's ids (android:id/title, message, button1..3, list).
+// parts are views with the platform's ids (android:id/title, message, button1..3).
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -21,17 +21,7 @@ namespace Android.App
             Context = context;
         }
 
-        public Dialog (Context context, int theme) : this (context)
-        {
-        }
-
-        protected Dialog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-        }
-
         public Context Context { get; private set; }
-
-        public Activity OwnerActivity { get; set; }
 
         public Window Window {
             get {
@@ -51,8 +41,6 @@ namespace Android.App
         public string Title { get; private set; }
 
         public event EventHandler CancelEvent;
-        public event EventHandler DismissEvent;
-        public event EventHandler ShowEvent;
 
         public LayoutInflater LayoutInflater {
             get { return new LayoutInflater (Context); }
@@ -70,31 +58,11 @@ namespace Android.App
         {
         }
 
-        public virtual void OnBackPressed ()
-        {
-            if (Cancelable)
-                Cancel ();
-        }
-
         public virtual void SetContentView (int layoutResID)
         {
             ViewGroup content = Content;
             content.RemoveAllViews ();
             LayoutInflater.Inflate (layoutResID, content, true);
-        }
-
-        public virtual void SetContentView (View view)
-        {
-            ViewGroup content = Content;
-            content.RemoveAllViews ();
-            content.AddView (view);
-        }
-
-        public virtual void SetContentView (View view, ViewGroup.LayoutParams @params)
-        {
-            ViewGroup content = Content;
-            content.RemoveAllViews ();
-            content.AddView (view, @params);
         }
 
         internal ViewGroup Content {
@@ -112,11 +80,6 @@ namespace Android.App
             return (T) FindViewById (id);
         }
 
-        public virtual void SetTitle (int titleId)
-        {
-            SetTitle (Context.GetString (titleId));
-        }
-
         public virtual void SetTitle (string title)
         {
             Title = title;
@@ -126,15 +89,6 @@ namespace Android.App
         public void SetCancelable (bool flag)
         {
             Cancelable = flag;
-        }
-
-        public void SetCanceledOnTouchOutside (bool cancel)
-        {
-        }
-
-        public bool RequestWindowFeature (int featureId)
-        {
-            return true;
         }
 
         void EnsureCreated ()
@@ -158,7 +112,6 @@ namespace Android.App
             IsShowing = true;
             Window.Attach ();
             Host.DialogShown (this);
-            ShowEvent?.Invoke (this, EventArgs.Empty);
         }
 
         public virtual void Dismiss ()
@@ -173,7 +126,6 @@ namespace Android.App
             Window.Detach ();
             OnStop ();
             Host.DialogDismissed (this);
-            DismissEvent?.Invoke (this, EventArgs.Empty);
         }
 
         public virtual void Cancel ()
@@ -194,8 +146,6 @@ namespace Android.App
     {
         readonly TextView titleView;
         readonly TextView messageView;
-        readonly FrameLayout custom;
-        readonly ListView list;
         readonly Button[] buttons = new Button [3];
         readonly EventHandler<DialogClickEventArgs>[] handlers = new EventHandler<DialogClickEventArgs> [3];
 
@@ -204,12 +154,8 @@ namespace Android.App
             var panel = new LinearLayout (context) { Orientation = LinearLayout.Vertical };
             titleView = new TextView (context) { Id = Android.Resource.Id.Title, Visibility = ViewStates.Gone };
             messageView = new TextView (context) { Id = Android.Resource.Id.Message, Visibility = ViewStates.Gone };
-            list = new ListView (context) { Id = Android.Resource.Id.List, Visibility = ViewStates.Gone };
-            custom = new FrameLayout (context) { Id = Android.Resource.Id.Custom, Visibility = ViewStates.Gone };
             panel.AddView (titleView);
             panel.AddView (messageView);
-            panel.AddView (list);
-            panel.AddView (custom);
             int[] ids = { Android.Resource.Id.Button1, Android.Resource.Id.Button2, Android.Resource.Id.Button3 };
             for (int i = 0; i < 3; i++) {
                 int which = -1 - i;
@@ -236,17 +182,6 @@ namespace Android.App
             messageView.Visibility = message == null ? ViewStates.Gone : ViewStates.Visible;
         }
 
-        public void SetView (View view)
-        {
-            custom.RemoveAllViews ();
-            custom.AddView (view);
-            custom.Visibility = ViewStates.Visible;
-        }
-
-        public void SetIcon (int iconId)
-        {
-        }
-
         /// <summary>which: -1 positive, -2 negative, -3 neutral (DialogButtonType).</summary>
         public void SetButton (int which, string text, EventHandler<DialogClickEventArgs> handler)
         {
@@ -256,44 +191,16 @@ namespace Android.App
             handlers [i] = handler;
         }
 
-        public Button GetButton (int whichButton)
-        {
-            return buttons [-1 - whichButton];
-        }
-
-        public ListView ListView {
-            get { return list; }
-        }
-
-        internal void SetItems (string[] items, EventHandler<DialogClickEventArgs> handler)
-        {
-            list.Adapter = new ArrayAdapter<string> (Context, Android.Resource.Layout.SimpleListItem1, items);
-            list.Visibility = ViewStates.Visible;
-            list.ItemClick += (s, e) => {
-                handler?.Invoke (this, new DialogClickEventArgs (e.Position));
-                Dismiss ();
-            };
-        }
-
         [Register ("android/app/AlertDialog$Builder", DoNotGenerateAcw = true)]
         public class Builder : Java.Lang.Object
         {
             readonly Context context;
             readonly List<Action<AlertDialog>> steps = new List<Action<AlertDialog>> ();
-            EventHandler cancel;
             bool cancelable = true;
 
             public Builder (Context context)
             {
                 this.context = context;
-            }
-
-            public Builder (Context context, int theme) : this (context)
-            {
-            }
-
-            public Context Context {
-                get { return context; }
             }
 
             Builder Step (Action<AlertDialog> step)
@@ -307,20 +214,12 @@ namespace Android.App
             public Builder SetMessage (string message) { return Step (d => d.SetMessage (message)); }
             public Builder SetMessage (int messageId) { return SetMessage (context.GetString (messageId)); }
             public Builder SetIcon (int iconId) { return this; }
-            public Builder SetIcon (Android.Graphics.Drawables.Drawable icon) { return this; }
-            public Builder SetView (View view) { return Step (d => d.SetView (view)); }
-            public Builder SetCustomTitle (View view) { return Step (d => d.SetView (view)); }
             public Builder SetCancelable (bool cancelable) { this.cancelable = cancelable; return this; }
-            public Builder SetOnCancelListener (IDialogInterfaceOnCancelListener listener) { cancel = (s, e) => listener.OnCancel ((IDialogInterface) s); return this; }
 
             public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { return Step (d => d.SetButton (-1, text, handler)); }
             public Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler) { return SetPositiveButton (context.GetString (textId), handler); }
-            public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { return Step (d => d.SetButton (-2, text, handler)); }
-            public Builder SetNegativeButton (int textId, EventHandler<DialogClickEventArgs> handler) { return SetNegativeButton (context.GetString (textId), handler); }
             public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { return Step (d => d.SetButton (-3, text, handler)); }
             public Builder SetNeutralButton (int textId, EventHandler<DialogClickEventArgs> handler) { return SetNeutralButton (context.GetString (textId), handler); }
-            public Builder SetItems (string[] items, EventHandler<DialogClickEventArgs> handler) { return Step (d => d.SetItems (items, handler)); }
-            public Builder SetItems (int itemsId, EventHandler<DialogClickEventArgs> handler) { return SetItems (context.Resources.GetStringArray (itemsId), handler); }
 
             public AlertDialog Create ()
             {
@@ -328,78 +227,13 @@ namespace Android.App
                 foreach (var step in steps)
                     step (d);
                 d.SetCancelable (cancelable);
-                if (cancel != null)
-                    d.CancelEvent += cancel;
-                return d;
-            }
-
-            public AlertDialog Show ()
-            {
-                AlertDialog d = Create ();
-                d.Show ();
                 return d;
             }
         }
-    }
-
-    [Register ("android/content/DialogInterface$OnCancelListener", DoNotGenerateAcw = true)]
-    public interface IDialogInterfaceOnCancelListener : IJavaObject
-    {
-        void OnCancel (IDialogInterface dialog);
     }
 
     public enum DialogButtonType
     {
         Positive = -1,
-        Negative = -2,
-        Neutral = -3,
-    }
-
-    [Register ("android/app/ProgressDialog", DoNotGenerateAcw = true)]
-    public class ProgressDialog : AlertDialog
-    {
-        readonly ProgressBar bar;
-
-        public ProgressDialog (Context context) : base (context)
-        {
-            bar = new ProgressBar (context) { Id = Android.Resource.Id.Progress };
-            SetView (bar);
-        }
-
-        public bool Indeterminate {
-            get { return bar.Indeterminate; }
-            set { bar.Indeterminate = value; }
-        }
-
-        public int Max {
-            get { return bar.Max; }
-            set { bar.Max = value; }
-        }
-
-        public int Progress {
-            get { return bar.Progress; }
-            set { bar.Progress = value; }
-        }
-
-        public void SetProgressStyle (ProgressDialogStyle style)
-        {
-        }
-
-        public static ProgressDialog Show (Context context, string title, string message, bool indeterminate = true, bool cancelable = false)
-        {
-            var d = new ProgressDialog (context);
-            d.SetTitle (title);
-            d.SetMessage (message);
-            d.Indeterminate = indeterminate;
-            d.SetCancelable (cancelable);
-            d.Show ();
-            return d;
-        }
-    }
-
-    public enum ProgressDialogStyle
-    {
-        Spinner = 0,
-        Horizontal = 1,
     }
 }

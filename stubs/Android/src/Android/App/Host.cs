@@ -27,9 +27,6 @@ namespace Android.App
         static long version;
         static bool resolverInstalled;
 
-        /// <summary>Raised (on any thread) whenever something on screen may have changed.</summary>
-        public static event Action Changed;
-
         /// <summary>Counts the changes; the phone reprints the screen when it moves.</summary>
         public static long Version {
             get { return System.Threading.Interlocked.Read (ref version); }
@@ -42,7 +39,6 @@ namespace Android.App
         public static void NotifyChanged ()
         {
             System.Threading.Interlocked.Increment (ref version);
-            Changed?.Invoke ();
         }
 
         // Start-up
@@ -172,33 +168,6 @@ namespace Android.App
             new Handler (Looper.MainLooper).Post (action);
         }
 
-        /// <summary>Runs the UI messages that are due, on the calling thread; false if none ran.</summary>
-        public static bool Pump ()
-        {
-            return Looper.MainLooper.RunPending ();
-        }
-
-        /// <summary>Runs the UI loop on the calling thread until condition holds or the time is up; true if it held.</summary>
-        public static bool RunUntil (Func<bool> condition, TimeSpan timeout)
-        {
-            DateTime end = DateTime.UtcNow + timeout;
-            while (true) {
-                Pump ();
-                if (condition ())
-                    return true;
-                TimeSpan left = end - DateTime.UtcNow;
-                if (left <= TimeSpan.Zero)
-                    return false;
-                Looper.MainLooper.RunFor (left < TimeSpan.FromMilliseconds (20) ? left : TimeSpan.FromMilliseconds (20));
-            }
-        }
-
-        /// <summary>Runs the UI loop on the calling thread for the given time.</summary>
-        public static void RunFor (TimeSpan time)
-        {
-            Looper.MainLooper.RunFor (time);
-        }
-
         // What is on screen
 
         /// <summary>The activities, bottom first.</summary>
@@ -235,16 +204,6 @@ namespace Android.App
         public static IMenu MenuOf (Activity activity)
         {
             return activity.OptionsMenu;
-        }
-
-        /// <summary>Whether a view is shown and lies (at least partly) on the phone's screen.</summary>
-        public static bool IsOnScreen (View view)
-        {
-            var r = new Android.Graphics.Rect ();
-            if (!view.GetGlobalVisibleRect (r))
-                return false;
-            var m = Resources.System.DisplayMetrics;
-            return r.Right > 0 && r.Bottom > 0 && r.Left < m.WidthPixels && r.Top < m.HeightPixels;
         }
 
         /// <summary>The entry name of a resource id ("search_button", "android:id/home"...); null if unknown.</summary>
@@ -342,8 +301,6 @@ namespace Android.App
             IMenuItem item = a.OptionsMenu?.FindItem (id) ?? (id == Android.Resource.Id.Home ? new MenuItem (a.OptionsMenu as Menu ?? new Menu (a), id, 0, "") : null);
             if (item == null)
                 return false;
-            if (item is MenuItem mi && mi.Click ())
-                return true;
             return a.OnMenuItemSelected (0, item);
         }
 
@@ -447,7 +404,7 @@ namespace Android.App
             Activity below = CurrentActivity;
             if (wasTop && below != null && !below.IsFinishing) {
                 if (activity.Caller == below && activity.RequestCode >= 0)
-                    below.PerformActivityResult (activity.RequestCode, activity.ResultCode, activity.ResultData);
+                    below.PerformActivityResult (activity.RequestCode, activity.ResultCode, null);
                 if (below.State == Activity.LifeState.Stopped)
                     below.PerformStart (true);
                 if (below.State != Activity.LifeState.Resumed)
@@ -459,16 +416,6 @@ namespace Android.App
             activity.PerformDestroy ();
             activity.Window.Detach ();
             NotifyChanged ();
-        }
-
-        internal static void Recreate (Activity activity)
-        {
-            Post (() => {
-                Intent intent = activity.Intent;
-                activity.IsFinishing = true;
-                RemoveFinished (activity, null);
-                StartActivity (activity.Caller ?? (Context) Application.Context, intent, activity.RequestCode);
-            });
         }
     }
 }

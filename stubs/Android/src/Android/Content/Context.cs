@@ -13,10 +13,6 @@ namespace Android.Content
     public enum FileCreationMode
     {
         Private = 0,
-        WorldReadable = 1,
-        WorldWriteable = 2,
-        Append = 32768,
-        MultiProcess = 4,
     }
 
     [Register ("android/content/Context", DoNotGenerateAcw = true)]
@@ -28,12 +24,6 @@ namespace Android.Content
         public const string ConnectivityService = "connectivity";
         public const string WifiService = "wifi";
         public const string WindowService = "window";
-        public const string AudioService = "audio";
-        public const string VibratorService = "vibrator";
-        public const string SensorService = "sensor";
-        public const string ActivityService = "activity";
-        public const string StorageService = "storage";
-        public const string ClipboardService = "clipboard";
 
         static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object> ();
 
@@ -53,44 +43,13 @@ namespace Android.Content
             get { return Resources.App.Assets; }
         }
 
-        public virtual Context ApplicationContext {
-            get { return (Context) Application.Current ?? this; }
-        }
-
         public virtual Looper MainLooper {
             get { return Looper.MainLooper; }
-        }
-
-        public virtual string PackageName {
-            get { return Application.PackageNameOf (this); }
-        }
-
-        public virtual Android.Content.PM.PackageManager PackageManager {
-            get { return Android.Content.PM.PackageManager.Instance; }
-        }
-
-        public virtual Resources.Theme Theme {
-            get { return new Resources.Theme (); }
         }
 
         /// <summary>The app's private data folder: HOME, as Xamarin's Personal folder is.</summary>
         public virtual Java.IO.File FilesDir {
             get { return new Java.IO.File (System.Environment.GetFolderPath (System.Environment.SpecialFolder.Personal)); }
-        }
-
-        public virtual Java.IO.File CacheDir {
-            get {
-                var dir = new Java.IO.File (FilesDir, "cache");
-                dir.Mkdirs ();
-                return dir;
-            }
-        }
-
-        public virtual Java.IO.File GetExternalFilesDir (string type)
-        {
-            var dir = new Java.IO.File (Android.OS.Environment.ExternalStorageDirectory, "Android/data/" + PackageName + "/files" + (type == null ? "" : "/" + type));
-            dir.Mkdirs ();
-            return dir;
         }
 
         public string GetString (int resId)
@@ -103,11 +62,6 @@ namespace Android.Content
             return Resources.GetString (resId, formatArgs);
         }
 
-        public Java.Lang.ICharSequence GetText (int resId)
-        {
-            return new Java.Lang.String (Resources.GetString (resId));
-        }
-
         public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode)
         {
             return SharedPreferences.Open (System.IO.Path.Combine (FilesDir.Path, "shared_prefs"), name);
@@ -116,11 +70,6 @@ namespace Android.Content
         public virtual void StartActivity (Intent intent)
         {
             Host.StartActivity (this, intent, -1);
-        }
-
-        public void StartActivity (Type type)
-        {
-            StartActivity (new Intent (this, type));
         }
 
         public virtual void SendBroadcast (Intent intent)
@@ -153,38 +102,17 @@ namespace Android.Content
         public virtual ContentResolver ContentResolver {
             get { return ContentResolver.Instance; }
         }
-
-        public TypedArray ObtainStyledAttributes (Android.Util.IAttributeSet set, int[] attrs)
-        {
-            return new TypedArray (set, attrs);
-        }
     }
 
     [Register ("android/content/ContextWrapper", DoNotGenerateAcw = true)]
     public class ContextWrapper : Context
     {
-        Context baseContext;
-
-        public ContextWrapper (Context @base)
-        {
-            baseContext = @base;
-        }
-
         protected ContextWrapper ()
         {
         }
 
         protected ContextWrapper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
         {
-        }
-
-        public Context BaseContext {
-            get { return baseContext; }
-        }
-
-        protected void AttachBaseContext (Context @base)
-        {
-            baseContext = @base;
         }
     }
 
@@ -203,11 +131,5 @@ namespace Android.Content
         }
 
         public int Which { get; private set; }
-    }
-
-    [Register ("android/content/BroadcastReceiver", DoNotGenerateAcw = true)]
-    public abstract class BroadcastReceiver : Java.Lang.Object
-    {
-        public abstract void OnReceive (Context context, Intent intent);
     }
 }

@@ -12,28 +12,17 @@ namespace Android.Content
     [Register ("android/content/SharedPreferences", DoNotGenerateAcw = true)]
     public interface ISharedPreferences : IJavaObject
     {
-        bool Contains (string key);
         ISharedPreferencesEditor Edit ();
-        IDictionary<string, object> All { get; }
         bool GetBoolean (string key, bool defValue);
-        float GetFloat (string key, float defValue);
-        int GetInt (string key, int defValue);
-        long GetLong (string key, long defValue);
         string GetString (string key, string defValue);
     }
 
     [Register ("android/content/SharedPreferences$Editor", DoNotGenerateAcw = true)]
     public interface ISharedPreferencesEditor : IJavaObject
     {
-        void Apply ();
-        ISharedPreferencesEditor Clear ();
         bool Commit ();
         ISharedPreferencesEditor PutBoolean (string key, bool value);
-        ISharedPreferencesEditor PutFloat (string key, float value);
-        ISharedPreferencesEditor PutInt (string key, int value);
-        ISharedPreferencesEditor PutLong (string key, long value);
         ISharedPreferencesEditor PutString (string key, string value);
-        ISharedPreferencesEditor Remove (string key);
     }
 
     sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
@@ -79,12 +68,7 @@ namespace Android.Content
             }
         }
 
-        public bool Contains (string key) { lock (values) return values.ContainsKey (key); }
-        public IDictionary<string, object> All { get { lock (values) return new Dictionary<string, object> (values); } }
         public bool GetBoolean (string key, bool defValue) { return Read (key, defValue); }
-        public float GetFloat (string key, float defValue) { return Read (key, defValue); }
-        public int GetInt (string key, int defValue) { return Read (key, defValue); }
-        public long GetLong (string key, long defValue) { return Read (key, defValue); }
         public string GetString (string key, string defValue) { return Read (key, defValue); }
 
         public ISharedPreferencesEditor Edit ()
@@ -114,8 +98,6 @@ namespace Android.Content
         {
             readonly SharedPreferences prefs;
             readonly Dictionary<string, object> changes = new Dictionary<string, object> ();
-            readonly HashSet<string> removed = new HashSet<string> ();
-            bool clear;
 
             public Editor (SharedPreferences prefs)
             {
@@ -129,30 +111,11 @@ namespace Android.Content
             }
 
             public ISharedPreferencesEditor PutBoolean (string key, bool value) { return Put (key, value); }
-            public ISharedPreferencesEditor PutFloat (string key, float value) { return Put (key, value); }
-            public ISharedPreferencesEditor PutInt (string key, int value) { return Put (key, value); }
-            public ISharedPreferencesEditor PutLong (string key, long value) { return Put (key, value); }
             public ISharedPreferencesEditor PutString (string key, string value) { return Put (key, value); }
-
-            public ISharedPreferencesEditor Remove (string key)
-            {
-                removed.Add (key);
-                return this;
-            }
-
-            public ISharedPreferencesEditor Clear ()
-            {
-                clear = true;
-                return this;
-            }
 
             public bool Commit ()
             {
                 lock (prefs.values) {
-                    if (clear)
-                        prefs.values.Clear ();
-                    foreach (string key in removed)
-                        prefs.values.Remove (key);
                     foreach (var kv in changes) {
                         if (kv.Value == null)
                             prefs.values.Remove (kv.Key);
@@ -162,11 +125,6 @@ namespace Android.Content
                 }
                 prefs.Save ();
                 return true;
-            }
-
-            public void Apply ()
-            {
-                Commit ();
             }
         }
     }

@@ -18,38 +18,14 @@ namespace Android.Graphics
             this.bitmap = bitmap;
         }
 
-        /// <summary>The SkiaSharp bitmap behind it (for the stand-ins).</summary>
-        public SKBitmap SKBitmap {
-            get { return bitmap; }
-        }
-
         public int Width { get { return bitmap.Width; } }
         public int Height { get { return bitmap.Height; } }
         public int RowBytes { get { return bitmap.RowBytes; } }
-        public int ByteCount { get { return bitmap.ByteCount; } }
-        public bool HasAlpha { get { return bitmap.AlphaType != SKAlphaType.Opaque; } }
-        public bool IsRecycled { get { return bitmap == null; } }
-        public bool IsMutable { get { return true; } }
-
-        public Config GetConfig ()
-        {
-            return bitmap.ColorType == SKColorType.Rgb565 ? Config.Rgb565 : Config.Argb8888;
-        }
 
         public void Recycle ()
         {
             bitmap?.Dispose ();
             bitmap = null;
-        }
-
-        public int GetPixel (int x, int y)
-        {
-            return (int) (uint) bitmap.GetPixel (x, y);
-        }
-
-        public void SetPixel (int x, int y, int color)
-        {
-            bitmap.SetPixel (x, y, (SKColor) (uint) color);
         }
 
         /// <summary>Copies ARGB pixels of a region into pixels (stride may be negative, as Android allows).</summary>
@@ -65,16 +41,6 @@ namespace Android.Graphics
             for (int row = 0; row < height; row++)
                 for (int col = 0; col < width; col++)
                     bitmap.SetPixel (x + col, y + row, (SKColor) (uint) pixels [offset + row * stride + col]);
-        }
-
-        public void EraseColor (int color)
-        {
-            bitmap.Erase ((SKColor) (uint) color);
-        }
-
-        public Bitmap Copy (Config config, bool isMutable)
-        {
-            return new Bitmap (bitmap.Copy ());
         }
 
         public bool Compress (CompressFormat format, int quality, Stream stream)
@@ -107,11 +73,6 @@ namespace Android.Graphics
             return b;
         }
 
-        public static Bitmap CreateBitmap (Bitmap source)
-        {
-            return new Bitmap (source.bitmap.Copy ());
-        }
-
         public static Bitmap CreateBitmap (Bitmap source, int x, int y, int width, int height)
         {
             var b = new SKBitmap (width, height, source.bitmap.ColorType, source.bitmap.AlphaType);
@@ -141,15 +102,8 @@ namespace Android.Graphics
             return new Bitmap (result);
         }
 
-        public static Bitmap CreateScaledBitmap (Bitmap src, int dstWidth, int dstHeight, bool filter)
-        {
-            return new Bitmap (src.bitmap.Resize (new SKImageInfo (dstWidth, dstHeight, SKColorType.Bgra8888, SKAlphaType.Premul), filter ? SKFilterQuality.Medium : SKFilterQuality.None));
-        }
-
         public sealed class Config : Java.Lang.Object
         {
-            public static readonly Config Alpha8 = new Config ("ALPHA_8");
-            public static readonly Config Argb4444 = new Config ("ARGB_4444");
             public static readonly Config Argb8888 = new Config ("ARGB_8888");
             public static readonly Config Rgb565 = new Config ("RGB_565");
             readonly string name;
@@ -182,14 +136,8 @@ namespace Android.Graphics
             public bool InJustDecodeBounds;
             public int InSampleSize;
             public bool InPurgeable;
-            public bool InInputShareable;
-            public bool InDither;
-            public bool InScaled = true;
-            public bool InMutable;
-            public Bitmap.Config InPreferredConfig;
             public int OutWidth;
             public int OutHeight;
-            public string OutMimeType;
         }
 
         /// <summary>Decodes encoded image bytes; null when they are not an image (as Android returns).</summary>
@@ -208,7 +156,6 @@ namespace Android.Graphics
                 if (opts != null) {
                     opts.OutWidth = w;
                     opts.OutHeight = h;
-                    opts.OutMimeType = "image/" + codec.EncodedFormat.ToString ().ToLowerInvariant ();
                     if (opts.InJustDecodeBounds)
                         return null;
                 }
@@ -221,23 +168,6 @@ namespace Android.Graphics
                 full.Dispose ();
                 return new Bitmap (scaled);
             }
-        }
-
-        public static Bitmap DecodeByteArray (byte[] data, int offset, int length)
-        {
-            return DecodeByteArray (data, offset, length, null);
-        }
-
-        public static Bitmap DecodeByteArray (byte[] data, int offset, int length, Options opts)
-        {
-            var slice = new byte [length];
-            Array.Copy (data, offset, slice, 0, length);
-            return Decode (slice, opts);
-        }
-
-        public static Bitmap DecodeFile (string pathName)
-        {
-            return DecodeFile (pathName, null);
         }
 
         public static Bitmap DecodeFile (string pathName, Options opts)

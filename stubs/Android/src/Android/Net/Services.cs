@@ -1,37 +1,14 @@
-// Stand-in for the phone's network, telephony and settings services: a phone that is online
-// over Wi-Fi, with no SIM, and its Settings.Secure ANDROID_ID.
+// Stand-in for the phone's network, telephony and settings services, and its Settings.Secure
+// ANDROID_ID.
 using System;
 using Android.Content;
 using Android.Runtime;
 
 namespace Android.Net
 {
-    public enum ConnectivityType
-    {
-        Mobile = 0,
-        Wifi = 1,
-    }
-
-    [Register ("android/net/NetworkInfo", DoNotGenerateAcw = true)]
-    public class NetworkInfo : Java.Lang.Object
-    {
-        public bool IsConnected { get { return true; } }
-        public bool IsConnectedOrConnecting { get { return true; } }
-        public bool IsAvailable { get { return true; } }
-        public ConnectivityType Type { get { return ConnectivityType.Wifi; } }
-    }
-
     [Register ("android/net/ConnectivityManager", DoNotGenerateAcw = true)]
     public class ConnectivityManager : Java.Lang.Object
     {
-        public NetworkInfo ActiveNetworkInfo {
-            get { return new NetworkInfo (); }
-        }
-
-        public NetworkInfo GetNetworkInfo (ConnectivityType networkType)
-        {
-            return networkType == ConnectivityType.Wifi ? new NetworkInfo () : null;
-        }
     }
 }
 
@@ -40,9 +17,6 @@ namespace Android.Net.Wifi
     [Register ("android/net/wifi/WifiManager", DoNotGenerateAcw = true)]
     public class WifiManager : Java.Lang.Object
     {
-        public bool IsWifiEnabled {
-            get { return true; }
-        }
     }
 }
 
@@ -51,17 +25,6 @@ namespace Android.Telephony
     [Register ("android/telephony/TelephonyManager", DoNotGenerateAcw = true)]
     public class TelephonyManager : Java.Lang.Object
     {
-        public string DeviceId {
-            get { return null; }
-        }
-
-        public string SimSerialNumber {
-            get { return null; }
-        }
-
-        public string NetworkOperatorName {
-            get { return ""; }
-        }
     }
 }
 

@@ -66,7 +66,7 @@ namespace Android.OS
         protected void PublishProgress (params TProgress[] values)
         {
             if (!IsCancelled)
-                Looper.MainLooper.Enqueue (() => OnProgressUpdate (values), 0, null, null);
+                Looper.MainLooper.Enqueue (() => OnProgressUpdate (values), 0);
         }
 
         public AsyncTask<TParams, TProgress, TResult> Execute (params TParams[] @params)
@@ -91,7 +91,7 @@ namespace Android.OS
                         OnCancelled (result);
                     else
                         OnPostExecute (result);
-                }, 0, null, null);
+                }, 0);
             }) { IsBackground = true, Name = GetType ().Name };
             worker.Start ();
             return this;

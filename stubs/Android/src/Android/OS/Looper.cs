@@ -15,8 +15,6 @@ namespace Android.OS
             public long Due;
             public long Order;
             public Action Action;
-            public Handler Owner;
-            public object Token;
         }
 
         static readonly Looper main = new Looper ();
@@ -46,18 +44,12 @@ namespace Android.OS
             get { return System.Environment.TickCount64; }
         }
 
-        internal void Enqueue (Action action, long delayMillis, Handler owner, object token)
+        internal void Enqueue (Action action, long delayMillis)
         {
             lock (sync) {
-                queue.Add (new Message { Due = Now + Math.Max (0, delayMillis), Order = order++, Action = action, Owner = owner, Token = token });
+                queue.Add (new Message { Due = Now + Math.Max (0, delayMillis), Order = order++, Action = action });
                 Monitor.PulseAll (sync);
             }
-        }
-
-        internal void Remove (Handler owner, Action action, object token)
-        {
-            lock (sync)
-                queue.RemoveAll (m => m.Owner == owner && (action == null || m.Action == action) && (token == null || Equals (m.Token, token)));
         }
 
         Message Next (long waitMillis)
@@ -79,34 +71,6 @@ namespace Android.OS
                         return null;
                     Monitor.Wait (sync, (int) Math.Min (wait, int.MaxValue));
                 }
-            }
-        }
-
-        /// <summary>Runs the messages due now on the calling thread, which becomes the UI thread; false if none ran.</summary>
-        public bool RunPending ()
-        {
-            Thread = System.Threading.Thread.CurrentThread;
-            bool any = false;
-            Message m;
-            while ((m = Next (0)) != null) {
-                m.Action ();
-                any = true;
-            }
-            return any;
-        }
-
-        /// <summary>Runs messages on the calling thread for up to the given time.</summary>
-        public void RunFor (TimeSpan time)
-        {
-            Thread = System.Threading.Thread.CurrentThread;
-            long until = Now + (long) time.TotalMilliseconds;
-            while (!quit) {
-                long left = until - Now;
-                if (left <= 0)
-                    return;
-                Message m = Next (left);
-                if (m != null)
-                    m.Action ();
             }
         }
 
@@ -157,47 +121,16 @@ namespace Android.OS
             this.looper = looper ?? Looper.MainLooper;
         }
 
-        public Looper Looper {
-            get { return looper; }
-        }
-
         public bool Post (Action action)
         {
-            looper.Enqueue (action, 0, this, null);
-            return true;
-        }
-
-        public bool Post (Java.Lang.IRunnable r)
-        {
-            looper.Enqueue (r.Run, 0, this, r);
+            looper.Enqueue (action, 0);
             return true;
         }
 
         public bool PostDelayed (Action action, long delayMillis)
         {
-            looper.Enqueue (action, delayMillis, this, null);
+            looper.Enqueue (action, delayMillis);
             return true;
-        }
-
-        public bool PostDelayed (Java.Lang.IRunnable r, long delayMillis)
-        {
-            looper.Enqueue (r.Run, delayMillis, this, r);
-            return true;
-        }
-
-        public void RemoveCallbacks (Action action)
-        {
-            looper.Remove (this, action, null);
-        }
-
-        public void RemoveCallbacks (Java.Lang.IRunnable r)
-        {
-            looper.Remove (this, null, r);
-        }
-
-        public void RemoveCallbacksAndMessages (Java.Lang.Object token)
-        {
-            looper.Remove (this, null, token);
         }
     }
 
@@ -206,16 +139,6 @@ namespace Android.OS
         public static long UptimeMillis ()
         {
             return System.Environment.TickCount64;
-        }
-
-        public static long ElapsedRealtime ()
-        {
-            return System.Environment.TickCount64;
-        }
-
-        public static void Sleep (long ms)
-        {
-            System.Threading.Thread.Sleep ((int) ms);
         }
     }
 }

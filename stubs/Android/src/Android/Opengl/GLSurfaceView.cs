@@ -1,8 +1,7 @@
 // Stand-in for Android.Views.SurfaceView and Android.Opengl.GLSurfaceView: the surface exists
 // while the view is in a shown window; a GL thread picks an EGL config and makes a context
 // through the chooser and factory given, then calls the renderer: created, changed with the
-// view's size, and a frame on request or continuously (about 30 a second), until paused.
-using System;
+// view's size, and a frame about 30 times a second, until paused.
 using System.Collections.Generic;
 using System.Threading;
 using Android.Content;
@@ -27,19 +26,7 @@ namespace Android.Views
     public interface ISurfaceHolder : IJavaObject
     {
         void AddCallback (ISurfaceHolderCallback callback);
-        void RemoveCallback (ISurfaceHolderCallback callback);
         void SetFormat (Format format);
-        void SetType (SurfaceType type);
-        void SetFixedSize (int width, int height);
-        Rect SurfaceFrame { get; }
-    }
-
-    public enum SurfaceType
-    {
-        Normal = 0,
-        Hardware = 1,
-        Gpu = 2,
-        PushBuffers = 3,
     }
 
     [Register ("android/view/SurfaceView", DoNotGenerateAcw = true)]
@@ -50,29 +37,16 @@ namespace Android.Views
 
         public SurfaceView (Context context) : base (context)
         {
-            holder = new PhoneSurfaceHolder (this);
+            holder = new PhoneSurfaceHolder ();
         }
 
         public SurfaceView (Context context, IAttributeSet attrs) : base (context, attrs)
         {
-            holder = new PhoneSurfaceHolder (this);
-        }
-
-        protected SurfaceView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-            holder = new PhoneSurfaceHolder (this);
+            holder = new PhoneSurfaceHolder ();
         }
 
         public ISurfaceHolder Holder {
             get { return holder; }
-        }
-
-        public void SetZOrderOnTop (bool onTop)
-        {
-        }
-
-        public void SetZOrderMediaOverlay (bool isMediaOverlay)
-        {
         }
 
         protected override void OnAttachedToWindow ()
@@ -112,13 +86,7 @@ namespace Android.Views
 
         sealed class PhoneSurfaceHolder : Java.Lang.Object, ISurfaceHolder
         {
-            readonly SurfaceView view;
             readonly List<ISurfaceHolderCallback> callbacks = new List<ISurfaceHolderCallback> ();
-
-            public PhoneSurfaceHolder (SurfaceView view)
-            {
-                this.view = view;
-            }
 
             public Format Format { get; private set; } = Format.Opaque;
 
@@ -127,35 +95,23 @@ namespace Android.Views
             }
 
             public void AddCallback (ISurfaceHolderCallback callback) { callbacks.Add (callback); }
-            public void RemoveCallback (ISurfaceHolderCallback callback) { callbacks.Remove (callback); }
             public void SetFormat (Format format) { Format = format; }
-            public void SetType (SurfaceType type) { }
-            public void SetFixedSize (int width, int height) { }
-            public Rect SurfaceFrame { get { return new Rect (0, 0, view.Width, view.Height); } }
         }
     }
 }
 
 namespace Android.Opengl
 {
-    public enum Rendermode
-    {
-        WhenDirty = 0,
-        Continuously = 1,
-    }
-
     [Register ("android/opengl/GLSurfaceView", DoNotGenerateAcw = true)]
     public class GLSurfaceView : SurfaceView, ISurfaceHolderCallback
     {
         readonly object sync = new object ();
-        readonly Queue<Action> events = new Queue<Action> ();
         IRenderer renderer;
         IEGLConfigChooser chooser;
         IEGLContextFactory factory;
         int clientVersion = 1;
         Thread thread;
-        Rendermode mode = Rendermode.Continuously;
-        bool hasSurface, paused, requested, exit, sizeChanged;
+        bool hasSurface, paused, exit, sizeChanged;
         int width, height;
 
         public GLSurfaceView (Context context) : base (context)
@@ -168,28 +124,7 @@ namespace Android.Opengl
             Holder.AddCallback (this);
         }
 
-        protected GLSurfaceView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-            Holder.AddCallback (this);
-        }
-
         public bool PreserveEGLContextOnPause { get; set; }
-        public int DebugFlags { get; set; }
-
-        public Rendermode RenderMode {
-            get { return mode; }
-            set {
-                lock (sync) {
-                    mode = value;
-                    Monitor.PulseAll (sync);
-                }
-            }
-        }
-
-        public void SetEGLContextClientVersion (int version)
-        {
-            clientVersion = version;
-        }
 
         public void SetEGLContextFactory (IEGLContextFactory factory)
         {
@@ -199,16 +134,6 @@ namespace Android.Opengl
         public void SetEGLConfigChooser (IEGLConfigChooser configChooser)
         {
             chooser = configChooser;
-        }
-
-        public void SetEGLConfigChooser (bool needDepth)
-        {
-            chooser = new SimpleChooser (8, 8, 8, 0, needDepth ? 16 : 0, 0);
-        }
-
-        public void SetEGLConfigChooser (int redSize, int greenSize, int blueSize, int alphaSize, int depthSize, int stencilSize)
-        {
-            chooser = new SimpleChooser (redSize, greenSize, blueSize, alphaSize, depthSize, stencilSize);
         }
 
         /// <summary>Sets the renderer and starts the GL thread (once, as on Android).</summary>
@@ -223,27 +148,6 @@ namespace Android.Opengl
             thread.Start ();
         }
 
-        public void RequestRender ()
-        {
-            lock (sync) {
-                requested = true;
-                Monitor.PulseAll (sync);
-            }
-        }
-
-        public void QueueEvent (Action r)
-        {
-            lock (sync) {
-                events.Enqueue (r);
-                Monitor.PulseAll (sync);
-            }
-        }
-
-        public void QueueEvent (Java.Lang.IRunnable r)
-        {
-            QueueEvent (r.Run);
-        }
-
         public virtual void OnPause ()
         {
             lock (sync) {
@@ -256,7 +160,6 @@ namespace Android.Opengl
         {
             lock (sync) {
                 paused = false;
-                requested = true;
                 Monitor.PulseAll (sync);
             }
         }
@@ -275,7 +178,6 @@ namespace Android.Opengl
                 width = w;
                 height = h;
                 sizeChanged = true;
-                requested = true;
                 Monitor.PulseAll (sync);
             }
         }
@@ -302,38 +204,27 @@ namespace Android.Opengl
             EGLContext context = null;
             EGLConfig config = null;
             while (true) {
-                Action job = null;
-                bool draw = false, create = false, change = false;
+                bool create = false, change = false;
                 int w = 0, h = 0;
                 lock (sync) {
                     while (true) {
                         if (exit)
                             return;
-                        if (events.Count > 0) {
-                            job = events.Dequeue ();
-                            break;
-                        }
                         bool ready = hasSurface && !paused && width > 0 && height > 0;
                         if (!ready && context != null && (paused && !PreserveEGLContextOnPause || !hasSurface)) {
                             factory.DestroyContext (egl, display, context);
                             context = null;
                         }
-                        if (ready && (requested || mode == Rendermode.Continuously)) {
+                        if (ready) {
                             create = context == null;
                             change = sizeChanged || create;
                             sizeChanged = false;
-                            requested = false;
-                            draw = true;
                             w = width;
                             h = height;
                             break;
                         }
                         Monitor.Wait (sync);
                     }
-                }
-                if (job != null) {
-                    job ();
-                    continue;
                 }
                 if (create) {
                     config = chooser.ChooseConfig (egl, display);
@@ -344,10 +235,8 @@ namespace Android.Opengl
                 }
                 if (change)
                     renderer.OnSurfaceChanged (gl, w, h);
-                if (draw)
-                    renderer.OnDrawFrame (gl);
-                if (mode == Rendermode.Continuously)
-                    Thread.Sleep (33);
+                renderer.OnDrawFrame (gl);
+                Thread.Sleep (33);
             }
         }
 

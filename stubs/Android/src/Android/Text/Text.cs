@@ -29,9 +29,6 @@ namespace Android.Text
             this.text = text ?? "";
         }
 
-        public char CharAt (int index) { return text [index]; }
-        public int Length () { return text.Length; }
-        public Java.Lang.ICharSequence SubSequenceFormatted (int start, int end) { return new SpannableString (text.Substring (start, end - start)); }
         public override string ToString () { return text; }
         public IEnumerator<char> GetEnumerator () { return text.GetEnumerator (); }
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator () { return text.GetEnumerator (); }
@@ -53,36 +50,10 @@ namespace Android.Text
 
     public static class TextUtils
     {
-        public static bool IsEmpty (string str)
-        {
-            return string.IsNullOrEmpty (str);
-        }
-
-        public static bool IsEmpty (Java.Lang.ICharSequence str)
-        {
-            return str == null || str.Length () == 0;
-        }
-
         public sealed class TruncateAt : Java.Lang.Object
         {
             public static readonly TruncateAt End = new TruncateAt ();
-            public static readonly TruncateAt Marquee = new TruncateAt ();
-            public static readonly TruncateAt Middle = new TruncateAt ();
-            public static readonly TruncateAt Start = new TruncateAt ();
         }
-    }
-
-    [Flags]
-    public enum InputTypes
-    {
-        Null = 0,
-        ClassText = 1,
-        ClassNumber = 2,
-        ClassPhone = 3,
-        TextVariationEmailAddress = 32,
-        TextVariationUri = 16,
-        TextVariationPassword = 128,
-        TextFlagNoSuggestions = 524288,
     }
 
     public class TextChangedEventArgs : EventArgs
@@ -101,32 +72,10 @@ namespace Android.Text
         public int AfterCount { get; private set; }
     }
 
-    public class AfterTextChangedEventArgs : EventArgs
-    {
-        public AfterTextChangedEventArgs (IEditable editable)
-        {
-            Editable = editable;
-        }
-
-        public IEditable Editable { get; private set; }
-    }
-
-    [Register ("android/text/TextWatcher", DoNotGenerateAcw = true)]
-    public interface ITextWatcher : IJavaObject
-    {
-        void AfterTextChanged (IEditable s);
-        void BeforeTextChanged (Java.Lang.ICharSequence s, int start, int count, int after);
-        void OnTextChanged (Java.Lang.ICharSequence s, int start, int before, int count);
-    }
-
     [Register ("android/text/TextPaint", DoNotGenerateAcw = true)]
     public class TextPaint : Paint
     {
         public TextPaint ()
-        {
-        }
-
-        public TextPaint (PaintFlags flags) : base (flags)
         {
         }
     }
@@ -136,14 +85,10 @@ namespace Android.Text
     {
         public abstract int LineCount { get; }
         public abstract int GetLineEnd (int line);
-        public abstract int GetLineStart (int line);
-        public abstract int Height { get; }
 
         public sealed class Alignment : Java.Lang.Object
         {
             public static readonly Alignment AlignNormal = new Alignment ();
-            public static readonly Alignment AlignOpposite = new Alignment ();
-            public static readonly Alignment AlignCenter = new Alignment ();
         }
     }
 
@@ -152,12 +97,10 @@ namespace Android.Text
     public class StaticLayout : Layout
     {
         readonly List<int> ends = new List<int> ();
-        readonly float lineHeight;
 
         public StaticLayout (string source, TextPaint paint, int width, Alignment align, float spacingmult, float spacingadd, bool includepad)
         {
             string text = source ?? "";
-            lineHeight = paint.TextSize * 1.2f * spacingmult + spacingadd;
             int start = 0;
             while (start < text.Length) {
                 int newline = text.IndexOf ('\n', start);
@@ -183,8 +126,6 @@ namespace Android.Text
 
         public override int LineCount { get { return ends.Count; } }
         public override int GetLineEnd (int line) { return ends [line]; }
-        public override int GetLineStart (int line) { return line == 0 ? 0 : ends [line - 1]; }
-        public override int Height { get { return (int) Math.Ceiling (ends.Count * lineHeight); } }
     }
 }
 
@@ -203,10 +144,5 @@ namespace Android.Text.Method
         public static IMovementMethod Instance {
             get { return instance; }
         }
-    }
-
-    [Register ("android/text/method/ScrollingMovementMethod", DoNotGenerateAcw = true)]
-    public class ScrollingMovementMethod : Java.Lang.Object, IMovementMethod
-    {
     }
 }

@@ -11,8 +11,6 @@ namespace Android.Util
     [Register ("android/util/DisplayMetrics", DoNotGenerateAcw = true)]
     public class DisplayMetrics : Java.Lang.Object
     {
-        public const int DensityDefault = 160;
-
         /// <summary>A 720x1280 xhdpi phone.</summary>
         public int WidthPixels = 720;
         public int HeightPixels = 1280;
@@ -26,14 +24,6 @@ namespace Android.Util
     [Register ("android/util/AttributeSet", DoNotGenerateAcw = true)]
     public interface IAttributeSet : IJavaObject
     {
-        int AttributeCount { get; }
-        string GetAttributeName (int index);
-        string GetAttributeValue (int index);
-        string GetAttributeValue (string namespaceUri, string name);
-        bool GetAttributeBooleanValue (string namespaceUri, string attribute, bool defaultValue);
-        int GetAttributeIntValue (string namespaceUri, string attribute, int defaultValue);
-        int GetAttributeResourceValue (string namespaceUri, string attribute, int defaultValue);
-        string IdAttribute { get; }
     }
 
     /// <summary>The attributes of one element of a layout file.</summary>
@@ -76,24 +66,6 @@ namespace Android.Util
             return Android.Content.Res.ResourceTable.Resolve (GetAttributeValue (Android.Content.Res.ResourceTable.AndroidNs.NamespaceName, name));
         }
 
-        public bool GetAttributeBooleanValue (string namespaceUri, string attribute, bool defaultValue)
-        {
-            string v = Android.Content.Res.ResourceTable.Resolve (GetAttributeValue (namespaceUri, attribute));
-            return v == null ? defaultValue : bool.Parse (v);
-        }
-
-        public int GetAttributeIntValue (string namespaceUri, string attribute, int defaultValue)
-        {
-            string v = Android.Content.Res.ResourceTable.Resolve (GetAttributeValue (namespaceUri, attribute));
-            return v == null ? defaultValue : int.Parse (v);
-        }
-
-        public int GetAttributeResourceValue (string namespaceUri, string attribute, int defaultValue)
-        {
-            int id = Android.Content.Res.ResourceTable.IdOfReference (GetAttributeValue (namespaceUri, attribute));
-            return id == 0 ? defaultValue : id;
-        }
-
         public string IdAttribute {
             get { return GetAttributeValue (Android.Content.Res.ResourceTable.AndroidNs.NamespaceName, "id"); }
         }
@@ -101,12 +73,8 @@ namespace Android.Util
 
     public enum LogPriority
     {
-        Verbose = 2,
-        Debug = 3,
         Info = 4,
         Warn = 5,
-        Error = 6,
-        Assert = 7,
     }
 
     [Register ("android/util/Log", DoNotGenerateAcw = true)]
@@ -122,23 +90,11 @@ namespace Android.Util
             return 0;
         }
 
-        public static int Verbose (string tag, string msg) { return Write (LogPriority.Verbose, tag, msg); }
-        public static int Debug (string tag, string msg) { return Write (LogPriority.Debug, tag, msg); }
         public static int Info (string tag, string msg) { return Write (LogPriority.Info, tag, msg); }
-        public static int Warn (string tag, string msg) { return Write (LogPriority.Warn, tag, msg); }
-        public static int Error (string tag, string msg) { return Write (LogPriority.Error, tag, msg); }
-        public static int Verbose (string tag, string format, params object[] args) { return Write (LogPriority.Verbose, tag, string.Format (format, args)); }
-        public static int Debug (string tag, string format, params object[] args) { return Write (LogPriority.Debug, tag, string.Format (format, args)); }
-        public static int Info (string tag, string format, params object[] args) { return Write (LogPriority.Info, tag, string.Format (format, args)); }
-        public static int Warn (string tag, string format, params object[] args) { return Write (LogPriority.Warn, tag, string.Format (format, args)); }
-        public static int Error (string tag, string format, params object[] args) { return Write (LogPriority.Error, tag, string.Format (format, args)); }
-        public static int Error (string tag, Java.Lang.Throwable tr, string msg) { return Write (LogPriority.Error, tag, msg + "\n" + tr); }
-        public static int Warn (string tag, Java.Lang.Throwable tr, string msg) { return Write (LogPriority.Warn, tag, msg + "\n" + tr); }
     }
 
     public enum ComplexUnitType
     {
-        Px = 0,
         Dip = 1,
         Sp = 2,
         Pt = 3,
@@ -233,23 +189,6 @@ namespace Android.Util
             return previous;
         }
 
-        public Java.Lang.Object Remove (Java.Lang.Object key)
-        {
-            Java.Lang.Object previous = null;
-            lock (sync) {
-                LinkedListNode<KeyValuePair<Java.Lang.Object, Java.Lang.Object>> node;
-                if (map.TryGetValue (key, out node)) {
-                    previous = node.Value.Value;
-                    map.Remove (key);
-                    order.Remove (node);
-                    size -= SizeOf (key, previous);
-                }
-            }
-            if (previous != null)
-                EntryRemoved (false, key, previous, null);
-            return previous;
-        }
-
         public void TrimToSize (int maxSize)
         {
             while (true) {
@@ -269,17 +208,6 @@ namespace Android.Util
         public void EvictAll ()
         {
             TrimToSize (-1);
-        }
-
-        public int Size ()
-        {
-            lock (sync)
-                return size;
-        }
-
-        public int MaxSize ()
-        {
-            return maxSize;
         }
     }
 }

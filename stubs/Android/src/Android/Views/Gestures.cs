@@ -28,11 +28,6 @@ namespace Android.Views
             touchSlop = 8 * context.Resources.DisplayMetrics.Density;
         }
 
-        public void SetOnDoubleTapListener (IOnDoubleTapListener onDoubleTapListener)
-        {
-            doubleTap = onDoubleTapListener;
-        }
-
         public bool OnTouchEvent (MotionEvent e)
         {
             bool handled = false;
@@ -128,8 +123,6 @@ namespace Android.Views
         public bool IsInProgress { get; private set; }
         public float FocusX { get; private set; }
         public float FocusY { get; private set; }
-        public float CurrentSpan { get { return currentSpan; } }
-        public float PreviousSpan { get { return previousSpan; } }
         public long TimeDelta { get; private set; }
         public long EventTime { get; private set; }
 

@@ -30,7 +30,6 @@ namespace Android.Views
         IMenuItem FindItem (int id);
         IMenuItem Add (string title);
         IMenuItem Add (int groupId, int itemId, int order, string title);
-        ISubMenu AddSubMenu (string title);
         ISubMenu AddSubMenu (int groupId, int itemId, int order, string title);
         void RemoveItem (int id);
         void Clear ();
@@ -49,7 +48,6 @@ namespace Android.Views
     {
         int ItemId { get; }
         int GroupId { get; }
-        int Order { get; }
         string TitleFormatted { get; }
         IMenuItem SetTitle (string title);
         IMenuItem SetTitle (int title);
@@ -58,16 +56,12 @@ namespace Android.Views
         IMenuItem SetVisible (bool visible);
         IMenuItem SetEnabled (bool enabled);
         IMenuItem SetCheckable (bool checkable);
-        IMenuItem SetChecked (bool @checked);
         IMenuItem SetActionView (View view);
         IMenuItem SetActionView (int resId);
         void SetShowAsAction (ShowAsAction actionEnum);
         bool IsVisible { get; }
         bool IsEnabled { get; }
-        bool IsChecked { get; }
         View ActionView { get; }
-        bool HasSubMenu { get; }
-        ISubMenu SubMenu { get; }
     }
 
     /// <summary>The phone's menu: items in order.</summary>
@@ -81,10 +75,6 @@ namespace Android.Views
         }
 
         public Context Context { get; private set; }
-
-        public IList<MenuItem> Items {
-            get { return items.ToList (); }
-        }
 
         public int Size () { return items.Count; }
         public IMenuItem GetItem (int index) { return items [index]; }
@@ -112,11 +102,6 @@ namespace Android.Views
             items.Add (item);
             Host.NotifyChanged ();
             return item;
-        }
-
-        public ISubMenu AddSubMenu (string title)
-        {
-            return AddSubMenu (0, 0, 0, title);
         }
 
         public ISubMenu AddSubMenu (int groupId, int itemId, int order, string title)
@@ -179,28 +164,13 @@ namespace Android.Views
         public int GroupId { get; private set; }
         public int Order { get; internal set; }
         public string TitleFormatted { get { return title; } }
-        public string Title { get { return title; } }
         public bool IsVisible { get; private set; }
         public bool IsEnabled { get; private set; }
         public bool IsCheckable { get; private set; }
-        public bool IsChecked { get; private set; }
         public View ActionView { get; private set; }
         public ShowAsAction ShowAsAction { get; private set; }
         internal SubMenu SubMenuValue;
-        public bool HasSubMenu { get { return SubMenuValue != null; } }
         public ISubMenu SubMenu { get { return SubMenuValue; } }
-
-        /// <summary>Raised when the item is chosen, before the activity hears of it; a handler sets Handled to stop there.</summary>
-        public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
-
-        internal bool Click ()
-        {
-            if (MenuItemClick == null)
-                return false;
-            var e = new MenuItemClickEventArgs (this);
-            MenuItemClick (this, e);
-            return e.Handled;
-        }
 
         IMenuItem Changed ()
         {
@@ -215,39 +185,15 @@ namespace Android.Views
         public IMenuItem SetVisible (bool visible) { IsVisible = visible; return Changed (); }
         public IMenuItem SetEnabled (bool enabled) { IsEnabled = enabled; return Changed (); }
         public IMenuItem SetCheckable (bool checkable) { IsCheckable = checkable; return this; }
-        public IMenuItem SetChecked (bool @checked) { IsChecked = @checked; return Changed (); }
         public IMenuItem SetActionView (View view) { ActionView = view; return Changed (); }
         public IMenuItem SetActionView (int resId) { return SetActionView (new LayoutInflater (menu.Context).Inflate (resId, null)); }
         public void SetShowAsAction (ShowAsAction actionEnum) { ShowAsAction = actionEnum; }
-
-        public class MenuItemClickEventArgs : EventArgs
-        {
-            public MenuItemClickEventArgs (IMenuItem item)
-            {
-                Item = item;
-            }
-
-            public IMenuItem Item { get; private set; }
-            public bool Handled { get; set; }
-        }
     }
 
     /// <summary>Fills a menu from a menu/*.xml resource.</summary>
     [Register ("android/view/MenuInflater", DoNotGenerateAcw = true)]
     public class MenuInflater : Java.Lang.Object
     {
-        readonly Context context;
-
-        public MenuInflater (Context context)
-        {
-            this.context = context;
-        }
-
-        public void Inflate (int menuRes, IMenu menu)
-        {
-            Fill (context, ResourceTable.LoadXml (menuRes).Root, menu);
-        }
-
         /// <summary>Adds the items of a &lt;menu&gt; element to menu, calling made for each item added with its element.</summary>
         public static void Fill (Context context, XElement menuElement, IMenu menu, Action<IMenuItem, XElement> made = null)
         {

@@ -1,8 +1,7 @@
-// Stand-in for Android.Views.View: a node of the view tree with its id, visibility, enabled and
-// selected state, tag, layout parameters, listeners and events; sizes come from a plain
-// measure/layout pass that the window runs on the UI thread after RequestLayout.
+// Stand-in for Android.Views.View: a node of the view tree with its id, visibility, enabled
+// state, tag, layout parameters and Click event; sizes come from a plain measure/layout pass
+// that the window runs on the UI thread after RequestLayout.
 using System;
-using System.Collections.Generic;
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
@@ -47,18 +46,13 @@ namespace Android.Views
         int id = NoId;
         ViewStates visibility;
         bool enabled = true;
-        bool selected;
         Java.Lang.Object tag;
-        Dictionary<int, Java.Lang.Object> keyedTags;
         ViewGroup.LayoutParams layoutParams;
         int left, top, right, bottom;
         int measuredWidth, measuredHeight;
         Drawable background;
         Animation animation;
         ViewTreeObserver observer;
-        IOnClickListener clickListener;
-        IOnTouchListener touchListener;
-        IOnLongClickListener longClickListener;
         bool focused;
 
         public View (Context context)
@@ -138,24 +132,7 @@ namespace Android.Views
             }
         }
 
-        public virtual bool Selected {
-            get { return selected; }
-            set {
-                selected = value;
-                Host.NotifyChanged ();
-            }
-        }
-
-        public bool Activated { get; set; }
-        public bool Pressed { get; set; }
         public bool Clickable { get; set; }
-        public bool LongClickable { get; set; }
-        public bool Focusable { get; set; }
-        public bool FocusableInTouchMode { get; set; }
-        public bool KeepScreenOn { get; set; }
-        public bool HapticFeedbackEnabled { get; set; }
-        public bool SoundEffectsEnabled { get; set; }
-        public bool DrawingCacheEnabled { get; set; }
         public string ContentDescription { get; set; }
         public int MinimumHeight { get; set; }
         public int MinimumWidth { get; set; }
@@ -163,18 +140,6 @@ namespace Android.Views
         public Java.Lang.Object Tag {
             get { return tag; }
             set { tag = value; }
-        }
-
-        public Java.Lang.Object GetTag (int key)
-        {
-            Java.Lang.Object o = null;
-            keyedTags?.TryGetValue (key, out o);
-            return o;
-        }
-
-        public void SetTag (int key, Java.Lang.Object tag)
-        {
-            (keyedTags ?? (keyedTags = new Dictionary<int, Java.Lang.Object> ())) [key] = tag;
         }
 
         public IViewParent Parent { get; internal set; }
@@ -189,28 +154,10 @@ namespace Android.Views
 
         // Geometry
 
-        public int Left { get { return left; } }
-        public int Top { get { return top; } }
-        public int Right { get { return right; } }
-        public int Bottom { get { return bottom; } }
         public int Width { get { return right - left; } }
         public int Height { get { return bottom - top; } }
         public int MeasuredWidth { get { return measuredWidth; } }
         public int MeasuredHeight { get { return measuredHeight; } }
-
-        public float Alpha { get; set; } = 1f;
-        public float Rotation { get; set; }
-        public float ScaleX { get; set; } = 1f;
-        public float ScaleY { get; set; } = 1f;
-        public float TranslationX { get; set; }
-        public float TranslationY { get; set; }
-        public float PivotX { get; set; }
-        public float PivotY { get; set; }
-
-        public float GetX () { return left + TranslationX; }
-        public float GetY () { return top + TranslationY; }
-        public void SetX (float x) { TranslationX = x - left; }
-        public void SetY (float y) { TranslationY = y - top; }
 
         public int PaddingLeft { get; private set; }
         public int PaddingTop { get; private set; }
@@ -226,47 +173,7 @@ namespace Android.Views
             RequestLayout ();
         }
 
-        public void GetLocationOnScreen (int[] location)
-        {
-            int x = 0, y = 0;
-            for (View v = this; v != null; v = v.Parent as View) {
-                x += v.left;
-                y += v.top;
-            }
-            location [0] = x;
-            location [1] = y;
-        }
-
-        public void GetLocationInWindow (int[] location)
-        {
-            GetLocationOnScreen (location);
-        }
-
-        public void GetHitRect (Rect outRect)
-        {
-            outRect.Set (left, top, right, bottom);
-        }
-
-        public bool GetGlobalVisibleRect (Rect r)
-        {
-            var loc = new int [2];
-            GetLocationOnScreen (loc);
-            r.Set (loc [0], loc [1], loc [0] + Width, loc [1] + Height);
-            return IsShown && Width > 0 && Height > 0;
-        }
-
-        public bool GetLocalVisibleRect (Rect r)
-        {
-            r.Set (0, 0, Width, Height);
-            return IsShown && Width > 0 && Height > 0;
-        }
-
         // Background and drawing
-
-        public Drawable Background {
-            get { return background; }
-            set { SetBackgroundDrawable (value); }
-        }
 
         public virtual void SetBackgroundColor (Color color)
         {
@@ -286,38 +193,11 @@ namespace Android.Views
             Invalidate ();
         }
 
-        public void SetWillNotDraw (bool willNotDraw)
-        {
-        }
-
-        public void SetLayerType (LayerType layerType, Paint paint)
-        {
-        }
-
         public virtual void Invalidate ()
         {
         }
 
-        public void Invalidate (Rect dirty)
-        {
-            Invalidate ();
-        }
-
-        public void PostInvalidate ()
-        {
-            Post (Invalidate);
-        }
-
-        public virtual void Draw (Canvas canvas)
-        {
-            OnDraw (canvas);
-        }
-
         protected virtual void OnDraw (Canvas canvas)
-        {
-        }
-
-        protected virtual void DispatchDraw (Canvas canvas)
         {
         }
 
@@ -433,11 +313,6 @@ namespace Android.Views
             Parent?.RequestLayout ();
         }
 
-        public void ForceLayout ()
-        {
-            RequestLayout ();
-        }
-
         public View RootView {
             get {
                 View v = this;
@@ -451,21 +326,6 @@ namespace Android.Views
             get {
                 View root = RootView;
                 return root.observer ?? (root.observer = new ViewTreeObserver ());
-            }
-        }
-
-        /// <summary>Visible itself and in every ancestor, and in a window.</summary>
-        public bool IsShown {
-            get {
-                View v = this;
-                while (true) {
-                    if (v.visibility != ViewStates.Visible)
-                        return false;
-                    if (v.Parent is View p)
-                        v = p;
-                    else
-                        return v is WindowRoot root && root.Attached;
-                }
             }
         }
 
@@ -486,16 +346,6 @@ namespace Android.Views
             return this.id == id ? this : null;
         }
 
-        public View FindViewWithTag (Java.Lang.Object tag)
-        {
-            return FindViewWithTagTraversal (tag);
-        }
-
-        internal virtual View FindViewWithTagTraversal (Java.Lang.Object tag)
-        {
-            return tag != null && tag.Equals (this.tag) ? this : null;
-        }
-
         // Focus
 
         public bool IsFocused {
@@ -510,7 +360,6 @@ namespace Android.Views
         {
             RootView.FindFocus ()?.ClearFocusCore ();
             focused = true;
-            FocusChange?.Invoke (this, new FocusChangeEventArgs (true));
             return true;
         }
 
@@ -519,7 +368,6 @@ namespace Android.Views
             if (!focused)
                 return;
             focused = false;
-            FocusChange?.Invoke (this, new FocusChangeEventArgs (false));
         }
 
         public void ClearFocus ()
@@ -535,36 +383,11 @@ namespace Android.Views
         // Input
 
         public event EventHandler Click;
-        public event EventHandler<LongClickEventArgs> LongClick;
-        public event EventHandler<TouchEventArgs> Touch;
-        public event EventHandler<FocusChangeEventArgs> FocusChange;
-        public event EventHandler<KeyEventArgs> KeyPress;
 
-        public void SetOnClickListener (IOnClickListener l)
-        {
-            clickListener = l;
-            Clickable = true;
-        }
-
-        public void SetOnTouchListener (IOnTouchListener l)
-        {
-            touchListener = l;
-        }
-
-        public void SetOnLongClickListener (IOnLongClickListener l)
-        {
-            longClickListener = l;
-            LongClickable = true;
-        }
-
-        /// <summary>Runs the click listener and Click handlers; false when there are none.</summary>
+        /// <summary>Runs the Click handlers; false when there are none.</summary>
         public virtual bool PerformClick ()
         {
             bool handled = false;
-            if (clickListener != null) {
-                clickListener.OnClick (this);
-                handled = true;
-            }
             if (Click != null) {
                 Click (this, EventArgs.Empty);
                 handled = true;
@@ -572,50 +395,19 @@ namespace Android.Views
             return handled;
         }
 
-        public virtual bool PerformLongClick ()
-        {
-            if (longClickListener != null && longClickListener.OnLongClick (this))
-                return true;
-            if (LongClick != null) {
-                var e = new LongClickEventArgs (true);
-                LongClick (this, e);
-                return e.Handled;
-            }
-            return false;
-        }
-
         public virtual bool DispatchTouchEvent (MotionEvent e)
         {
-            if (enabled && touchListener != null && touchListener.OnTouch (this, e))
-                return true;
-            if (enabled && Touch != null) {
-                var args = new TouchEventArgs (true, e);
-                Touch (this, args);
-                if (args.Handled)
-                    return true;
-            }
             return OnTouchEvent (e);
         }
 
         public virtual bool OnTouchEvent (MotionEvent e)
         {
-            bool clickable = Clickable || clickListener != null || Click != null;
+            bool clickable = Clickable || Click != null;
             if (!enabled)
                 return clickable;
             if (clickable && e.Action == MotionEventActions.Up)
                 PerformClick ();
             return clickable;
-        }
-
-        public virtual bool DispatchKeyEvent (KeyEvent e)
-        {
-            if (KeyPress != null) {
-                var args = new KeyEventArgs (true, e.KeyCode, e);
-                KeyPress (this, args);
-                if (args.Handled)
-                    return true;
-            }
-            return e.Action == KeyEventActions.Down ? OnKeyDown (e.KeyCode, e) : OnKeyUp (e.KeyCode, e);
         }
 
         public virtual bool DispatchKeyEventPreIme (KeyEvent e)
@@ -628,67 +420,17 @@ namespace Android.Views
             return false;
         }
 
-        public virtual bool OnKeyDown (Keycode keyCode, KeyEvent e)
-        {
-            return false;
-        }
-
-        public virtual bool OnKeyUp (Keycode keyCode, KeyEvent e)
-        {
-            return false;
-        }
-
-        // Messages
-
         readonly Binder windowToken = new Binder ();
 
         public IBinder WindowToken {
             get { return windowToken; }
         }
 
-        public IBinder ApplicationWindowToken {
-            get { return RootView.windowToken; }
-        }
-
         protected virtual void OnConfigurationChanged (Configuration newConfig)
         {
         }
 
-        public Handler Handler {
-            get { return new Handler (Looper.MainLooper); }
-        }
-
-        public bool Post (Action action)
-        {
-            return new Handler (Looper.MainLooper).Post (action);
-        }
-
-        public bool Post (Java.Lang.IRunnable action)
-        {
-            return new Handler (Looper.MainLooper).Post (action);
-        }
-
-        public bool PostDelayed (Action action, long delayMillis)
-        {
-            return new Handler (Looper.MainLooper).PostDelayed (action, delayMillis);
-        }
-
-        public bool PostDelayed (Java.Lang.IRunnable action, long delayMillis)
-        {
-            return new Handler (Looper.MainLooper).PostDelayed (action, delayMillis);
-        }
-
-        public bool RemoveCallbacks (Action action)
-        {
-            new Handler (Looper.MainLooper).RemoveCallbacks (action);
-            return true;
-        }
-
         // Animations: they end at once, as if the frames had run.
-
-        public Animation Animation {
-            get { return animation; }
-        }
 
         public void StartAnimation (Animation a)
         {
@@ -700,11 +442,6 @@ namespace Android.Views
         {
             animation?.Cancel ();
             animation = null;
-        }
-
-        public void SetAnimation (Animation a)
-        {
-            animation = a;
         }
 
         public static View Inflate (Context context, int resource, ViewGroup root)
@@ -719,70 +456,5 @@ namespace Android.Views
         {
             void OnClick (View v);
         }
-
-        [Register ("android/view/View$OnTouchListener", DoNotGenerateAcw = true)]
-        public interface IOnTouchListener : IJavaObject
-        {
-            bool OnTouch (View v, MotionEvent e);
-        }
-
-        [Register ("android/view/View$OnLongClickListener", DoNotGenerateAcw = true)]
-        public interface IOnLongClickListener : IJavaObject
-        {
-            bool OnLongClick (View v);
-        }
-
-        public class TouchEventArgs : EventArgs
-        {
-            public TouchEventArgs (bool handled, MotionEvent e)
-            {
-                Handled = handled;
-                Event = e;
-            }
-
-            public bool Handled { get; set; }
-            public MotionEvent Event { get; private set; }
-        }
-
-        public class LongClickEventArgs : EventArgs
-        {
-            public LongClickEventArgs (bool handled)
-            {
-                Handled = handled;
-            }
-
-            public bool Handled { get; set; }
-        }
-
-        public class FocusChangeEventArgs : EventArgs
-        {
-            public FocusChangeEventArgs (bool hasFocus)
-            {
-                HasFocus = hasFocus;
-            }
-
-            public bool HasFocus { get; private set; }
-        }
-
-        public class KeyEventArgs : EventArgs
-        {
-            public KeyEventArgs (bool handled, Keycode keyCode, KeyEvent e)
-            {
-                Handled = handled;
-                KeyCode = keyCode;
-                Event = e;
-            }
-
-            public bool Handled { get; set; }
-            public Keycode KeyCode { get; private set; }
-            public KeyEvent Event { get; private set; }
-        }
-    }
-
-    public enum LayerType
-    {
-        None = 0,
-        Software = 1,
-        Hardware = 2,
     }
 }

@@ -19,13 +19,6 @@ namespace Android.Views
         void UpdateViewLayout (View view, ViewGroup.LayoutParams @params);
     }
 
-    public enum DescendantFocusability
-    {
-        BeforeDescendants = 131072,
-        AfterDescendants = 262144,
-        BlockDescendants = 393216,
-    }
-
     [Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
     public abstract class ViewGroup : View, IViewParent, IViewManager
     {
@@ -65,8 +58,6 @@ namespace Android.Views
             return children.IndexOf (child);
         }
 
-        public DescendantFocusability DescendantFocusability { get; set; }
-
         public virtual void AddView (View child)
         {
             AddView (child, -1);
@@ -75,11 +66,6 @@ namespace Android.Views
         public virtual void AddView (View child, int index)
         {
             AddView (child, index, child.LayoutParameters ?? GenerateDefaultLayoutParams ());
-        }
-
-        public virtual void AddView (View child, int width, int height)
-        {
-            AddView (child, -1, new LayoutParams (width, height));
         }
 
         public virtual void AddView (View child, LayoutParams @params)
@@ -103,12 +89,6 @@ namespace Android.Views
             Host.NotifyChanged ();
         }
 
-        protected bool AddViewInLayout (View child, int index, LayoutParams @params)
-        {
-            AddView (child, index, @params);
-            return true;
-        }
-
         public virtual void RemoveView (View view)
         {
             int i = children.IndexOf (view);
@@ -124,11 +104,6 @@ namespace Android.Views
             child.DispatchAttached (false);
             RequestLayout ();
             Host.NotifyChanged ();
-        }
-
-        public void RemoveViewInLayout (View view)
-        {
-            RemoveView (view);
         }
 
         public virtual void RemoveAllViews ()
@@ -177,19 +152,6 @@ namespace Android.Views
                 return this;
             foreach (View child in children.ToList ()) {
                 View found = child.FindViewTraversal (id);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
-
-        internal override View FindViewWithTagTraversal (Java.Lang.Object tag)
-        {
-            View self = base.FindViewWithTagTraversal (tag);
-            if (self != null)
-                return self;
-            foreach (View child in children.ToList ()) {
-                View found = child.FindViewWithTagTraversal (tag);
                 if (found != null)
                     return found;
             }

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.App;
 using Android.Content;
-using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Runtime;
@@ -17,60 +16,21 @@ namespace Android.Views
     [Flags]
     public enum WindowManagerFlags
     {
-        AllowLock = 1,
-        DimBehind = 2,
-        NotFocusable = 8,
-        NotTouchable = 16,
         KeepScreenOn = 128,
-        LayoutInScreen = 256,
-        Fullscreen = 1024,
-        ForceNotFullscreen = 2048,
-        HardwareAccelerated = 16777216,
     }
 
     [Flags]
     public enum SoftInput
     {
-        StateUnspecified = 0,
-        StateUnchanged = 1,
-        StateHidden = 2,
         StateAlwaysHidden = 3,
-        StateVisible = 4,
-        StateAlwaysVisible = 5,
-        AdjustUnspecified = 0,
         AdjustResize = 16,
         AdjustPan = 32,
-        AdjustNothing = 48,
-    }
-
-    public enum WindowFeatures
-    {
-        OptionsPanel = 0,
-        NoTitle = 1,
-        Progress = 2,
-        LeftIcon = 3,
-        RightIcon = 4,
-        IndeterminateProgress = 5,
-        ContextMenu = 6,
-        CustomTitle = 7,
-        ActionBar = 8,
-        ActionBarOverlay = 9,
     }
 
     [Flags]
     public enum GravityFlags
     {
-        NoGravity = 0,
-        CenterHorizontal = 1,
-        Left = 3,
-        Right = 5,
-        CenterVertical = 16,
         Center = 17,
-        Top = 48,
-        Bottom = 80,
-        FillHorizontal = 7,
-        FillVertical = 112,
-        Fill = 119,
     }
 
     [Register ("android/view/Window", DoNotGenerateAcw = true)]
@@ -81,7 +41,7 @@ namespace Android.Views
         public Window (Context context)
         {
             Context = context;
-            root = new WindowRoot (context, this);
+            root = new WindowRoot (context);
             root.AddView (new FrameLayout (context) { Id = Android.Resource.Id.Content },
                 new ViewGroup.LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
             Attributes = new WindowManagerLayoutParams ();
@@ -105,50 +65,9 @@ namespace Android.Views
             Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
         }
 
-        public void AddFlags (WindowManagerFlags flags)
-        {
-            SetFlags (flags, flags);
-        }
-
-        public void ClearFlags (WindowManagerFlags flags)
-        {
-            SetFlags (0, flags);
-        }
-
-        public void SetSoftInputMode (SoftInput mode)
-        {
-            Attributes.SoftInputMode = mode;
-        }
-
-        public bool RequestFeature (WindowFeatures featureId)
-        {
-            return true;
-        }
-
         public void SetBackgroundDrawable (Drawable drawable)
         {
             root.SetBackgroundDrawable (drawable);
-        }
-
-        public void SetBackgroundDrawableResource (int resid)
-        {
-            root.SetBackgroundResource (resid);
-        }
-
-        public void SetLayout (int width, int height)
-        {
-        }
-
-        public void SetGravity (GravityFlags gravity)
-        {
-        }
-
-        public void SetFormat (Format format)
-        {
-        }
-
-        public void SetTitle (string title)
-        {
         }
 
         internal void Detach ()
@@ -166,14 +85,12 @@ namespace Android.Views
     /// <summary>The root view of a window.</summary>
     sealed class WindowRoot : FrameLayout
     {
-        readonly Window window;
         bool scheduled;
         bool inTraversal;
         bool detached;
 
-        public WindowRoot (Context context, Window window) : base (context)
+        public WindowRoot (Context context) : base (context)
         {
-            this.window = window;
         }
 
         public override void RequestLayout ()
@@ -217,28 +134,9 @@ namespace Android.Views
         readonly List<IOnGlobalLayoutListener> listeners = new List<IOnGlobalLayoutListener> ();
         readonly List<EventHandler> handlers = new List<EventHandler> ();
 
-        public bool IsAlive {
-            get { return true; }
-        }
-
         public void AddOnGlobalLayoutListener (IOnGlobalLayoutListener listener)
         {
             listeners.Add (listener);
-        }
-
-        public void RemoveGlobalOnLayoutListener (IOnGlobalLayoutListener victim)
-        {
-            listeners.Remove (victim);
-        }
-
-        public void RemoveOnGlobalLayoutListener (IOnGlobalLayoutListener victim)
-        {
-            listeners.Remove (victim);
-        }
-
-        public event EventHandler GlobalLayout {
-            add { handlers.Add (value); }
-            remove { handlers.Remove (value); }
         }
 
         internal void DispatchOnGlobalLayout ()
@@ -263,15 +161,7 @@ namespace Android.Views
         {
         }
 
-        public ContextThemeWrapper (Context @base, int themeres) : base (@base)
-        {
-        }
-
         protected ContextThemeWrapper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-        }
-
-        public virtual void SetTheme (int resid)
         {
         }
     }
@@ -287,10 +177,6 @@ namespace Android.Views
     public class WindowManagerLayoutParams : ViewGroup.LayoutParams
     {
         public WindowManagerFlags Flags;
-        public SoftInput SoftInputMode;
-        public float ScreenBrightness = -1f;
-        public float DimAmount;
-        public GravityFlags Gravity;
 
         public WindowManagerLayoutParams () : base (MatchParent, MatchParent)
         {
@@ -312,10 +198,6 @@ namespace Android.Views
             get { return SurfaceOrientation.Rotation0; }
         }
 
-        public SurfaceOrientation Orientation {
-            get { return Rotation; }
-        }
-
         public int Width {
             get { return Android.Content.Res.Resources.System.DisplayMetrics.WidthPixels; }
         }
@@ -334,12 +216,6 @@ namespace Android.Views
             outMetrics.DensityDpi = m.DensityDpi;
             outMetrics.Xdpi = m.Xdpi;
             outMetrics.Ydpi = m.Ydpi;
-        }
-
-        public void GetSize (Point outSize)
-        {
-            outSize.X = Width;
-            outSize.Y = Height;
         }
     }
 }

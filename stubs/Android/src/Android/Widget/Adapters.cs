@@ -50,10 +50,6 @@ namespace Android.Widget
         {
         }
 
-        protected BaseAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-        }
-
         public abstract int Count { get; }
         public abstract Java.Lang.Object GetItem (int position);
         public abstract long GetItemId (int position);
@@ -91,34 +87,6 @@ namespace Android.Widget
             foreach (var o in all)
                 o.OnChanged ();
         }
-
-        public virtual void NotifyDataSetInvalidated ()
-        {
-            DataSetObserver[] all;
-            lock (observers)
-                all = observers.ToArray ();
-            foreach (var o in all)
-                o.OnInvalidated ();
-        }
-    }
-
-    public abstract class BaseAdapter<T> : BaseAdapter
-    {
-        protected BaseAdapter ()
-        {
-        }
-
-        protected BaseAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-        }
-
-        public abstract T this [int position] { get; }
-
-        public override Java.Lang.Object GetItem (int position)
-        {
-            object item = this [position];
-            return item as Java.Lang.Object ?? (item == null ? null : new ObjectBox (item));
-        }
     }
 
     /// <summary>A managed value handed out where Java wants an object.</summary>
@@ -148,7 +116,6 @@ namespace Android.Widget
         readonly int resource;
         readonly int textViewResourceId;
         internal readonly System.Collections.IList Items;
-        bool notifyOnChange = true;
 
         internal ArrayAdapter (Context context, int resource, int textViewResourceId, System.Collections.IList items)
         {
@@ -156,10 +123,6 @@ namespace Android.Widget
             this.resource = resource;
             this.textViewResourceId = textViewResourceId;
             Items = items;
-        }
-
-        protected ArrayAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
         }
 
         public Context Context {
@@ -181,15 +144,9 @@ namespace Android.Widget
             return position;
         }
 
-        public void SetNotifyOnChange (bool notifyOnChange)
-        {
-            this.notifyOnChange = notifyOnChange;
-        }
-
         internal void Changed ()
         {
-            if (notifyOnChange)
-                NotifyDataSetChanged ();
+            NotifyDataSetChanged ();
         }
 
         public virtual Filter Filter {
@@ -222,16 +179,8 @@ namespace Android.Widget
         {
         }
 
-        public ArrayAdapter (Context context, int textViewResourceId, T[] objects) : this (context, textViewResourceId, 0, new List<T> (objects))
-        {
-        }
-
         public ArrayAdapter (Context context, int resource, int textViewResourceId, IList<T> objects)
             : base (context, resource, textViewResourceId, objects as System.Collections.IList ?? new List<T> (objects))
-        {
-        }
-
-        protected ArrayAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
         {
         }
 
@@ -240,33 +189,9 @@ namespace Android.Widget
             return (T) Items [position];
         }
 
-        public int GetPosition (T item)
-        {
-            return Items.IndexOf (item);
-        }
-
         public void Add (T item)
         {
             Items.Add (item);
-            Changed ();
-        }
-
-        public void AddAll (ICollection<T> collection)
-        {
-            foreach (T item in collection)
-                Items.Add (item);
-            Changed ();
-        }
-
-        public void Insert (T item, int index)
-        {
-            Items.Insert (index, item);
-            Changed ();
-        }
-
-        public void Remove (T item)
-        {
-            Items.Remove (item);
             Changed ();
         }
 
@@ -286,83 +211,30 @@ namespace Android.Widget
     [Register ("android/widget/Filter", DoNotGenerateAcw = true)]
     public abstract class Filter : Java.Lang.Object
     {
-        protected abstract FilterResults PerformFiltering (Java.Lang.ICharSequence constraint);
-        protected abstract void PublishResults (Java.Lang.ICharSequence constraint, FilterResults results);
-
-        /// <summary>Filters off the UI thread and publishes on it, as Android does.</summary>
-        public void InvokeFilter (Java.Lang.ICharSequence constraint)
-        {
-            new System.Threading.Thread (() => {
-                FilterResults r = PerformFiltering (constraint);
-                Host.Post (() => PublishResults (constraint, r));
-            }) { IsBackground = true }.Start ();
-        }
-
-        public void InvokeFilter (string constraint)
-        {
-            InvokeFilter (constraint == null ? null : new Java.Lang.String (constraint));
-        }
-
-        public class FilterResults : Java.Lang.Object
-        {
-            public int Count;
-            public Java.Lang.Object Values;
-        }
     }
 
     public enum ScrollState
     {
         Idle = 0,
         TouchScroll = 1,
-        Fling = 2,
-    }
-
-    public enum ChoiceMode
-    {
-        None = 0,
-        Single = 1,
-        Multiple = 2,
     }
 
     [Register ("android/widget/AdapterView", DoNotGenerateAcw = true)]
     public abstract class AdapterView : ViewGroup
     {
-        public const int InvalidPosition = -1;
         public const long InvalidRowId = long.MinValue;
 
-        protected AdapterView (Context context) : base (context) { }
         protected AdapterView (Context context, IAttributeSet attrs) : base (context, attrs) { }
         protected AdapterView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
-        protected AdapterView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
         public event EventHandler<ItemClickEventArgs> ItemClick;
-        public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
-        public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-        public event EventHandler<NothingSelectedEventArgs> NothingSelected;
 
         public IOnItemClickListener OnItemClickListener { get; set; }
-        public IOnItemSelectedListener OnItemSelectedListener { get; set; }
-
-        public void SetOnItemClickListener (IOnItemClickListener listener)
-        {
-            OnItemClickListener = listener;
-        }
-
-        public void SetOnItemSelectedListener (IOnItemSelectedListener listener)
-        {
-            OnItemSelectedListener = listener;
-        }
 
         internal abstract IAdapter AdapterCore { get; }
 
         public virtual int Count {
             get { return AdapterCore?.Count ?? 0; }
-        }
-
-        public virtual Java.Lang.Object GetItemAtPosition (int position)
-        {
-            IAdapter a = AdapterCore;
-            return a == null || position < 0 || position >= a.Count ? null : a.GetItem (position);
         }
 
         public virtual long GetItemIdAtPosition (int position)
@@ -372,22 +244,6 @@ namespace Android.Widget
         }
 
         public View EmptyView { get; set; }
-
-        public virtual int SelectedItemPosition { get; protected set; } = InvalidPosition;
-
-        public Java.Lang.Object SelectedItem {
-            get { return GetItemAtPosition (SelectedItemPosition); }
-        }
-
-        public virtual void SetSelection (int position)
-        {
-            SelectedItemPosition = position;
-            if (position >= 0 && position < Count) {
-                OnItemSelectedListener?.OnItemSelected (this, null, position, GetItemIdAtPosition (position));
-                ItemSelected?.Invoke (this, new ItemSelectedEventArgs (this, null, position, GetItemIdAtPosition (position)));
-            }
-            RequestLayout ();
-        }
 
         /// <summary>Tells the item click listener and handlers of a click on position; false when none listens.</summary>
         public virtual bool PerformItemClick (View view, int position, long id)
@@ -402,15 +258,6 @@ namespace Android.Widget
                 handled = true;
             }
             return handled;
-        }
-
-        public bool PerformItemLongClick (View view, int position, long id)
-        {
-            if (ItemLongClick == null)
-                return false;
-            var e = new ItemLongClickEventArgs (true, this, view, position, id);
-            ItemLongClick (this, e);
-            return e.Handled;
         }
 
         public class ItemClickEventArgs : EventArgs
@@ -429,47 +276,17 @@ namespace Android.Widget
             public long Id { get; private set; }
         }
 
-        public class ItemLongClickEventArgs : ItemClickEventArgs
-        {
-            public ItemLongClickEventArgs (bool handled, AdapterView parent, View view, int position, long id) : base (parent, view, position, id)
-            {
-                Handled = handled;
-            }
-
-            public bool Handled { get; set; }
-        }
-
-        public class ItemSelectedEventArgs : ItemClickEventArgs
-        {
-            public ItemSelectedEventArgs (AdapterView parent, View view, int position, long id) : base (parent, view, position, id)
-            {
-            }
-        }
-
-        public class NothingSelectedEventArgs : EventArgs
-        {
-        }
-
         [Register ("android/widget/AdapterView$OnItemClickListener", DoNotGenerateAcw = true)]
         public interface IOnItemClickListener : IJavaObject
         {
             void OnItemClick (AdapterView parent, View view, int position, long id);
         }
-
-        [Register ("android/widget/AdapterView$OnItemSelectedListener", DoNotGenerateAcw = true)]
-        public interface IOnItemSelectedListener : IJavaObject
-        {
-            void OnItemSelected (AdapterView parent, View view, int position, long id);
-            void OnNothingSelected (AdapterView parent);
-        }
     }
 
     public abstract class AdapterView<T> : AdapterView where T : class, IAdapter
     {
-        protected AdapterView (Context context) : base (context) { }
         protected AdapterView (Context context, IAttributeSet attrs) : base (context, attrs) { }
         protected AdapterView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
-        protected AdapterView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
         public abstract T Adapter { get; set; }
 
@@ -497,13 +314,8 @@ namespace Android.Widget
         bool filling;
         IOnScrollListener scrollListener;
 
-        protected AbsListView (Context context) : base (context) { observer = new Observer (this); }
         protected AbsListView (Context context, IAttributeSet attrs) : base (context, attrs) { observer = new Observer (this); }
         protected AbsListView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { observer = new Observer (this); }
-        protected AbsListView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { observer = new Observer (this); }
-
-        public event EventHandler<ScrollEventArgs> Scroll;
-        public event EventHandler<ScrollStateChangedEventArgs> ScrollStateChanged;
 
         public override IListAdapter Adapter {
             get { return adapter; }
@@ -532,20 +344,6 @@ namespace Android.Widget
             scrollListener = l;
         }
 
-        public ChoiceMode ChoiceMode { get; set; }
-        public bool FastScrollEnabled { get; set; }
-        public bool ScrollingCacheEnabled { get; set; }
-        public bool SmoothScrollbarEnabled { get; set; }
-        public Android.Graphics.Color CacheColorHint { get; set; }
-
-        public void SetSelector (int resID)
-        {
-        }
-
-        public void SetSelector (Android.Graphics.Drawables.Drawable sel)
-        {
-        }
-
         int Headers {
             get { return headers.Count; }
         }
@@ -556,12 +354,6 @@ namespace Android.Widget
 
         public override int Count {
             get { return Headers + Items + footers.Count; }
-        }
-
-        public override Java.Lang.Object GetItemAtPosition (int position)
-        {
-            int i = position - Headers;
-            return i < 0 || i >= Items ? null : adapter.GetItem (i);
         }
 
         public override long GetItemIdAtPosition (int position)
@@ -593,18 +385,6 @@ namespace Android.Widget
             }
         }
 
-        /// <summary>Scrolls so that position is the first item shown, as a fling of the phone's finger would.</summary>
-        public virtual void SetSelectionFromTop (int position, int y)
-        {
-            ScrollTo (position);
-        }
-
-        public override void SetSelection (int position)
-        {
-            base.SetSelection (position);
-            ScrollTo (position - Headers);
-        }
-
         public void SmoothScrollToPosition (int position)
         {
             if (position < FirstVisiblePosition || position > LastVisiblePosition)
@@ -621,11 +401,9 @@ namespace Android.Widget
                 return;
             first = position;
             scrollListener?.OnScrollStateChanged (this, ScrollState.TouchScroll);
-            ScrollStateChanged?.Invoke (this, new ScrollStateChangedEventArgs (this, ScrollState.TouchScroll));
             DataChanged ();
             Host.Post (() => {
                 scrollListener?.OnScrollStateChanged (this, ScrollState.Idle);
-                ScrollStateChanged?.Invoke (this, new ScrollStateChangedEventArgs (this, ScrollState.Idle));
             });
         }
 
@@ -713,7 +491,6 @@ namespace Android.Widget
                 Fill ();
                 int visible = LastVisiblePosition - FirstVisiblePosition + 1;
                 scrollListener?.OnScroll (this, FirstVisiblePosition, visible, Count);
-                Scroll?.Invoke (this, new ScrollEventArgs (this, FirstVisiblePosition, visible, Count));
             }
             int width = r - l;
             int columns = Columns;
@@ -738,24 +515,6 @@ namespace Android.Widget
                 f.Layout (0, y, width, y + f.MeasuredHeight);
                 y += f.MeasuredHeight;
             }
-        }
-
-        /// <summary>The position of the row a view (or a view inside it) shows; InvalidPosition if none.</summary>
-        public int GetPositionForView (View view)
-        {
-            View row = view;
-            while (row != null && row.Parent != this)
-                row = row.Parent as View;
-            if (row == null)
-                return InvalidPosition;
-            int i = headers.IndexOf (row);
-            if (i >= 0)
-                return i;
-            i = itemViews.IndexOf (row);
-            if (i >= 0)
-                return Headers + first + i;
-            i = footers.IndexOf (row);
-            return i >= 0 ? Headers + Items + i : InvalidPosition;
         }
 
         /// <summary>A click on the row at a position (scrolled into sight first), as the phone's finger does.</summary>
@@ -784,39 +543,6 @@ namespace Android.Widget
             {
                 list.DataChanged ();
             }
-
-            public override void OnInvalidated ()
-            {
-                list.DataChanged ();
-            }
-        }
-
-        public class ScrollEventArgs : EventArgs
-        {
-            public ScrollEventArgs (AbsListView view, int firstVisibleItem, int visibleItemCount, int totalItemCount)
-            {
-                View = view;
-                FirstVisibleItem = firstVisibleItem;
-                VisibleItemCount = visibleItemCount;
-                TotalItemCount = totalItemCount;
-            }
-
-            public AbsListView View { get; private set; }
-            public int FirstVisibleItem { get; private set; }
-            public int VisibleItemCount { get; private set; }
-            public int TotalItemCount { get; private set; }
-        }
-
-        public class ScrollStateChangedEventArgs : EventArgs
-        {
-            public ScrollStateChangedEventArgs (AbsListView view, ScrollState scrollState)
-            {
-                View = view;
-                ScrollState = scrollState;
-            }
-
-            public AbsListView View { get; private set; }
-            public ScrollState ScrollState { get; private set; }
         }
 
         [Register ("android/widget/AbsListView$OnScrollListener", DoNotGenerateAcw = true)]
@@ -825,28 +551,15 @@ namespace Android.Widget
             void OnScroll (AbsListView view, int firstVisibleItem, int visibleItemCount, int totalItemCount);
             void OnScrollStateChanged (AbsListView view, [GeneratedEnum] ScrollState scrollState);
         }
-
-        public new class LayoutParams : ViewGroup.LayoutParams
-        {
-            public LayoutParams (int width, int height) : base (width, height) { }
-            public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
-        }
     }
 
     [Register ("android/widget/ListView", DoNotGenerateAcw = true)]
     public class ListView : AbsListView
     {
-        public ListView (Context context) : base (context) { }
         public ListView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-        public ListView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
-        protected ListView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
         public int HeaderViewsCount {
             get { return headers.Count; }
-        }
-
-        public int FooterViewsCount {
-            get { return footers.Count; }
         }
 
         public void AddHeaderView (View v)
@@ -870,32 +583,6 @@ namespace Android.Widget
         {
             AddFooterView (v);
         }
-
-        public bool RemoveFooterView (View v)
-        {
-            if (!footers.Remove (v))
-                return false;
-            if (v.Parent == this)
-                RemoveView (v);
-            return true;
-        }
-
-        public bool RemoveHeaderView (View v)
-        {
-            if (!headers.Remove (v))
-                return false;
-            if (v.Parent == this)
-                RemoveView (v);
-            return true;
-        }
-
-        public Android.Graphics.Drawables.Drawable Divider { get; set; }
-        public int DividerHeight { get; set; }
-        public bool ItemsCanFocus { get; set; }
-
-        public void SetItemChecked (int position, bool value)
-        {
-        }
     }
 
     [Register ("android/widget/GridView", DoNotGenerateAcw = true)]
@@ -903,8 +590,6 @@ namespace Android.Widget
     {
         public const int AutoFit = -1;
         int numColumns = 1;
-
-        public GridView (Context context) : base (context) { }
 
         public GridView (Context context, IAttributeSet attrs) : this (context, attrs, 0) { }
 
@@ -919,30 +604,13 @@ namespace Android.Widget
                 ColumnWidth = (int) Android.Content.Res.ResourceTable.ParseDimension (w, context.Resources.DisplayMetrics);
         }
 
-        protected GridView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
         public int ColumnWidth { get; private set; }
-
-        public void SetColumnWidth (int columnWidth)
-        {
-            ColumnWidth = columnWidth;
-            RequestLayout ();
-        }
 
         public void SetNumColumns (int numColumns)
         {
             this.numColumns = numColumns;
             RequestLayout ();
         }
-
-        public int NumColumns {
-            get { return Columns; }
-        }
-
-        public StretchMode StretchMode { get; set; }
-
-        public void SetHorizontalSpacing (int horizontalSpacing) { }
-        public void SetVerticalSpacing (int verticalSpacing) { }
 
         protected override int Columns {
             get {
@@ -954,14 +622,6 @@ namespace Android.Widget
             }
         }
     }
-
-    public enum StretchMode
-    {
-        NoStretch = 0,
-        StretchSpacing = 1,
-        StretchColumnWidth = 2,
-        StretchSpacingUniform = 3,
-    }
 }
 
 namespace Android.Database
@@ -970,10 +630,6 @@ namespace Android.Database
     public abstract class DataSetObserver : Java.Lang.Object
     {
         public virtual void OnChanged ()
-        {
-        }
-
-        public virtual void OnInvalidated ()
         {
         }
     }

@@ -28,11 +28,6 @@ namespace Android.Widget
 
         public new class LayoutParams : ViewGroup.MarginLayoutParams
         {
-            public GravityFlags Gravity;
-
-            public LayoutParams (int width, int height) : base (width, height) { }
-            public LayoutParams (int width, int height, GravityFlags gravity) : base (width, height) { Gravity = gravity; }
-            public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
             public LayoutParams (Context c, IAttributeSet attrs) : base (c, attrs) { }
         }
     }
@@ -57,12 +52,6 @@ namespace Android.Widget
         /// <summary>Horizontal (0) or Vertical (1).</summary>
         public int Orientation { get; set; }
         public float WeightSum { get; set; }
-        public GravityFlags Gravity { get; set; }
-
-        public void SetGravity (GravityFlags gravity)
-        {
-            Gravity = gravity;
-        }
 
         public override ViewGroup.LayoutParams GenerateLayoutParams (IAttributeSet attrs)
         {
@@ -136,7 +125,6 @@ namespace Android.Widget
         public new class LayoutParams : ViewGroup.MarginLayoutParams
         {
             public float Weight;
-            public GravityFlags Gravity;
 
             public LayoutParams (int width, int height) : base (width, height) { }
             public LayoutParams (int width, int height, float weight) : base (width, height) { Weight = weight; }
@@ -151,33 +139,10 @@ namespace Android.Widget
         }
     }
 
-    public enum LayoutRules
-    {
-        LeftOf = 0,
-        RightOf = 1,
-        Above = 2,
-        Below = 3,
-        AlignBaseline = 4,
-        AlignLeft = 5,
-        AlignTop = 6,
-        AlignRight = 7,
-        AlignBottom = 8,
-        AlignParentLeft = 9,
-        AlignParentTop = 10,
-        AlignParentRight = 11,
-        AlignParentBottom = 12,
-        CenterInParent = 13,
-        CenterHorizontal = 14,
-        CenterVertical = 15,
-    }
-
     [Register ("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
     public class RelativeLayout : ViewGroup
     {
-        public RelativeLayout (Context context) : base (context) { }
         public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
-        public RelativeLayout (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
-        protected RelativeLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
         public override ViewGroup.LayoutParams GenerateLayoutParams (IAttributeSet attrs)
         {
@@ -186,66 +151,14 @@ namespace Android.Widget
 
         public new class LayoutParams : ViewGroup.MarginLayoutParams
         {
-            readonly int[] rules = new int [16];
-
-            public LayoutParams (int width, int height) : base (width, height) { }
-            public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
             public LayoutParams (Context c, IAttributeSet attrs) : base (c, attrs) { }
-
-            public void AddRule (LayoutRules verb)
-            {
-                rules [(int) verb] = -1;
-            }
-
-            public void AddRule (LayoutRules verb, int anchor)
-            {
-                rules [(int) verb] = anchor;
-            }
-
-            public int[] GetRules ()
-            {
-                return rules;
-            }
         }
     }
 
     [Register ("android/widget/ScrollView", DoNotGenerateAcw = true)]
     public class ScrollView : FrameLayout
     {
-        public ScrollView (Context context) : base (context) { }
         public ScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-        public ScrollView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
-
-        public int ScrollY { get; private set; }
-        public int ScrollX { get; private set; }
-
-        public void ScrollTo (int x, int y)
-        {
-            ScrollX = x;
-            ScrollY = y;
-        }
-
-        public void SmoothScrollTo (int x, int y)
-        {
-            ScrollTo (x, y);
-        }
-
-        public bool FullScroll (FocusSearchDirection direction)
-        {
-            ScrollTo (0, direction == FocusSearchDirection.Up ? 0 : int.MaxValue);
-            return true;
-        }
-    }
-
-    [Register ("android/widget/HorizontalScrollView", DoNotGenerateAcw = true)]
-    public class HorizontalScrollView : FrameLayout
-    {
-        public HorizontalScrollView (Context context) : base (context) { }
-        public HorizontalScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-
-        public void SmoothScrollTo (int x, int y)
-        {
-        }
     }
 
     [Register ("android/widget/ImageView", DoNotGenerateAcw = true)]
@@ -262,17 +175,6 @@ namespace Android.Widget
             string src = (attrs as XmlAttributeSet)?.GetAttributeValue (ResourceTable.AndroidNs.NamespaceName, "src");
             if (src != null)
                 drawable = new Drawable { ResourceName = src };
-        }
-
-        protected ImageView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-        public Drawable Drawable {
-            get { return drawable; }
-        }
-
-        /// <summary>The bitmap shown, when one was set.</summary>
-        public Bitmap Bitmap {
-            get { return (drawable as BitmapDrawable)?.Bitmap; }
         }
 
         public int ImageLevel { get; private set; }
@@ -300,48 +202,6 @@ namespace Android.Widget
             if (drawable != null)
                 drawable.Level = level;
         }
-
-        public void SetImageURI (Android.Net.Uri uri)
-        {
-            SetImageDrawable (new Drawable { ResourceName = uri?.ToString () });
-        }
-
-        public void SetScaleType (ScaleType scaleType)
-        {
-        }
-
-        public void SetAdjustViewBounds (bool adjustViewBounds)
-        {
-        }
-
-        public Matrix ImageMatrix { get; set; }
-
-        public void SetColorFilter (Color color)
-        {
-        }
-
-        public void SetAlpha (int alpha)
-        {
-            Alpha = alpha / 255f;
-        }
-
-        public sealed class ScaleType : Java.Lang.Object
-        {
-            public static readonly ScaleType Center = new ScaleType ();
-            public static readonly ScaleType CenterCrop = new ScaleType ();
-            public static readonly ScaleType CenterInside = new ScaleType ();
-            public static readonly ScaleType FitCenter = new ScaleType ();
-            public static readonly ScaleType FitXy = new ScaleType ();
-            public static readonly ScaleType Matrix = new ScaleType ();
-        }
-    }
-
-    [Register ("android/widget/ImageButton", DoNotGenerateAcw = true)]
-    public class ImageButton : ImageView
-    {
-        public ImageButton (Context context) : base (context) { Clickable = true; }
-        public ImageButton (Context context, IAttributeSet attrs) : base (context, attrs) { Clickable = true; }
-        public ImageButton (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { Clickable = true; }
     }
 
     [Register ("android/widget/ProgressBar", DoNotGenerateAcw = true)]
@@ -349,8 +209,6 @@ namespace Android.Widget
     {
         int progress;
         int max = 100;
-
-        public ProgressBar (Context context) : base (context) { Indeterminate = true; }
 
         public ProgressBar (Context context, IAttributeSet attrs) : this (context, attrs, 0) { }
 
@@ -366,14 +224,7 @@ namespace Android.Widget
             Indeterminate = x?.AndroidValue ("indeterminate") != "false" && x?.GetAttributeValue (null, "style")?.Contains ("Horizontal") != true;
         }
 
-        protected ProgressBar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
         public bool Indeterminate { get; set; }
-
-        public int Max {
-            get { return max; }
-            set { max = value; }
-        }
 
         public int Progress {
             get { return progress; }
@@ -382,20 +233,6 @@ namespace Android.Widget
                 Android.App.Host.NotifyChanged ();
             }
         }
-
-        public int SecondaryProgress { get; set; }
-
-        public void IncrementProgressBy (int diff)
-        {
-            Progress = progress + diff;
-        }
-    }
-
-    [Register ("android/widget/SeekBar", DoNotGenerateAcw = true)]
-    public class SeekBar : ProgressBar
-    {
-        public SeekBar (Context context) : base (context) { Indeterminate = false; }
-        public SeekBar (Context context, IAttributeSet attrs) : base (context, attrs) { Indeterminate = false; }
     }
 
     /// <summary>A drawer: its handle and content are the children named by handle= and content=; it is open or closed.</summary>
@@ -406,8 +243,6 @@ namespace Android.Widget
         readonly int contentId;
         View handle;
         View content;
-
-        public SlidingDrawer (Context context, IAttributeSet attrs) : this (context, attrs, 0) { }
 
         public SlidingDrawer (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle)
         {
@@ -426,13 +261,10 @@ namespace Android.Widget
             return null;
         }
 
-        protected SlidingDrawer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
         public event EventHandler DrawerOpen;
         public event EventHandler DrawerClose;
 
         public bool IsOpened { get; private set; }
-        public bool IsMoving { get { return false; } }
 
         public View GetHandle ()
         {
@@ -481,11 +313,7 @@ namespace Android.Widget
                 Open ();
         }
 
-        public void AnimateOpen () { Open (); }
-        public void AnimateClose () { Close (); }
         public void AnimateToggle () { Toggle (); }
-        public void Lock () { }
-        public void Unlock () { }
     }
 
     public enum ToastLength
@@ -513,46 +341,13 @@ namespace Android.Widget
             return MakeText (context, context.GetString (resId), duration);
         }
 
-        public static Toast MakeText (Context context, Java.Lang.ICharSequence text, ToastLength duration)
-        {
-            return MakeText (context, text?.ToString (), duration);
-        }
-
         public ToastLength Duration { get; set; }
         public View View { get; set; }
-
-        public void SetText (string s)
-        {
-            text = s;
-        }
-
-        public void SetText (int resId)
-        {
-            text = Android.App.Application.Context.GetString (resId);
-        }
-
-        public void SetGravity (GravityFlags gravity, int xOffset, int yOffset)
-        {
-        }
 
         public void Show ()
         {
             string shown = text ?? ((View as TextView)?.Text);
             Android.App.Host.ShowToast (shown);
         }
-
-        public void Cancel ()
-        {
-        }
-    }
-
-    public enum FocusSearchDirection
-    {
-        Backward = 1,
-        Forward = 2,
-        Left = 17,
-        Up = 33,
-        Right = 66,
-        Down = 130,
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for Android.Widget.PopupWindow: a window of its own showing a content view; Host
 // lists the popups showing, as it lists dialogs.
-using System;
 using Android.App;
 using Android.Content;
 using Android.Graphics.Drawables;
@@ -12,9 +11,7 @@ namespace Android.Widget
 {
     public enum InputMethod
     {
-        FromFocusable = 0,
         Needed = 1,
-        NotNeeded = 2,
     }
 
     [Register ("android/widget/PopupWindow", DoNotGenerateAcw = true)]
@@ -51,12 +48,6 @@ namespace Android.Widget
             Focusable = focusable;
         }
 
-        protected PopupWindow (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-        }
-
-        public event EventHandler DismissEvent;
-
         /// <summary>The popup's root view (for the phone).</summary>
         public View DecorView {
             get { return window.DecorView; }
@@ -82,7 +73,6 @@ namespace Android.Widget
         public bool OutsideTouchable { get; set; }
         public SoftInput SoftInputMode { get; set; }
         public InputMethod InputMethodMode { get; set; }
-        public int AnimationStyle { get; set; }
         public bool IsShowing { get; private set; }
 
         /// <summary>The view it is shown below, when shown as a drop-down.</summary>
@@ -104,12 +94,6 @@ namespace Android.Widget
             Show ();
         }
 
-        public void ShowAtLocation (View parent, GravityFlags gravity, int x, int y)
-        {
-            Anchor = parent;
-            Show ();
-        }
-
         void Show ()
         {
             if (IsShowing)
@@ -119,18 +103,6 @@ namespace Android.Widget
             Host.PopupShown (this);
         }
 
-        public void Update ()
-        {
-            window.DecorView.RequestLayout ();
-        }
-
-        public void Update (int width, int height)
-        {
-            Width = width;
-            Height = height;
-            Update ();
-        }
-
         public void Dismiss ()
         {
             if (!IsShowing)
@@ -138,7 +110,6 @@ namespace Android.Widget
             IsShowing = false;
             window.Detach ();
             Host.PopupDismissed (this);
-            DismissEvent?.Invoke (this, EventArgs.Empty);
         }
     }
 }

@@ -1,14 +1,8 @@
-// Stand-in for Java.IO.File over System.IO, and Java.IO.ISerializable.
-using System;
+// Stand-in for Java.IO.File over System.IO.
 using Android.Runtime;
 
 namespace Java.IO
 {
-    [Register ("java/io/Serializable", DoNotGenerateAcw = true)]
-    public interface ISerializable : IJavaObject
-    {
-    }
-
     [Register ("java/io/File", DoNotGenerateAcw = true)]
     public class File : Java.Lang.Object
     {
@@ -22,19 +16,10 @@ namespace Java.IO
             Path = System.IO.Path.Combine (dir.Path, name);
         }
 
-        public File (string dirPath, string name)
-        {
-            Path = System.IO.Path.Combine (dirPath, name);
-        }
-
         public string Path { get; private set; }
 
         public string AbsolutePath {
             get { return System.IO.Path.GetFullPath (Path); }
-        }
-
-        public string Name {
-            get { return System.IO.Path.GetFileName (Path); }
         }
 
         public string Parent {
@@ -44,19 +29,6 @@ namespace Java.IO
         public bool Exists ()
         {
             return System.IO.File.Exists (Path) || System.IO.Directory.Exists (Path);
-        }
-
-        public bool IsDirectory {
-            get { return System.IO.Directory.Exists (Path); }
-        }
-
-        public bool IsFile {
-            get { return System.IO.File.Exists (Path); }
-        }
-
-        public long Length ()
-        {
-            return System.IO.File.Exists (Path) ? new System.IO.FileInfo (Path).Length : 0;
         }
 
         public bool Mkdir ()
@@ -75,31 +47,6 @@ namespace Java.IO
             return true;
         }
 
-        public bool Delete ()
-        {
-            if (System.IO.File.Exists (Path)) {
-                System.IO.File.Delete (Path);
-                return true;
-            }
-            if (System.IO.Directory.Exists (Path) && System.IO.Directory.GetFileSystemEntries (Path).Length == 0) {
-                System.IO.Directory.Delete (Path);
-                return true;
-            }
-            return false;
-        }
-
-        public bool CanWrite ()
-        {
-            return Exists ();
-        }
-
-        public File[] ListFiles ()
-        {
-            if (!IsDirectory)
-                return null;
-            return Array.ConvertAll (System.IO.Directory.GetFileSystemEntries (Path), p => new File (p));
-        }
-
         public override string ToString ()
         {
             return Path;
@@ -112,14 +59,12 @@ namespace Java.IO
     [Register ("java/io/IOException", DoNotGenerateAcw = true)]
     public class IOException : Java.Lang.Exception
     {
-        public IOException () { }
         public IOException (string message) : base (message) { }
     }
 
     [Register ("java/io/FileNotFoundException", DoNotGenerateAcw = true)]
     public class FileNotFoundException : IOException
     {
-        public FileNotFoundException () { }
         public FileNotFoundException (string message) : base (message) { }
     }
 }

@@ -65,10 +65,6 @@ namespace Java.Lang
         {
         }
 
-        public virtual Java.Lang.Class Class {
-            get { return new Java.Lang.Class (GetType ()); }
-        }
-
         public override string ToString ()
         {
             object target = handle == IntPtr.Zero ? null : JNIEnv.Resolve (handle);
@@ -116,12 +112,5 @@ namespace Java.Lang
 
         public static implicit operator Object (string value) { return value == null ? null : new String (value); }
         public static implicit operator Object (int value) { return new Integer (value); }
-        public static implicit operator Object (long value) { return new Long (value); }
-        public static implicit operator Object (bool value) { return new Boolean (value); }
-        public static implicit operator Object (float value) { return new Float (value); }
-        public static implicit operator Object (double value) { return new Double (value); }
-
-        public static explicit operator string (Object value) { return value?.ToString (); }
-        public static explicit operator int (Object value) { return ((Integer) value).IntValue (); }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Java.Lang's IRunnable, Runnable, Thread, JavaSystem and Runtime.
+// Stand-in for Java.Lang's IRunnable, JavaSystem and Runtime.
 using System;
 using Android.Runtime;
 
@@ -10,75 +10,9 @@ namespace Java.Lang
         void Run ();
     }
 
-    [Register ("java/lang/Runnable", DoNotGenerateAcw = true)]
-    public sealed class Runnable : Object, IRunnable
-    {
-        readonly Action handler;
-
-        public Runnable (Action handler)
-        {
-            this.handler = handler;
-        }
-
-        public void Run ()
-        {
-            handler ();
-        }
-    }
-
-    [Register ("java/lang/Thread", DoNotGenerateAcw = true)]
-    public class Thread : Object, IRunnable
-    {
-        readonly System.Threading.Thread thread;
-        readonly Action action;
-
-        public Thread (Action action)
-        {
-            this.action = action;
-            thread = new System.Threading.Thread (() => Run ()) { IsBackground = true };
-        }
-
-        public Thread (IRunnable runnable) : this (runnable.Run)
-        {
-        }
-
-        public Thread () : this ((Action) null)
-        {
-        }
-
-        public virtual void Run ()
-        {
-            action?.Invoke ();
-        }
-
-        public void Start ()
-        {
-            thread.Start ();
-        }
-
-        public void Join ()
-        {
-            thread.Join ();
-        }
-
-        public bool IsAlive {
-            get { return thread.IsAlive; }
-        }
-
-        public static void Sleep (long millis)
-        {
-            System.Threading.Thread.Sleep ((int) millis);
-        }
-    }
-
     [Register ("java/lang/System", DoNotGenerateAcw = true)]
     public static class JavaSystem
     {
-        public static long CurrentTimeMillis ()
-        {
-            return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
-        }
-
         public static void Gc ()
         {
             GC.Collect ();
@@ -108,21 +42,6 @@ namespace Java.Lang
         public long MaxMemory ()
         {
             return GC.GetGCMemoryInfo ().TotalAvailableMemoryBytes;
-        }
-
-        public long TotalMemory ()
-        {
-            return GC.GetTotalMemory (false);
-        }
-
-        public long FreeMemory ()
-        {
-            return Math.Max (0, MaxMemory () - TotalMemory ());
-        }
-
-        public int AvailableProcessors ()
-        {
-            return Environment.ProcessorCount;
         }
     }
 }

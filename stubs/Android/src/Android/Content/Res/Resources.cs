@@ -1,9 +1,8 @@
-// Stand-in for Android.Content.Res's Resources, Configuration, AssetManager, TypedArray and
-// Theme: values come from ResourceTable (the app's Resources/ folder), assets from Assets/.
+// Stand-in for Android.Content.Res's Resources, Configuration and AssetManager: values come
+// from ResourceTable (the app's Resources/ folder), assets from Assets/.
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Xml.Linq;
 using Android.Graphics.Drawables;
 using Android.Runtime;
@@ -13,30 +12,14 @@ namespace Android.Content.Res
 {
     public enum Orientation
     {
-        Undefined = 0,
         Portrait = 1,
         Landscape = 2,
-        Square = 3,
-    }
-
-    [Flags]
-    public enum ScreenLayout
-    {
-        SizeMask = 15,
-        SizeSmall = 1,
-        SizeNormal = 2,
-        SizeLarge = 3,
-        SizeXlarge = 4,
     }
 
     [Register ("android/content/res/Configuration", DoNotGenerateAcw = true)]
     public sealed class Configuration : Java.Lang.Object
     {
         public Orientation Orientation = Orientation.Portrait;
-        public ScreenLayout ScreenLayout = ScreenLayout.SizeNormal;
-        public Java.Util.Locale Locale = Java.Util.Locale.Default;
-        public int ScreenWidthDp = 360;
-        public int ScreenHeightDp = 640;
     }
 
     [Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
@@ -100,21 +83,6 @@ namespace Android.Content.Res
             return JavaFormat.Format (GetString (id), formatArgs);
         }
 
-        public Java.Lang.ICharSequence GetTextFormatted (int id)
-        {
-            return new Java.Lang.String (GetString (id));
-        }
-
-        public string GetText (int id)
-        {
-            return GetString (id);
-        }
-
-        public string GetQuantityString (int id, int quantity, params Java.Lang.Object[] formatArgs)
-        {
-            return GetString (id, formatArgs);
-        }
-
         public bool GetBoolean (int id)
         {
             return bool.Parse (Literal ("bool", id));
@@ -142,21 +110,6 @@ namespace Android.Content.Res
             return size != 0 ? size : px == 0 ? 0 : px > 0 ? 1 : -1;
         }
 
-        public int GetDimensionPixelOffset (int id)
-        {
-            return (int) GetDimension (id);
-        }
-
-        public string[] GetStringArray (int id)
-        {
-            return ValueOf ("array", id).Elements ("item").Select (e => ResourceTable.Resolve (ResourceTable.Text (e))).ToArray ();
-        }
-
-        public int[] GetIntArray (int id)
-        {
-            return GetStringArray (id).Select (s => int.Parse (s, global::System.Globalization.CultureInfo.InvariantCulture)).ToArray ();
-        }
-
         /// <summary>Drawables are blank here; a colour resource gives a ColorDrawable.</summary>
         public Drawable GetDrawable (int id)
         {
@@ -168,44 +121,10 @@ namespace Android.Content.Res
             return new Drawable { ResourceName = entry.Item2 };
         }
 
-        public string GetResourceEntryName (int resid)
-        {
-            var entry = ResourceTable.Lookup (resid);
-            if (entry == null)
-                throw new NotFoundException ("Unable to find resource ID #0x" + resid.ToString ("x"));
-            return entry.Item2.StartsWith ("android:", StringComparison.Ordinal) ? entry.Item2.Substring (8) : entry.Item2;
-        }
-
-        public string GetResourceName (int resid)
-        {
-            var entry = ResourceTable.Lookup (resid);
-            if (entry == null)
-                throw new NotFoundException ("Unable to find resource ID #0x" + resid.ToString ("x"));
-            return entry.Item2.StartsWith ("android:", StringComparison.Ordinal) ? "android:" + entry.Item1 + "/" + entry.Item2.Substring (8) : entry.Item1 + "/" + entry.Item2;
-        }
-
-        public int GetIdentifier (string name, string defType, string defPackage)
-        {
-            return ResourceTable.Id (defType, name);
-        }
-
         public class NotFoundException : Java.Lang.RuntimeException
         {
-            public NotFoundException ()
-            {
-            }
-
             public NotFoundException (string name) : base (name)
             {
-            }
-        }
-
-        [Register ("android/content/res/Resources$Theme", DoNotGenerateAcw = true)]
-        public sealed class Theme : Java.Lang.Object
-        {
-            public TypedArray ObtainStyledAttributes (IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes)
-            {
-                return new TypedArray (set, attrs);
             }
         }
     }
@@ -302,61 +221,10 @@ namespace Android.Content.Res
             return File.OpenRead (path);
         }
 
-        public string[] List (string path)
-        {
-            string dir = Path.Combine (Root, path);
-            return Directory.Exists (dir) ? Directory.GetFileSystemEntries (dir).Select (Path.GetFileName).OrderBy (s => s, StringComparer.Ordinal).ToArray () : new string [0];
-        }
-
         /// <summary>The file an asset is read from (for the stand-ins).</summary>
         public static string PathOf (string fileName)
         {
             return Path.Combine (Root, fileName);
-        }
-    }
-
-    [Register ("android/content/res/TypedArray", DoNotGenerateAcw = true)]
-    public sealed class TypedArray : Java.Lang.Object
-    {
-        readonly IAttributeSet set;
-        readonly int[] attrs;
-
-        internal TypedArray (IAttributeSet set, int[] attrs)
-        {
-            this.set = set;
-            this.attrs = attrs ?? new int [0];
-        }
-
-        string Raw (int index)
-        {
-            if (set == null || index < 0 || index >= attrs.Length)
-                return null;
-            string name = ResourceTable.Name (attrs [index]);
-            if (name == null)
-                return null;
-            if (name.StartsWith ("android:", StringComparison.Ordinal))
-                return set.GetAttributeValue (ResourceTable.AndroidNs.NamespaceName, name.Substring (8));
-            for (int i = 0; i < set.AttributeCount; i++)
-                if (set.GetAttributeName (i) == name)
-                    return ResourceTable.Resolve (set.GetAttributeValue (i));
-            return null;
-        }
-
-        public int Length () { return attrs.Length; }
-        public bool HasValue (int index) { return Raw (index) != null; }
-        public string GetString (int index) { return ResourceTable.Resolve (Raw (index)); }
-        public bool GetBoolean (int index, bool defValue) { string v = GetString (index); return v == null ? defValue : bool.Parse (v); }
-        public int GetInt (int index, int defValue) { string v = GetString (index); return v == null ? defValue : int.Parse (v); }
-        public int GetInteger (int index, int defValue) { return GetInt (index, defValue); }
-        public float GetFloat (int index, float defValue) { string v = GetString (index); return v == null ? defValue : float.Parse (v, global::System.Globalization.CultureInfo.InvariantCulture); }
-        public int GetColor (int index, int defValue) { string v = Raw (index); return v == null ? defValue : ResourceTable.ParseColor (v); }
-        public float GetDimension (int index, float defValue) { string v = Raw (index); return v == null ? defValue : ResourceTable.ParseDimension (v, Resources.App.DisplayMetrics); }
-        public int GetDimensionPixelSize (int index, int defValue) { string v = Raw (index); return v == null ? defValue : (int) (ResourceTable.ParseDimension (v, Resources.App.DisplayMetrics) + 0.5f); }
-        public int GetResourceId (int index, int defValue) { int id = ResourceTable.IdOfReference (Raw (index)); return id == 0 ? defValue : id; }
-        public Drawable GetDrawable (int index) { string v = Raw (index); return v == null ? null : new Drawable { ResourceName = v }; }
-
-        public void Recycle ()
-        {
         }
     }
 }

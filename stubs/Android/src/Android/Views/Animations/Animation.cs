@@ -10,9 +10,7 @@ namespace Android.Views.Animations
 {
     public enum Dimension
     {
-        Absolute = 0,
         RelativeToSelf = 1,
-        RelativeToParent = 2,
     }
 
     [Register ("android/view/animation/Animation", DoNotGenerateAcw = true)]
@@ -28,35 +26,18 @@ namespace Android.Views.Animations
         public long Duration { get; set; }
         public long StartOffset { get; set; }
         public int RepeatCount { get; set; }
-        public RepeatMode RepeatMode { get; set; }
         public bool FillAfter { get; set; }
-        public bool FillBefore { get; set; }
-        public bool FillEnabled { get; set; }
-        public IInterpolator Interpolator { get; set; }
         public bool HasStarted { get; private set; }
         public bool HasEnded { get; private set; }
 
         public event EventHandler<AnimationStartEventArgs> AnimationStart;
         public event EventHandler<AnimationEndEventArgs> AnimationEnd;
-        public event EventHandler<AnimationRepeatEventArgs> AnimationRepeat;
-
-        IAnimationListener listener;
-
-        public void SetAnimationListener (IAnimationListener listener)
-        {
-            this.listener = listener;
-        }
-
-        public void SetInterpolator (Context context, int resID)
-        {
-        }
 
         internal void Run ()
         {
             int run = ++generation;
             HasStarted = true;
             HasEnded = false;
-            listener?.OnAnimationStart (this);
             AnimationStart?.Invoke (this, new AnimationStartEventArgs (this));
             if (RepeatCount == Infinite)
                 return;
@@ -64,14 +45,8 @@ namespace Android.Views.Animations
                 if (run != generation || HasEnded)
                     return;
                 HasEnded = true;
-                listener?.OnAnimationEnd (this);
                 AnimationEnd?.Invoke (this, new AnimationEndEventArgs (this));
             }, StartOffset + Duration * (RepeatCount + 1));
-        }
-
-        public void Start ()
-        {
-            Run ();
         }
 
         public void StartNow ()
@@ -103,47 +78,6 @@ namespace Android.Views.Animations
             public AnimationEndEventArgs (Animation animation) { Animation = animation; }
             public Animation Animation { get; private set; }
         }
-
-        public class AnimationRepeatEventArgs : EventArgs
-        {
-            public AnimationRepeatEventArgs (Animation animation) { Animation = animation; }
-            public Animation Animation { get; private set; }
-        }
-
-        [Register ("android/view/animation/Animation$AnimationListener", DoNotGenerateAcw = true)]
-        public interface IAnimationListener : IJavaObject
-        {
-            void OnAnimationStart (Animation animation);
-            void OnAnimationEnd (Animation animation);
-            void OnAnimationRepeat (Animation animation);
-        }
-    }
-
-    public enum RepeatMode
-    {
-        Restart = 1,
-        Reverse = 2,
-    }
-
-    [Register ("android/view/animation/Interpolator", DoNotGenerateAcw = true)]
-    public interface IInterpolator : IJavaObject
-    {
-        float GetInterpolation (float input);
-    }
-
-    public class LinearInterpolator : Java.Lang.Object, IInterpolator
-    {
-        public float GetInterpolation (float input) { return input; }
-    }
-
-    public class AccelerateInterpolator : Java.Lang.Object, IInterpolator
-    {
-        public float GetInterpolation (float input) { return input * input; }
-    }
-
-    public class DecelerateInterpolator : Java.Lang.Object, IInterpolator
-    {
-        public float GetInterpolation (float input) { return 1f - (1f - input) * (1f - input); }
     }
 
     public class AlphaAnimation : Animation
@@ -155,29 +89,7 @@ namespace Android.Views.Animations
 
     public class TranslateAnimation : Animation
     {
-        public TranslateAnimation (float fromXDelta, float toXDelta, float fromYDelta, float toYDelta)
-        {
-        }
-
         public TranslateAnimation (Dimension fromXType, float fromXValue, Dimension toXType, float toXValue, Dimension fromYType, float fromYValue, Dimension toYType, float toYValue)
-        {
-        }
-    }
-
-    public class RotateAnimation : Animation
-    {
-        public RotateAnimation (float fromDegrees, float toDegrees)
-        {
-        }
-
-        public RotateAnimation (float fromDegrees, float toDegrees, Dimension pivotXType, float pivotXValue, Dimension pivotYType, float pivotYValue)
-        {
-        }
-    }
-
-    public class ScaleAnimation : Animation
-    {
-        public ScaleAnimation (float fromX, float toX, float fromY, float toY)
         {
         }
     }
@@ -229,11 +141,6 @@ namespace Android.Views.Animations
             if (fill != null)
                 a.FillAfter = bool.Parse (fill);
         }
-
-        public static long CurrentAnimationTimeMillis ()
-        {
-            return SystemClock.UptimeMillis ();
-        }
     }
 }
 
@@ -242,26 +149,12 @@ namespace Android.Views.InputMethods
     [Flags]
     public enum HideSoftInputFlags
     {
-        None = 0,
-        ImplicitOnly = 1,
-        NotAlways = 2,
-    }
-
-    [Flags]
-    public enum ShowFlags
-    {
-        Implicit = 1,
-        Forced = 2,
     }
 
     public enum ImeAction
     {
-        Unspecified = 0,
-        None = 1,
         Go = 2,
         Search = 3,
-        Send = 4,
-        Next = 5,
         Done = 6,
     }
 
@@ -269,10 +162,6 @@ namespace Android.Views.InputMethods
     [Register ("android/view/inputmethod/InputMethodManager", DoNotGenerateAcw = true)]
     public sealed class InputMethodManager : Java.Lang.Object
     {
-        public bool IsActive {
-            get { return KeyboardShown; }
-        }
-
         public bool KeyboardShown { get; private set; }
 
         public bool HideSoftInputFromWindow (Android.OS.IBinder windowToken, HideSoftInputFlags flags)
@@ -280,17 +169,6 @@ namespace Android.Views.InputMethods
             bool was = KeyboardShown;
             KeyboardShown = false;
             return was;
-        }
-
-        public bool ShowSoftInput (View view, ShowFlags flags)
-        {
-            KeyboardShown = true;
-            return true;
-        }
-
-        public void ToggleSoftInput (ShowFlags showFlags, HideSoftInputFlags hideFlags)
-        {
-            KeyboardShown = !KeyboardShown;
         }
     }
 }
