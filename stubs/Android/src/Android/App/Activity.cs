@@ -263,14 +263,6 @@ namespace Android.App
             return OnOptionsItemSelected (item);
         }
 
-        public virtual void InvalidateOptionsMenu ()
-        {
-            RunOnUiThread (() => {
-                if (State != LifeState.Destroyed)
-                    PerformCreateOptionsMenu ();
-            });
-        }
-
         // Content
 
         public virtual void SetContentView (int layoutResID)
@@ -286,14 +278,6 @@ namespace Android.App
             ViewGroup content = ContentFrame;
             content.RemoveAllViews ();
             content.AddView (view);
-            OnContentChanged ();
-        }
-
-        public virtual void SetContentView (View view, ViewGroup.LayoutParams @params)
-        {
-            ViewGroup content = ContentFrame;
-            content.RemoveAllViews ();
-            content.AddView (view, @params);
             OnContentChanged ();
         }
 
@@ -328,11 +312,6 @@ namespace Android.App
         public override void StartActivity (Intent intent)
         {
             Host.StartActivity (this, intent, -1);
-        }
-
-        public virtual void StartActivityForResult (Intent intent, int requestCode)
-        {
-            Host.StartActivity (this, intent, requestCode);
         }
 
         public virtual void Finish ()

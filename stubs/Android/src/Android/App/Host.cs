@@ -298,7 +298,7 @@ namespace Android.App
             Activity a = CurrentActivity;
             if (a == null)
                 return false;
-            IMenuItem item = a.OptionsMenu?.FindItem (id) ?? (id == Android.Resource.Id.Home ? new MenuItem (a.OptionsMenu as Menu ?? new Menu (a), id, 0, "") : null);
+            IMenuItem item = a.OptionsMenu?.FindItem (id) ?? (id == Android.Resource.Id.Home ? new MenuItem (a.OptionsMenu as Menu ?? new Menu (a), id, "") : null);
             if (item == null)
                 return false;
             return a.OnMenuItemSelected (0, item);

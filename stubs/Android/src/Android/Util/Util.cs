@@ -135,10 +135,6 @@ namespace Android.Util
             this.maxSize = maxSize;
         }
 
-        protected LruCache (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
-        {
-        }
-
         protected virtual int SizeOf (Java.Lang.Object key, Java.Lang.Object value)
         {
             return 1;

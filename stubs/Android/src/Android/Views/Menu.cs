@@ -2,12 +2,10 @@
 // fills a menu from the app's menu/*.xml.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Xml.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.Res;
-using Android.Graphics.Drawables;
 using Android.Runtime;
 
 namespace Android.Views
@@ -28,13 +26,8 @@ namespace Android.Views
         int Size ();
         IMenuItem GetItem (int index);
         IMenuItem FindItem (int id);
-        IMenuItem Add (string title);
         IMenuItem Add (int groupId, int itemId, int order, string title);
         ISubMenu AddSubMenu (int groupId, int itemId, int order, string title);
-        void RemoveItem (int id);
-        void Clear ();
-        bool HasVisibleItems { get; }
-        void SetGroupVisible (int group, bool visible);
     }
 
     [Register ("android/view/SubMenu", DoNotGenerateAcw = true)]
@@ -47,12 +40,7 @@ namespace Android.Views
     public interface IMenuItem : IJavaObject
     {
         int ItemId { get; }
-        int GroupId { get; }
         string TitleFormatted { get; }
-        IMenuItem SetTitle (string title);
-        IMenuItem SetTitle (int title);
-        IMenuItem SetIcon (int iconRes);
-        IMenuItem SetIcon (Drawable icon);
         IMenuItem SetVisible (bool visible);
         IMenuItem SetEnabled (bool enabled);
         IMenuItem SetCheckable (bool checkable);
@@ -60,7 +48,6 @@ namespace Android.Views
         IMenuItem SetActionView (int resId);
         void SetShowAsAction (ShowAsAction actionEnum);
         bool IsVisible { get; }
-        bool IsEnabled { get; }
         View ActionView { get; }
     }
 
@@ -91,14 +78,9 @@ namespace Android.Views
             return null;
         }
 
-        public IMenuItem Add (string title)
-        {
-            return Add (0, 0, 0, title);
-        }
-
         public IMenuItem Add (int groupId, int itemId, int order, string title)
         {
-            var item = new MenuItem (this, itemId, groupId, title) { Order = order };
+            var item = new MenuItem (this, itemId, title) { Order = order };
             items.Add (item);
             Host.NotifyChanged ();
             return item;
@@ -110,28 +92,6 @@ namespace Android.Views
             var sub = new SubMenu (Context, item);
             item.SubMenuValue = sub;
             return sub;
-        }
-
-        public void RemoveItem (int id)
-        {
-            items.RemoveAll (i => i.ItemId == id);
-            Host.NotifyChanged ();
-        }
-
-        public void Clear ()
-        {
-            items.Clear ();
-            Host.NotifyChanged ();
-        }
-
-        public bool HasVisibleItems {
-            get { return items.Any (i => i.IsVisible); }
-        }
-
-        public void SetGroupVisible (int group, bool visible)
-        {
-            foreach (MenuItem i in items.Where (i => i.GroupId == group))
-                i.SetVisible (visible);
         }
     }
 
@@ -150,18 +110,16 @@ namespace Android.Views
         readonly Menu menu;
         string title;
 
-        public MenuItem (Menu menu, int id, int groupId, string title)
+        public MenuItem (Menu menu, int id, string title)
         {
             this.menu = menu;
             ItemId = id;
-            GroupId = groupId;
             this.title = title;
             IsVisible = true;
             IsEnabled = true;
         }
 
         public int ItemId { get; private set; }
-        public int GroupId { get; private set; }
         public int Order { get; internal set; }
         public string TitleFormatted { get { return title; } }
         public bool IsVisible { get; private set; }
@@ -178,10 +136,6 @@ namespace Android.Views
             return this;
         }
 
-        public IMenuItem SetTitle (string title) { this.title = title; return Changed (); }
-        public IMenuItem SetTitle (int title) { return SetTitle (menu.Context.GetString (title)); }
-        public IMenuItem SetIcon (int iconRes) { return this; }
-        public IMenuItem SetIcon (Drawable icon) { return this; }
         public IMenuItem SetVisible (bool visible) { IsVisible = visible; return Changed (); }
         public IMenuItem SetEnabled (bool enabled) { IsEnabled = enabled; return Changed (); }
         public IMenuItem SetCheckable (bool checkable) { IsCheckable = checkable; return this; }

@@ -47,7 +47,6 @@ namespace Android.Widget
         }
 
         public LinearLayout (Context context, IAttributeSet attrs, int defStyle) : this (context, attrs) { }
-        protected LinearLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
         /// <summary>Horizontal (0) or Vertical (1).</summary>
         public int Orientation { get; set; }
