@@ -26,29 +26,14 @@ namespace BraneTro
 
         public override UpdatersResult Update()
         {
-            RequestResult rr = Server.GetCategoriesMenu(time);
-            if (rr.resultCode != ServerErrors.NO_ERRORS)
-                return this.GetUpdateErrorFromServerError(rr.resultCode);
-            UpdateData(rr.resultJsonString);
-            return ResultCode;
+            return UpdateFrom(Server.GetCategoriesMenu(time));
         }
 
         protected override void UpdateData(string jsonData)
         {
-            CategoriesMenuJsonMapper mapper = new CategoriesMenuJsonMapper();
-            List<CategoryMenuMapped> listData = null;
-            ResultCode = UpdatersResult.COMPLETE;
-            try
-            {
-                listData = mapper.ToObjectsList(jsonData);
-                if (listData == null)
-                    throw new NullReferenceException();
-            }
-            catch (Exception)
-            {
-                ResultCode = UpdatersResult.PARSING_ERROR;
+            List<CategoryMenuMapped> listData = ParseList(new CategoriesMenuJsonMapper(), jsonData);
+            if (listData == null)
                 return;
-            }
             try
             {
                 int updateTimeStamp = -1;
@@ -129,11 +114,7 @@ namespace BraneTro
 
         public static bool IsUpdateRequired()
         {
-            int t1 = Timestamp.GetValue(TimestampData.CategoriesMenuUpdTsKey);
-            int t2 = TimestampConverter.GetCurrentTimestamp();
-            if ((t2 - t1) >= TimestampData.DayInterval)
-                return true;
-            return false;
+            return IsDayPassed(TimestampData.CategoriesMenuUpdTsKey);
         }
 
         public CategoriesMenuUpdater()

@@ -32,29 +32,14 @@ namespace BraneTro
 
         public override UpdatersResult Update()
         {
-            RequestResult rr = Server.GetDSCategory(source.DataSourceID, infoTime, relationTime);
-            if (rr.resultCode != ServerErrors.NO_ERRORS)
-                return this.GetUpdateErrorFromServerError(rr.resultCode);
-            UpdateData(rr.resultJsonString);
-            return ResultCode;
+            return UpdateFrom(Server.GetDSCategory(source.DataSourceID, infoTime, relationTime));
         }
 
         protected override void UpdateData(string jsonData)
         {
-            DSCategoryJsonMapper mapper = new DSCategoryJsonMapper();
-            List<DSCategoryMapped> listData = null;
-            ResultCode = UpdatersResult.COMPLETE;
-            try
-            {
-                listData = mapper.ToObjectsList(jsonData);
-                if (listData == null)
-                    throw new NullReferenceException();
-            }
-            catch (Exception)
-            {
-                ResultCode = UpdatersResult.PARSING_ERROR;
+            List<DSCategoryMapped> listData = ParseList(new DSCategoryJsonMapper(), jsonData);
+            if (listData == null)
                 return;
-            }
             try
             {
                 using (var saveTransaction = new CSTransaction(IsolationLevel.ReadUncommitted))
@@ -260,11 +245,7 @@ namespace BraneTro
 
         public static bool IsUpdateRequired(DataSource dataSource)
         {
-            int t1 = Timestamp.GetValue(TimestampData.GetDSCategoryUpdTsKey(dataSource.DataSourceID));
-            int t2 = TimestampConverter.GetCurrentTimestamp();
-            if ((t2 - t1) >= TimestampData.DayInterval)
-                return true;
-            return false;
+            return IsDayPassed(TimestampData.GetDSCategoryUpdTsKey(dataSource.DataSourceID));
         }
 
         public DSCategoriesUpdater(DataSource source)

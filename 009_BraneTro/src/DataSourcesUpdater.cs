@@ -31,29 +31,14 @@ namespace BraneTro
 
         public override UpdatersResult Update()
         {
-            RequestResult rr = Server.GetSources(categoryTime, infoTime, topCategory.Channel.ChannelID, topCategory.CategoryID);
-            if (rr.resultCode != ServerErrors.NO_ERRORS)
-                return this.GetUpdateErrorFromServerError(rr.resultCode);
-            UpdateData(rr.resultJsonString);
-            return ResultCode;
+            return UpdateFrom(Server.GetSources(categoryTime, infoTime, topCategory.Channel.ChannelID, topCategory.CategoryID));
         }
 
         protected override void UpdateData(string jsonData)
         {
-            DataSourceJsonMapper mapper = new DataSourceJsonMapper();
-            List<DataSourceMapped> listData = null;
-            ResultCode = UpdatersResult.COMPLETE;
-            try
-            {
-                listData = mapper.ToObjectsList(jsonData);
-                if (listData == null)
-                    throw new NullReferenceException();
-            }
-            catch (Exception)
-            {
-                ResultCode = UpdatersResult.PARSING_ERROR;
+            List<DataSourceMapped> listData = ParseList(new DataSourceJsonMapper(), jsonData);
+            if (listData == null)
                 return;
-            }
             try
             {
                 int infoTimeStamp = -1;
@@ -193,11 +178,7 @@ namespace BraneTro
 
         public static bool IsUpdateRequired(TopCategory topCategory)
         {
-            int t1 = Timestamp.GetValue(TimestampData.GetDataSourcesUpdTsKey(topCategory.CategoryID));
-            int t2 = TimestampConverter.GetCurrentTimestamp();
-            if ((t2 - t1) >= TimestampData.DayInterval)
-                return true;
-            return false;
+            return IsDayPassed(TimestampData.GetDataSourcesUpdTsKey(topCategory.CategoryID));
         }
 
         public DataSourcesUpdater(TopCategory topCategory)

@@ -31,29 +31,14 @@ namespace BraneTro
 
         public override UpdatersResult Update()
         {
-            RequestResult rr = Server.GetProducts(time, source.DataSourceID);
-            if (rr.resultCode != ServerErrors.NO_ERRORS)
-                return this.GetUpdateErrorFromServerError(rr.resultCode);
-            UpdateData(rr.resultJsonString);
-            return ResultCode;
+            return UpdateFrom(Server.GetProducts(time, source.DataSourceID));
         }
 
         protected override void UpdateData(string jsonData)
         {
-            ProductJsonMapper mapper = new ProductJsonMapper();
-            List<ProductMapped> listData = null;
-            ResultCode = UpdatersResult.COMPLETE;
-            try
-            {
-                listData = mapper.ToObjectsList(jsonData);
-                if (listData == null)
-                    throw new NullReferenceException();
-            }
-            catch (Exception)
-            {
-                ResultCode = UpdatersResult.PARSING_ERROR;
+            List<ProductMapped> listData = ParseList(new ProductJsonMapper(), jsonData);
+            if (listData == null)
                 return;
-            }            
             try
             {
                 int updateTimeStamp = -1;
@@ -157,12 +142,8 @@ namespace BraneTro
         }
 
         public static bool IsUpdateRequired(DataSource dataSource)
-        {           
-            int t1 = Timestamp.GetValue(TimestampData.GetProductsUpdTsKey(dataSource.DataSourceID));
-            int t2 = TimestampConverter.GetCurrentTimestamp();
-            if ((t2 - t1) >= TimestampData.DayInterval)
-                return true;
-            return false;
+        {
+            return IsDayPassed(TimestampData.GetProductsUpdTsKey(dataSource.DataSourceID));
         }
 
         public ProductsUpdater(DataSource source)

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using DraneNiaMappers;
 using DraneNiaNetwork;
 using DraneNiaNetwork.Async;
+using JalleZo;
 
 namespace BraneTro
 {
@@ -41,6 +44,47 @@ namespace BraneTro
             if (error == ServerErrors.TIME_OUT)
                 return UpdatersResult.TIME_OUT_ERROR;
             return UpdatersResult.INTERNET_ERROR;
+        }
+
+        /// <summary>
+        /// Whether a day (DayInterval, in the same Unix seconds as the stored refresh time) has
+        /// passed since the refresh recorded under the "UpdTs" key.
+        /// </summary>
+        protected static bool IsDayPassed(string updTsKey)
+        {
+            return TimestampConverter.GetCurrentTimestamp() - Timestamp.GetValue(updTsKey) >= TimestampData.DayInterval;
+        }
+
+        /// <summary>
+        /// The end of a synchronous Update: a failed request gives its error, a reply goes through
+        /// UpdateData.
+        /// </summary>
+        protected UpdatersResult UpdateFrom(RequestResult rr)
+        {
+            if (rr.resultCode != ServerErrors.NO_ERRORS)
+                return GetUpdateErrorFromServerError(rr.resultCode);
+            UpdateData(rr.resultJsonString);
+            return ResultCode;
+        }
+
+        /// <summary>
+        /// Maps the reply and sets ResultCode to COMPLETE; a reply that doesn't map, or maps to a
+        /// null list, gives null and PARSING_ERROR, so callers can rely on a non-null list.
+        /// </summary>
+        protected List<T> ParseList<T>(JsonMapperAbs<T> mapper, string jsonData)
+        {
+            ResultCode = UpdatersResult.COMPLETE;
+            List<T> listData = null;
+            try
+            {
+                listData = mapper.ToObjectsList(jsonData);
+            }
+            catch (Exception)
+            {
+            }
+            if (listData == null)
+                ResultCode = UpdatersResult.PARSING_ERROR;
+            return listData;
         }
 
         public void ReceivedData(string jsonData)
