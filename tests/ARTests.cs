@@ -14,28 +14,8 @@ namespace Tests
     /// server: the model of a product, screenshots, the user's own target, the printable target and
     /// the lessons. Each test has a phone of its own with a fresh data folder.
     /// </summary>
-    public class ARTests : IDisposable
+    public class ARTests : PhoneTest
     {
-        private readonly string data = Path.Combine(Path.GetTempPath(), "eldeto-ar-" + Guid.NewGuid().ToString("N"));
-        private Session phone;
-
-        public ARTests()
-        {
-            ContentServerFixture.EnsureStarted();
-        }
-
-        public void Dispose()
-        {
-            phone?.Dispose();
-            try
-            {
-                Directory.Delete(data, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
         /// <summary>
         /// Opens the product's AR screen by its link and waits until its model is shown; the first
         /// lesson starts by itself, as on a first visit.

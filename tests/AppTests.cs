@@ -10,28 +10,8 @@ namespace Tests
     /// The app's jobs as a user does them on the phone (stubs/Phone), against the content server.
     /// Each test has a phone of its own with a fresh data folder (HOME).
     /// </summary>
-    public class AppTests : IDisposable
+    public class AppTests : PhoneTest
     {
-        private readonly string data = Path.Combine(Path.GetTempPath(), "eldeto-" + Guid.NewGuid().ToString("N"));
-        private Session phone;
-
-        public AppTests()
-        {
-            ContentServerFixture.EnsureStarted();
-        }
-
-        public void Dispose()
-        {
-            phone?.Dispose();
-            try
-            {
-                Directory.Delete(data, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
         private Session Start(string link = null)
         {
             phone?.Dispose();
