@@ -33,7 +33,11 @@ namespace BraneTro
 
         public override UpdatersResult Update()
         {
-            return UpdateFrom(Server.GetModels(product.ProductID, time));
+            RequestResult rr = Server.GetModels(product.ProductID, time);
+            if (rr.resultCode != ServerErrors.NO_ERRORS)
+                return this.GetUpdateErrorFromServerError(rr.resultCode);
+            UpdateData(rr.resultJsonString);
+            return ResultCode;
         }
 
         /// <summary>
@@ -43,9 +47,22 @@ namespace BraneTro
         /// </summary>
         protected override void UpdateData(string jsonData)
         {
-            List<ModelBaseMapped> listData = ParseList(new ModelJsonMapper(), jsonData);
-            if (listData == null)
+            ModelJsonMapper mapper = new ModelJsonMapper();
+            List<ModelBaseMapped> listData = null;
+            ResultCode = UpdatersResult.COMPLETE;
+            try
+            {
+                listData = mapper.ToObjectsList(jsonData);
+                // A null list is treated as a parse failure, so the code below can rely on
+                // listData being non-null.
+                if (listData == null)
+                    throw new NullReferenceException();
+            }
+            catch (Exception)
+            {
+                ResultCode = UpdatersResult.PARSING_ERROR;
                 return;
+            }
             try
             {
                 // -1 means "no change seen". The stored info timestamp is then left untouched, for
@@ -188,7 +205,12 @@ namespace BraneTro
         /// </summary>
         public static bool IsUpdateRequired(Product product)
         {
-            return IsDayPassed(TimestampData.GetModelsUpdTsKey(product.ProductID));
+            int t1 = Timestamp.GetValue(TimestampData.GetModelsUpdTsKey(product.ProductID));
+            int t2 = TimestampConverter.ConvertToUnixTimestamp(DateTime.UtcNow);
+            // DayInterval is in the same seconds unit as the Unix timestamps being compared.
+            if ((t2 - t1) >= TimestampData.DayInterval)
+                return true;
+            return false;
         }
 
         public ModelsUpdater(Product product)

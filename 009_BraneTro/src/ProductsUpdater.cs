@@ -31,14 +31,29 @@ namespace BraneTro
 
         public override UpdatersResult Update()
         {
-            return UpdateFrom(Server.GetProducts(time, source.DataSourceID));
+            RequestResult rr = Server.GetProducts(time, source.DataSourceID);
+            if (rr.resultCode != ServerErrors.NO_ERRORS)
+                return this.GetUpdateErrorFromServerError(rr.resultCode);
+            UpdateData(rr.resultJsonString);
+            return ResultCode;
         }
 
         protected override void UpdateData(string jsonData)
         {
-            List<ProductMapped> listData = ParseList(new ProductJsonMapper(), jsonData);
-            if (listData == null)
+            ProductJsonMapper mapper = new ProductJsonMapper();
+            List<ProductMapped> listData = null;
+            ResultCode = UpdatersResult.COMPLETE;
+            try
+            {
+                listData = mapper.ToObjectsList(jsonData);
+                if (listData == null)
+                    throw new NullReferenceException();
+            }
+            catch (Exception)
+            {
+                ResultCode = UpdatersResult.PARSING_ERROR;
                 return;
+            }            
             try
             {
                 int updateTimeStamp = -1;
@@ -142,8 +157,12 @@ namespace BraneTro
         }
 
         public static bool IsUpdateRequired(DataSource dataSource)
-        {
-            return IsDayPassed(TimestampData.GetProductsUpdTsKey(dataSource.DataSourceID));
+        {           
+            int t1 = Timestamp.GetValue(TimestampData.GetProductsUpdTsKey(dataSource.DataSourceID));
+            int t2 = TimestampConverter.GetCurrentTimestamp();
+            if ((t2 - t1) >= TimestampData.DayInterval)
+                return true;
+            return false;
         }
 
         public ProductsUpdater(DataSource source)

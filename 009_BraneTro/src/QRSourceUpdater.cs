@@ -54,8 +54,132 @@ namespace BraneTro
             }
             try
             {
-                CategoriesMenuUpdater.SaveChannel(qRType.channel);
-                DataSourcesUpdater.SaveDataSource(qRType.source);
+                    DraneNiaMappers.Models.CategoryMenuMapped products_categoryMenuInfo = qRType.channel;
+                    var databaseChannel = JalleZo.Channel.ReadSafe(products_categoryMenuInfo.Info.ID);
+                    if (databaseChannel == null)
+                    {
+                        databaseChannel = JalleZo.Channel.New();
+                        databaseChannel.ChannelID = products_categoryMenuInfo.Info.ID;
+                    }
+                    databaseChannel.UpdateTime = qRType.channel.UpdateTime;
+                    databaseChannel.Active = qRType.channel.Info.IsActive;
+                    if (qRType.channel.Info.IsActive)
+                    {
+                        databaseChannel.Name = qRType.channel.Info.Name;
+                        databaseChannel.OrderNum = qRType.channel.Info.Order;
+                        // Detaching every current top category and saving first means categories
+                        // no longer listed by the server stop belonging to this channel.
+                        foreach (var tCategory in databaseChannel.TopCategories)
+                        {
+                            tCategory.Channel = null;
+                        }
+                        databaseChannel.Save();
+                        // Reloads the collection after the save so the additions below start from
+                        // the emptied relation.
+                        databaseChannel.TopCategories.Refresh();
+                        foreach (var category in qRType.channel.Categories)
+                        {
+                            JalleZo.TopCategory databaseTopCategory = JalleZo.TopCategory.ReadSafe(category.ID);
+                            if (databaseTopCategory == null)
+                            {
+                                databaseTopCategory = JalleZo.TopCategory.New();
+                                databaseTopCategory.CategoryID = category.ID;
+                            }
+                            databaseTopCategory.Active = category.IsActive;
+                            // Inactive categories keep their stored name and order; only the
+                            // active flag changes.
+                            if (category.IsActive)
+                            {
+                                databaseTopCategory.Name = category.Name;
+                                databaseTopCategory.OrderNum = category.Order;
+                            }
+                            databaseChannel.TopCategories.Add(databaseTopCategory);
+                        }
+                    }
+                    databaseChannel.Save();
+                
+                    DraneNiaMappers.Models.DataSourceMapped source = qRType.source;
+                    bool modelContainDataSourceInfo = (source.Info != null);
+                    bool modelContainCategoriesInfo = (source.Category != null);
+
+                    var dataBaseSource = JalleZo.DataSource.ReadSafe(source.ID);
+                    if (dataBaseSource == null)
+                    {
+                        dataBaseSource = JalleZo.DataSource.New();
+                        dataBaseSource.DataSourceID = source.ID;
+                    }
+                    else
+                    {
+                        // An existing source is only overwritten when the server timestamp is
+                        // newer, e.g. Ts 120 against stored 100 updates, while 100 against 100
+                        // does not.
+                        modelContainDataSourceInfo = modelContainDataSourceInfo && (source.Info.Ts > dataBaseSource.UpdateTime);
+                        modelContainCategoriesInfo = modelContainCategoriesInfo && (source.Category.Ts > dataBaseSource.TopCategoryToDataSourceUpdateTime);
+                    }
+
+                    if (modelContainDataSourceInfo)
+                    {
+                        int dataSourceUpdateTime = source.Info.Ts;
+                        dataBaseSource.Active = source.Info.IsActive;
+                        dataBaseSource.UpdateTime =dataSourceUpdateTime;
+                        dataBaseSource.LogoURL = source.Info.PreviewUrl;
+                        dataBaseSource.Name = source.Info.Name;
+                    }
+                    if (source.Specs != null)
+                    {
+                        // Attribute values are replaced as a whole whenever specs are sent,
+                        // without any timestamp check.
+                        dataBaseSource.AttributeValues.DeleteAll();
+                        foreach (var spec in source.Specs)
+                        {
+                            var attrList =  JalleZo.EntityAttribute.List("Key=@Key", "@Key", spec.ID);
+                            // Specs whose key has no matching EntityAttribute row are dropped
+                            // silently.
+                            if (attrList.Count > 0)
+                            {
+                                var attribute = JalleZo.DataSourceAttributeValue.New();
+                                attribute.Value = spec.Value;
+                                attribute.Attribute = attrList[0];
+                                dataBaseSource.AttributeValues.Add(attribute);
+                            }
+                        }
+                    }
+                    // The source must be saved before the ordered entries below reference it.
+                    dataBaseSource.Save();
+                    if (modelContainCategoriesInfo)
+                    {
+                        // -1 means no order seen yet; the smallest order among stored categories
+                        // becomes the source's default, e.g. orders 5, 2, 7 give 2.
+                        int defaultOrder = -1;
+                        int topCategoryToDataSourceUpdateTime = source.Category.Ts;
+                        bool allTopCategoriesExist = true;
+
+                        dataBaseSource._OrderedDataSources.DeleteAll();
+                        foreach (var category in source.Category.Struct)
+                        {
+                                var dataBaseTopCategory = JalleZo.TopCategory.ReadSafe(category.ID);
+                                if (dataBaseTopCategory != null)
+                                {
+                                    var categoryEntry = JalleZo.OrderedDataSource.New();
+                                    categoryEntry.TopCategory = dataBaseTopCategory;
+                                    categoryEntry.OrderNum = category.Order;
+                                    if (category.Order < defaultOrder || defaultOrder == -1)
+                                    {
+                                        defaultOrder = category.Order;
+                                    }                                    
+                                    categoryEntry.DataSource = dataBaseSource;
+                                    categoryEntry.Save();
+                                }else
+                                    allTopCategoriesExist = false;
+                        }
+                        if (allTopCategoriesExist)
+                        {
+                            dataBaseSource.TopCategoryToDataSourceUpdateTime = topCategoryToDataSourceUpdateTime;
+                            dataBaseSource.OrderNum = defaultOrder;
+                            dataBaseSource.Save();
+                        }
+                    }
+                
             }
             catch (System.Exception)
             {
