@@ -142,6 +142,19 @@ namespace Tests
         }
 
         [Fact]
+        public void StartScreenShowsHintsOnTapAndClosesThemOnPicture()
+        {
+            Start().WaitFor("PreStartActivity");
+            phone.Do("type abs__search_src_text lam");
+            phone.Do("tap abs__search_src_text");
+            phone.WaitFor("\"Desk lamp\"");
+            phone.Do("tap itemPreview");
+            string screen = phone.Screen();
+            Assert.DoesNotContain("popup:", screen);
+            Assert.Contains("PreStartActivity", screen);
+        }
+
+        [Fact]
         public void DeepLinkOpensStore()
         {
             Start("eldeto://open?source=3");

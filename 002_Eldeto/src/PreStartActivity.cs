@@ -113,6 +113,8 @@ namespace Eldeto
 			// Kept expanded so the query field shows at once rather than as an icon.
 			mSearchView.Iconified = false;
 			mSearchView.QueryTextSubmit += OnSearchQuerySubmit;
+			((View)mSearchView).FindViewById<AutoCompleteTextView>(Resource.Id.abs__search_src_text).Click += OnClickedSearchView;
+			NotificationCenterManager.Instance.AddObserver(OnShowHintClick, OnClickShowSearchHintNotification.Name);
 
 			// Closing only clears the text and does not submit, so no search starts.
 			mSearchView.Close += delegate {
