@@ -123,11 +123,16 @@ namespace Phone
             if (words.Length == 0)
                 return null;
             string rest = command.Trim ().Substring (words [0].Length).Trim ();
-            return OnUi (() => {
+            string reply = OnUi (() => {
                 toastsShown = Host.Toasts.Count;
                 otherAppsShown = Host.OtherApps.Count;
                 return Play (words [0], words.Skip (1).ToArray (), rest);
             });
+            // A search is submitted once the app has answered the typing, as a user presses Enter.
+            if (words [0] != "search" || reply != null)
+                return reply;
+            WaitIdle ();
+            return OnUi (SubmitSearch);
         }
 
         /// <summary>
@@ -241,8 +246,8 @@ namespace Phone
         }
 
         /// <summary>
-        /// tap NAME [N]: the Nth visible view whose id name or text is NAME; the click goes to
-        /// the nearest view from it upwards that handles clicks, as a finger's touch does.
+        /// tap NAME [N]: the Nth visible view whose id name, text or type name is NAME; the click
+        /// goes to the nearest view from it upwards that handles clicks, as a finger's touch does.
         /// </summary>
         string Tap (string[] args)
         {
@@ -290,8 +295,8 @@ namespace Phone
         }
 
         /// <summary>
-        /// search TEXT: opens the search field (the action bar's, or the one on screen), puts the
-        /// text in and submits it.
+        /// search TEXT: opens the search field (the action bar's, or the one on screen) and puts
+        /// the text in; Do then submits it.
         /// </summary>
         string Search (string text)
         {
@@ -300,7 +305,19 @@ namespace Phone
                 return "no search field";
             if (searchView.Iconified)
                 searchView.Iconified = false;
-            searchView.SetQuery (text, true);
+            searchView.SetQuery (text, false);
+            return null;
+        }
+
+        /// <summary>
+        /// The keyboard's search key in the search field on screen.
+        /// </summary>
+        string SubmitSearch ()
+        {
+            var field = Windows ().SelectMany (Visible).OfType<Xamarin.ActionbarSherlockBinding.Widget.SearchView> ().FirstOrDefault ()?.FindViewById<TextView> (Host.IdOf ("abs__search_src_text"));
+            if (field == null)
+                return "no search field";
+            field.OnEditorAction (Android.Views.InputMethods.ImeAction.Search);
             return null;
         }
 
@@ -314,13 +331,16 @@ namespace Phone
         }
 
         /// <summary>
-        /// The Nth visible view whose id name or text is name, the topmost window first.
+        /// The Nth visible view whose id name, text or type name is name, the topmost window
+        /// first, each in the order the screen is printed.
         /// </summary>
         View FindView (string name, int n)
         {
             var found = Windows ().SelectMany (Visible).Where (v => IdName (v) == name).ToList ();
             if (found.Count == 0)
                 found = Windows ().SelectMany (Visible).Where (v => (v as TextView)?.Text == name).ToList ();
+            if (found.Count == 0)
+                found = Windows ().SelectMany (Visible).Where (v => v.GetType ().Name == name).ToList ();
             return n < found.Count ? found [n] : null;
         }
 
@@ -347,7 +367,7 @@ namespace Phone
             var group = v as ViewGroup;
             if (group == null)
                 yield break;
-            for (int i = group.ChildCount - 1; i >= 0; i--)
+            for (int i = 0; i < group.ChildCount; i++)
                 foreach (View child in Visible (group.GetChildAt (i)))
                     yield return child;
         }
@@ -409,7 +429,8 @@ namespace Phone
             string id = IdName (v);
             string label = (v as TextView)?.Text;
             var list = v as AbsListView;
-            if (id != null || !string.IsNullOrEmpty (label) || list != null) {
+            // A view with neither id nor text shows by its type when it handles clicks.
+            if (id != null || !string.IsNullOrEmpty (label) || list != null || v.HasOnClickListeners) {
                 text.Append (' ', depth * 2);
                 if (id != null)
                     text.Append ('#').Append (id).Append (' ');

@@ -10,10 +10,10 @@ namespace Phone
     {
         const string Usage = @"usage: Phone [eldeto://...] [--data FOLDER]
 commands (one a line):
-  tap NAME [N]        tap the (Nth) view whose id name or text is NAME
+  tap NAME [N]        tap the (Nth) view whose id name, text or type is NAME
   item LIST N         tap the Nth item of a list or grid
   type FIELD TEXT     put TEXT into a text field
-  search TEXT         submit TEXT in the search field
+  search TEXT         type TEXT in the search field, then submit it
   menu ID             pick an action bar menu item
   back                the Back key
   scan TEXT           show the camera a QR code holding TEXT
@@ -44,6 +44,7 @@ commands (one a line):
             device.Start (link);
             var printer = new Thread (() => PrintScreens (device)) { IsBackground = true };
             printer.Start ();
+            Settle (device);
             string line;
             while ((line = Console.ReadLine ()) != null && line.Trim () != "quit") {
                 string reply;

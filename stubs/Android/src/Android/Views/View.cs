@@ -384,6 +384,10 @@ namespace Android.Views
 
         public event EventHandler Click;
 
+        public bool HasOnClickListeners {
+            get { return Click != null; }
+        }
+
         /// <summary>Runs the Click handlers; false when there are none.</summary>
         public virtual bool PerformClick ()
         {

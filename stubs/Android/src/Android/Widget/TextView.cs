@@ -183,6 +183,12 @@ namespace Android.Widget
 
         public ImeAction ImeOptions { get; set; }
 
+        /// <summary>The keyboard's action key (actionCode) pressed in this field.</summary>
+        public void OnEditorAction (ImeAction actionCode)
+        {
+            EditorAction?.Invoke (this, new EditorActionEventArgs (false, actionCode, null));
+        }
+
         protected override void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
         {
             int width = View.MeasureSpec.GetSize (widthMeasureSpec);
