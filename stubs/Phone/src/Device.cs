@@ -300,7 +300,7 @@ namespace Phone
         /// </summary>
         string Search (string text)
         {
-            var searchView = Windows ().SelectMany (Visible).OfType<Xamarin.ActionbarSherlockBinding.Widget.SearchView> ().FirstOrDefault ();
+            var searchView = SearchViewOnScreen ();
             if (searchView == null)
                 return "no search field";
             if (searchView.Iconified)
@@ -314,11 +314,16 @@ namespace Phone
         /// </summary>
         string SubmitSearch ()
         {
-            var field = Windows ().SelectMany (Visible).OfType<Xamarin.ActionbarSherlockBinding.Widget.SearchView> ().FirstOrDefault ()?.FindViewById<TextView> (Host.IdOf ("abs__search_src_text"));
+            var field = SearchViewOnScreen ()?.FindViewById<TextView> (Host.IdOf ("abs__search_src_text"));
             if (field == null)
                 return "no search field";
             field.OnEditorAction (Android.Views.InputMethods.ImeAction.Search);
             return null;
+        }
+
+        static Xamarin.ActionbarSherlockBinding.Widget.SearchView SearchViewOnScreen ()
+        {
+            return Windows ().SelectMany (Visible).OfType<Xamarin.ActionbarSherlockBinding.Widget.SearchView> ().FirstOrDefault ();
         }
 
         static string Name (string[] args, out int n)
