@@ -142,7 +142,7 @@ namespace Tests
         }
 
         [Fact]
-        public void StartScreenShowsHintsOnTapAndClosesThemOnPicture()
+        public void StartScreenShowsHintsOnTapClosesThemOnPictureAndSearches()
         {
             Start().WaitFor("PreStartActivity");
             phone.Do("type abs__search_src_text lam");
@@ -152,6 +152,12 @@ namespace Tests
             string screen = phone.Screen();
             Assert.DoesNotContain("popup:", screen);
             Assert.Contains("PreStartActivity", screen);
+
+            // Submitted with the hints open, the search leaves them behind with the start screen.
+            phone.Do("tap abs__search_src_text");
+            phone.WaitFor("\"Desk lamp\"");
+            phone.Do("search lamp");
+            Assert.DoesNotContain("popup:", phone.WaitFor("MainActivity"));
         }
 
         [Fact]

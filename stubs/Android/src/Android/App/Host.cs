@@ -180,14 +180,19 @@ namespace Android.App
             get { lock (sync) return stack.LastOrDefault (a => !a.IsFinishing) ?? stack.LastOrDefault (); }
         }
 
-        /// <summary>The dialogs showing, oldest first.</summary>
+        /// <summary>The dialogs on screen, oldest first: a dialog is a window of its activity, seen only while that activity is in front.</summary>
         public static IList<Dialog> Dialogs {
-            get { lock (sync) return dialogs.ToList (); }
+            get { lock (sync) return dialogs.Where (d => InFront (d.Context)).ToList (); }
         }
 
-        /// <summary>The popup windows showing, oldest first.</summary>
+        /// <summary>The popup windows on screen, oldest first (as dialogs, those of the activity in front).</summary>
         public static IList<PopupWindow> Popups {
-            get { lock (sync) return popups.ToList (); }
+            get { lock (sync) return popups.Where (p => InFront (p.Context)).ToList (); }
+        }
+
+        static bool InFront (Context owner)
+        {
+            return !(owner is Activity) || owner == CurrentActivity;
         }
 
         /// <summary>The texts of the toasts shown so far, oldest first.</summary>

@@ -48,6 +48,10 @@ namespace Android.Widget
             Focusable = focusable;
         }
 
+        internal Context Context {
+            get { return window.Context; }
+        }
+
         /// <summary>The popup's root view (for the phone).</summary>
         public View DecorView {
             get { return window.DecorView; }
