@@ -41,8 +41,8 @@ namespace Java.Interop {
 		static Type Lookup (string[] mappings, string javaType)
 		{
 			// Each mapping is "javaName:managedName", where the Java name uses slashes and $ for
-			// nested classes and the managed name uses / for nested types, as Type.GetType
-			// expects.
+			// nested classes and the managed name uses / for nested types, which becomes + before
+			// Type.GetType is called.
 			string t = TypeManager.LookupTypeMapping (mappings, javaType);
 	
 			// A Java class with no entry in the table yields null, telling the runtime this
@@ -50,7 +50,7 @@ namespace Java.Interop {
 			if (t == null)
 				return null;
 			// false makes an unresolvable managed name return null instead of throwing.
-			return Type.GetType (t, false);
+			return Type.GetType (t.Replace ('/', '+'), false);
 		}
 
 		static Type lookup_com_actionbarsherlock_package (string klass)

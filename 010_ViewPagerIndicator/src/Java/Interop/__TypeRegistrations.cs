@@ -61,7 +61,7 @@ namespace Java.Interop {
 			// return null if the mapped name does not resolve.
 			if (managedType == null)
 				return null;
-			return Type.GetType (managedType);
+			return Type.GetType (managedType.Replace ('/', '+'));
 		}
 	}
 }
