@@ -773,7 +773,7 @@ namespace Eldeto
 			transaction.Replace (Resource.Id.surface_models_list, modelsFragment);
 			transaction.Replace (Resource.Id.ar_panel_info_container, infoFragment);
 
-			transaction.Commit ();
+			transaction.CommitAllowingStateLoss ();
 		}
 
 		protected override void OnResume ()
@@ -1137,8 +1137,10 @@ namespace Eldeto
 					if (bvisible) {
 						ChangeModel (FirstProductModel ());
 					} 
-					loadingDialog.Dismiss ();
-					loadingDialog = null;
+					if (loadingDialog != null) {
+						loadingDialog.Dismiss ();
+						loadingDialog = null;
+					}
 					Toast.MakeText(this, Resource.String.model_updating_error_message, ToastLength.Short).Show();
 				}
 
