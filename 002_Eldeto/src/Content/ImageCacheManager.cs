@@ -78,7 +78,8 @@ namespace Eldeto.Content
             else if(MediaLoader.IsFileCached(imageUrl))
             {
                 bitmap = ImageScaleUtils.DecodeFile(MediaLoader.GetCachedFile(imageUrl));
-                memoryCache.Put(imageUrl, bitmap);
+                if (bitmap != null)
+                    memoryCache.Put(imageUrl, bitmap);
             }
 
             return bitmap;
