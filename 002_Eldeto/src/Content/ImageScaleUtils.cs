@@ -59,9 +59,9 @@ namespace Eldeto.Content
 
             BitmapFactory.Options options_1 = new BitmapFactory.Options();
 
-            // When a width is requested and the image is at least that wide, it is decoded at full
-            // size with no sampling or cropping.
-            if (orgWidth != 0 && (options.OutWidth >= preferedImageSizeW))
+            // When a width is requested without cropping and the image is narrower than that, it is
+            // decoded at full size with no sampling.
+            if (orgWidth != 0 && !isCrop && (options.OutWidth < preferedImageSizeW))
             {
                 BitmapFactory.Options options2 = new BitmapFactory.Options();
                 options2.InPurgeable = true;
