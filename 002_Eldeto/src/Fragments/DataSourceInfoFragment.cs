@@ -24,6 +24,7 @@ namespace Eldeto.Fragments
 		private View mainView;
 		private string DataTAG = "Store";
 		private string DescPanel = "Desc state";
+		private EventHandler webClick, phoneClick, emailClick;
 
 		/// <summary>
 		/// Used when the host creates the fragment directly; the parameterless constructor is what
@@ -94,12 +95,15 @@ namespace Eldeto.Fragments
 			DataSourceAttributeValue attrDSWeb = source.GetAttributeValue ("url");
 			if (attrDSWeb != null && attrDSWeb.Value != "") {
 				View consoleWeb = mainView.FindViewById (Resource.Id.DSConsoleWeb);
+				mainView.FindViewById (Resource.Id.DSLayoutConsoleWeb).Visibility=ViewStates.Visible;
 				// The handler captures attrDSWeb, so a later click uses the value read when the
 				// views were set up.
-				consoleWeb.Click += delegate {
+				consoleWeb.Click -= webClick;
+				webClick = delegate {
 					Intent DataSourceWeb = new Intent(Intent.ActionView, Android.Net.Uri.Parse(MediaLoader.GetRealUrl(attrDSWeb.Value)));
 					this.StartActivity(Intent.CreateChooser(DataSourceWeb,Resources.GetString(Resource.String.choose_browser)));
 				};
+				consoleWeb.Click += webClick;
 			} else {
 				mainView.FindViewById (Resource.Id.DSLayoutConsoleWeb).Visibility=ViewStates.Gone;
 			}
@@ -107,13 +111,16 @@ namespace Eldeto.Fragments
 			DataSourceAttributeValue attrDSPhone = source.GetAttributeValue ("phone");
 			if (attrDSPhone != null && attrDSPhone.Value != "") {
 				View consolePhone = mainView.FindViewById (Resource.Id.DSConsolePhone);
-				consolePhone.Click += delegate {
+				mainView.FindViewById (Resource.Id.DSLayoutConsolePhone).Visibility=ViewStates.Visible;
+				consolePhone.Click -= phoneClick;
+				phoneClick = delegate {
 					// Trimmed so surrounding spaces in the stored number do not end up in the
 					// "tel:" URI.
 					string phoneUri = "tel:"+attrDSPhone.Value.Trim();
 					Intent DataSourcePhone = new Intent (Intent.ActionDial, Android.Net.Uri.Parse (phoneUri));
 					this.StartActivity (Intent.CreateChooser (DataSourcePhone, Resources.GetString (Resource.String.choose_phone_provider)));
 				};
+				consolePhone.Click += phoneClick;
 			} else {
 				mainView.FindViewById (Resource.Id.DSLayoutConsolePhone).Visibility=ViewStates.Gone;
 			}
@@ -121,12 +128,15 @@ namespace Eldeto.Fragments
 			DataSourceAttributeValue attrDSEmail = source.GetAttributeValue ("email");
 			if (attrDSEmail != null && attrDSEmail.Value != "") {
 				LinearLayout consoleEmail = mainView.FindViewById<LinearLayout> (Resource.Id.DSConsoleEmail);
-				consoleEmail.Click += delegate {
+				mainView.FindViewById (Resource.Id.DSLayoutConsoleEmail).Visibility = ViewStates.Visible;
+				consoleEmail.Click -= emailClick;
+				emailClick = delegate {
 					// FromParts encodes the address as the scheme-specific part, so characters
 					// such as '@' need no manual escaping.
 					Intent DataSourceEmail = new Intent(Intent.ActionSendto, Android.Net.Uri.FromParts("mailto", attrDSEmail.Value, null));
 					this.StartActivity(Intent.CreateChooser(DataSourceEmail,Resources.GetString(Resource.String.choose_email_client)));
 				};
+				consoleEmail.Click += emailClick;
 			} else {
 				mainView.FindViewById (Resource.Id.DSLayoutConsoleEmail).Visibility = ViewStates.Gone;
 			}
@@ -135,6 +145,7 @@ namespace Eldeto.Fragments
 			DataSourceAttributeValue desc = source.GetAttributeValue ("description");
 			if (desc != null && desc.Value != "") {
 				DescText.Text = desc.Value;
+				DescText.Visibility = ViewStates.Visible;
 			} else {
 				DescText.Visibility = ViewStates.Gone;
 			}
