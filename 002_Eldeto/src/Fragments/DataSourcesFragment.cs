@@ -173,7 +173,8 @@ namespace Eldeto.Fragments
 						return;						
 					}
 				}
-				mListener.OnUpdatedSourcestData();
+				if (mListener != null)
+					mListener.OnUpdatedSourcestData();
 			}
 			else
 			{
@@ -206,7 +207,8 @@ namespace Eldeto.Fragments
 						return;						
 					}
 				}
-				mListener.OnUpdatedSourcestData();
+				if (mListener != null)
+					mListener.OnUpdatedSourcestData();
 			}
 			else
 			{
