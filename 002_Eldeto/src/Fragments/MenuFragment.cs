@@ -188,8 +188,8 @@ namespace Eldeto.Fragments
 						menu.AddView (menuItemView);
 					}
 				}
-				// Throws if no row was selected, for example when no active channel has categories
-				// or the restored item is no longer listed.
+				// Highlights nothing if no row was selected, for example when no active channel has
+				// categories or the restored item is no longer listed.
 				SelectStartView ();
 			} else {
 				var parent = menu.Parent as ViewGroup;
@@ -287,8 +287,10 @@ namespace Eldeto.Fragments
 			mListener = listener;
 		}
 		public void SelectStartView(){
-			// Assumes selectedView was set while building the menu.
-			selectedView.SetBackgroundColor (Resources.GetColor (Resource.Color.holo_blue_light));
+			// Does nothing if no row was selected while building the menu.
+			if (selectedView != null) {
+				selectedView.SetBackgroundColor (Resources.GetColor (Resource.Color.holo_blue_light));
+			}
 		}
 		public void SetLastSelectedView(){
 			if (lastSelectCat != null) {
