@@ -156,6 +156,7 @@ namespace Eldeto.Fragments
 				adapter.ChangeDSCategory(category);
 			}else{
 				adapter = new ProductsAdapter(Activity,category,filterString);
+				productList.Adapter = adapter;
 			}
 			mListener.OnChangedNumbersOfProducts(adapter.Count);
 			productList.SmoothScrollToPosition(0);		
@@ -172,6 +173,7 @@ namespace Eldeto.Fragments
 				adapter.ChangeSource(curSource);
 			} else {
 				adapter = new ProductsAdapter(Activity,curSource,filterString);
+				productList.Adapter = adapter;
 			}
 			mListener.OnChangedNumbersOfProducts(adapter.Count);
 			productList.SmoothScrollToPosition(0);			
