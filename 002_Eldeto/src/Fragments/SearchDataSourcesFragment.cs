@@ -191,7 +191,11 @@ namespace Eldeto.Fragments
                             if (foundList.Count == 0)
                                 mListener.OnSearchDSCompeled(SearchDSState.Error);
                             else
+                            {
+                                mCurrentPage--;
+                                prevTotalItemCount = -1;
                                 mListener.OnMoreDSSearched(SearchDSState.Error);
+                            }
                         }
                         break;
                     default:

@@ -255,6 +255,8 @@ namespace Eldeto.Fragments
                             }
                             else
                             {
+                                mCurrentPage--;
+                                prevTotalItemCount = -1;
                                 mListener!.OnMoreProductSearched(SearchProductState.Error);
                             }
                         }
