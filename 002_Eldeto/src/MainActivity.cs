@@ -1150,7 +1150,7 @@ namespace Eldeto
 				{
 					curCategory = newCategory;
 				}
-				curChannel = null;
+				if (!fromChannel) curChannel = null;
 				
 				Action mytask = () => { UpdateDataSourceList(); };
 				// отдаем работу через фрагмент, обновляем список источников
