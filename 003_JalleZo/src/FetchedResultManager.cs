@@ -186,9 +186,8 @@ namespace JalleZo
 		}
 		
 		/// <summary>
-		/// Takes the writer lock and keeps it; HandleSaving releases it, so the lock spans the
-		/// whole save and both handlers must run on one thread. The index is read before the save
-		/// can change the list.
+		/// Takes the writer lock only while the index is read; HandleSaving takes it again. The
+		/// index is read before the save can change the list.
 		/// </summary>
 		private void HandleBeforeSaving (T sender, ObjectWriteEventArgs e)
 		{
@@ -197,6 +196,7 @@ namespace JalleZo
 			{
 				oldIndices[sender] = objectsList.IndexOf(sender);
 			}
+			locker.ReleaseWriterLock();
 		}
 		
 		/// <summary>
@@ -206,6 +206,7 @@ namespace JalleZo
 		/// </summary>
 		private void HandleSaving(T sender, EventArgs e)
 		{
+			locker.AcquireWriterLock(Timeout.Infinite);
 			if (isSetUp)
 			{
 				objectsList.Refresh();
@@ -247,7 +248,7 @@ namespace JalleZo
 		}
 
 		/// <summary>
-		/// Hands the lock over to HandleDeleting the same way as for saving.
+		/// Takes the writer lock only while the index is read, the same way as for saving.
 		/// </summary>
 		private void HandleBeforeDeleting(T sender, ObjectDeleteEventArgs e)
 		{
@@ -256,10 +257,12 @@ namespace JalleZo
 			{
 				oldIndices[sender] = objectsList.IndexOf(sender);
 			}
+			locker.ReleaseWriterLock();
 		}
 		
 		private void HandleDeleting (T sender, EventArgs e)
 		{
+			locker.AcquireWriterLock(Timeout.Infinite);
 			objectsList.Refresh();
 			int oldIndex = -1;
 			if (oldIndices.ContainsKey(sender))
