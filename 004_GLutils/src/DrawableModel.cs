@@ -416,7 +416,7 @@ namespace GLutils
                     {
                         using (var progressStream = new ReadProgressFileStream(fileStream))
                         {
-                            var bufferSize = (int)(Math.Ceiling(fileStream.Length / 100.0));
+                            var bufferSize = Math.Max(1, (int)(Math.Ceiling(fileStream.Length / 100.0)));
                             progressStream.OnChangeReadingProgress +=
                                 new EventHandler<OnChangeReadingProgressEventArgs>(
                                     HandleOnChangeReadingProgress);
@@ -433,14 +433,15 @@ namespace GLutils
                                 }
                                 catch
                                 {
-                                    // в случае неудачи - удаляем файл
-                                    File.Delete(cacheFilePath);
-
                                     this.state = Drawable3DModelState.Error;
                                 }
                             }
                         }
                     }
+
+                    // в случае неудачи - удаляем файл
+                    if (this.state == Drawable3DModelState.Error)
+                        File.Delete(cacheFilePath);
 
                     this.ContinuePopulation();
                 }
