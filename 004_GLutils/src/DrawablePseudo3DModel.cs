@@ -13,6 +13,7 @@ namespace GLutils
 	{
 		ModelPseudo3D dbModel=null;
 		List<string> textureURLs=null;
+		int currentIndex=0;
 		
 		public DrawablePseudo3DModel (ModelPseudo3D model)
 		{
@@ -53,6 +54,7 @@ namespace GLutils
 				// The order is top, bottom, left, right, rear, front, and the download handlers
 				// rely on it: a file's position in this list is its face index, 0 to 5.
 				textureURLs=new List<string>();
+				currentIndex=0;
 				textureURLs.Add(MediaLoader.UrlFromRelativePath(dbModel.TopTextureURL));
 				textureURLs.Add(MediaLoader.UrlFromRelativePath(dbModel.BottomTextureURL));
 				textureURLs.Add(MediaLoader.UrlFromRelativePath(dbModel.LeftTextureURL));
@@ -77,7 +79,7 @@ namespace GLutils
 			if(e.Success){
 				// The index comes from matching the URL the loader reports against this list, so
 				// it needs exact string equality with the URL that was requested.
-				int index=textureURLs.IndexOf(e.FileURL);
+				int index=textureURLs.IndexOf(e.FileURL,currentIndex);
 				Texture tempTexture=new Texture();
 				tempTexture.LoadImage(e.DownloadedFile);
 				Textures.Add(tempTexture);
@@ -89,6 +91,7 @@ namespace GLutils
 				// population.
 				if(index<5){
 					MediaLoader loader=(MediaLoader)sender;
+					currentIndex=index+1;
 					loader.GetFileAsync(textureURLs[index+1],true,DownloadPriority.Normal);
 				}else{
 					IsPopulated=true;
@@ -103,7 +106,7 @@ namespace GLutils
 		
 		void HandleOnChangeDownloadProgress (object sender, OnChangeDownloadProgressEventArgs e)
 		{
-			int index=textureURLs.IndexOf(e.FileURL);
+			int index=textureURLs.IndexOf(e.FileURL,currentIndex);
 			// Overall progress is the finished faces plus this file's share, with each file
 			// weighted by 1/6. For example, index 1 with 500 of 1000 bytes gives 1/6 + 0.5/6 =
 			// 0.25.
