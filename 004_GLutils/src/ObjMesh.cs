@@ -97,7 +97,8 @@ namespace GLutils
 		public ObjMesh(FileInfo fileInfo)
 		{
 			ObjLoader loader=new ObjLoader();
-			loader.Load(this, fileInfo);
+			if (!loader.Load(this, fileInfo))
+				throw new IOException("Could not load mesh from " + fileInfo.FullName);
 		}
 		
 		#region Properties
