@@ -137,10 +137,12 @@ namespace GLutils
                         GL.GetProgram(program, All.InfoLogLength, ref bufLength);
                         if (bufLength != 0)
                         {
-                            var buf = new StringBuilder();
+                            var buf = new StringBuilder(bufLength);
                             GL.GetProgramInfoLog(program, bufLength, (int[])null, buf);
                             Console.WriteLine("Could not link program " + program + ": " + buf);
                         }
+                        GL.DeleteProgram(program);
+                        program = 0;
                     }
                 }
             }

@@ -175,6 +175,14 @@ namespace OpenTK.Graphics.ES20
                 length[0] = 0;
         }
 
+        public static void DeleteProgram(int program)
+        {
+            lock (sync)
+            {
+                programs.Remove(program);
+            }
+        }
+
         public static void UseProgram(int program)
         {
         }
