@@ -14,6 +14,9 @@ namespace GLutils
     {
         Dictionary<StandardModelIdentifier, float[]> modelViewMatricesCache = new Dictionary<StandardModelIdentifier, float[]>();
         Dictionary<float, float[]> projectionMatricesCache = new Dictionary<float, float[]>();
+        SizeF cachedEaglViewSize;
+        float cachedScreenScaleFactor;
+        SizeF cachedViewPortSize;
 
         static float fov = 29;
 
@@ -24,8 +27,15 @@ namespace GLutils
         public float[] GetProjectionMatrix(float radius, SizeF eaglViewSize, float screenScaleFactor, SizeF viewPortSize)
         {
             float[] projectionMatrix = null;
-            // The cache is keyed by radius only, so a later call with the same radius but another
-            // view or viewport size gets the first matrix back.
+            // The cache is keyed by radius and is emptied whenever the view, scale or viewport
+            // size differs from the one its matrices were built for.
+            if (eaglViewSize != cachedEaglViewSize || screenScaleFactor != cachedScreenScaleFactor || viewPortSize != cachedViewPortSize)
+            {
+                projectionMatricesCache.Clear();
+                cachedEaglViewSize = eaglViewSize;
+                cachedScreenScaleFactor = screenScaleFactor;
+                cachedViewPortSize = viewPortSize;
+            }
             projectionMatricesCache.TryGetValue(radius, out projectionMatrix);
             if (projectionMatrix == null)
             {
