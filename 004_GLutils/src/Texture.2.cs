@@ -32,8 +32,11 @@ namespace GLutils
             bool success = false;
             try
             {
-                BufferedStream stream = new BufferedStream(fileInfo.OpenRead());
-                Bitmap pic = BitmapFactory.DecodeStream(stream);
+                Bitmap pic;
+                using (BufferedStream stream = new BufferedStream(fileInfo.OpenRead()))
+                {
+                    pic = BitmapFactory.DecodeStream(stream);
+                }
                 int[] pixelData = new int[pic.Width * pic.Height];
 
                 Width = pic.Width;
