@@ -29,7 +29,8 @@ namespace GLutils
 
         public void LoadImage(FileInfo sourceFile)
         {
-            using (Bitmap image = new Bitmap(Image.FromFile(sourceFile.FullName)))
+            using (Image sourceImage = Image.FromFile(sourceFile.FullName))
+            using (Bitmap image = new Bitmap(sourceImage))
             {
                 byte[] textureData = new byte[image.Width * image.Height * 4];
 
