@@ -292,7 +292,8 @@ namespace DraneNiaNetwork
 
             if (str.IndexOf("www.") == -1)
             {
-                str = str.Insert(7, "www.");
+                var schemeEnd = str.IndexOf("://");
+                str = str.Insert(schemeEnd == -1 ? 7 : schemeEnd + 3, "www.");
             }
 
             str = EncodeURL(str);
