@@ -36,9 +36,14 @@ namespace DraneNiaNetwork
         {
             var tcs = new TaskCompletionSource<List<DataSourceInfo>>();
 
-            // Each call leaves one more subscribed handler, so reusing one instance lets later
-            // replies reach earlier, already completed sources, where TrySetResult ignores them.
-            this.SearchCompleted += (object sender, SearchCompletedEventArgs<DataSourceInfo> e) => tcs.TrySetResult(e.FoundData);
+            // The handler removes itself on the first reply, so reusing one instance leaves no
+            // earlier handlers subscribed.
+            void Handler(object sender, SearchCompletedEventArgs<DataSourceInfo> e)
+            {
+                this.SearchCompleted -= Handler;
+                tcs.TrySetResult(e.FoundData);
+            }
+            this.SearchCompleted += Handler;
 
             SearchAsync();
 
