@@ -23,9 +23,13 @@ namespace DraneNiaNetwork
         {
             var tcs = new TaskCompletionSource<List<HintInfo>>();
 
-            // TrySetResult makes a second completion harmless, but the handler stays subscribed,
-            // so each call adds another and earlier tasks are completed again by later replies.
-            this.SearchCompleted += (object sender, SearchCompletedEventArgs<HintInfo> e) => tcs.TrySetResult(e.FoundData);
+            // The handler removes itself on the first reply, so handlers do not pile up.
+            void Handler(object sender, SearchCompletedEventArgs<HintInfo> e)
+            {
+                this.SearchCompleted -= Handler;
+                tcs.TrySetResult(e.FoundData);
+            }
+            this.SearchCompleted += Handler;
 
             SearchAsync();
 

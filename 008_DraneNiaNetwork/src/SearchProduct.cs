@@ -35,9 +35,13 @@ namespace DraneNiaNetwork
         {
             var tcs = new TaskCompletionSource<List<ProductInfo>>();
 
-            // The handler is never removed, so repeated calls on one instance pile up handlers,
-            // each completing its own source once.
-            this.SearchCompleted += (object sender, SearchCompletedEventArgs<ProductInfo> e) => tcs.TrySetResult(e.FoundData);
+            // The handler removes itself on the first reply, so handlers do not pile up.
+            void Handler(object sender, SearchCompletedEventArgs<ProductInfo> e)
+            {
+                this.SearchCompleted -= Handler;
+                tcs.TrySetResult(e.FoundData);
+            }
+            this.SearchCompleted += Handler;
 
             SearchAsync();
 
