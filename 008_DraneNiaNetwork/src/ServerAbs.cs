@@ -297,10 +297,21 @@ namespace DraneNiaNetwork
                 webClient.DownloadFileCompleted += DownloadFileCompleted;
                 webClient.Headers.Add(HeaderKey, DeviceID);
                 holder.webClient = webClient;
+                Uri address;
+                try
+                {
+                    address = new Uri(holder.uri);
+                }
+                catch (UriFormatException)
+                {
+                    holder.listener.ErrorDownloadFile(ServerErrors.OTHER_WEB_ERROR, holder.uri);
+                    StartDownloadFile();
+                    return;
+                }
                 activeDownloads.Add(holder.uri, holder);
                 // The holder travels as UserState, so the completion and progress handlers can
                 // find it without a lookup.
-                webClient.DownloadFileAsync(new Uri(holder.uri), holder.path, holder);
+                webClient.DownloadFileAsync(address, holder.path, holder);
             }
         }
 
@@ -315,18 +326,18 @@ namespace DraneNiaNetwork
                 activeDownloads.Remove(contentHolder.uri);
                 StartDownloadFile();
             }
-            // Error is checked before Cancelled, so a cancelled download that also carries an
-            // error is reported as an error.
+            // Cancelled is checked before Error, so a cancelled download that also carries an
+            // error is reported as cancelled.
+            if (e.Cancelled)
+            {
+                contentHolder.listener.CancelledDownloadFile(contentHolder.uri);
+                return;
+            }
             if (e.Error != null)
             {
                 // Listeners are called outside the lock, so a listener may queue a new download
                 // without deadlocking.
                 contentHolder.listener.ErrorDownloadFile(ServerErrors.OTHER_WEB_ERROR, contentHolder.uri);
-                return;
-            }
-            if (e.Cancelled)
-            {
-                contentHolder.listener.CancelledDownloadFile(contentHolder.uri);
                 return;
             }
             contentHolder.listener.DownloadFileCompleted(contentHolder.uri);
