@@ -117,6 +117,12 @@ namespace Tests
                 Assert.True(Populate(cached).Success);
                 Assert.Equal(downloaded.Mesh.Vertices, cached.Mesh.Vertices);
                 Assert.Equal(downloaded.Mesh.Indices, cached.Mesh.Indices);
+
+                // An empty cache file fails the population and is deleted.
+                string cacheFile = MediaLoader.GetCachedFilePath(MediaLoader.UrlFromRelativePath(model.ModelFileURL));
+                File.WriteAllBytes(cacheFile, new byte[0]);
+                Assert.False(Populate(DrawableModel.FromDataBaseModel(model)).Success);
+                Assert.False(File.Exists(cacheFile));
             });
         }
 
@@ -144,6 +150,20 @@ namespace Tests
         }
 
         [Fact]
+        public void PseudoThreeDModelLoadsSixFacesThatShareOnePicture()
+        {
+            WithDatabase(() =>
+            {
+                ModelPseudo3D model = ModelPseudo3D.New();
+                model.TopTextureURL = model.BottomTextureURL = "/media/face_top.png";
+                model.LeftTextureURL = model.RightTextureURL = model.RearTextureURL = model.FrontTextureURL = "/media/oak.png";
+                DrawableModel drawable = DrawableModel.FromDataBaseModel(model);
+                Assert.True(Populate(drawable).Success);
+                Assert.Equal(6, drawable.Textures.Count);
+            });
+        }
+
+        [Fact]
         public void PoseAndProjectionMatricesOnAKnownCase()
         {
             // A quarter turn about Z takes X to Y, so a shift along (1, 2, 3) moves by (-2, 1, 3).
@@ -156,7 +176,8 @@ namespace Tests
 
             // Radius 1 on a 480x800 view: near = 1/sin(14.5°) - 2, far = near + 4, and the
             // narrower side spans the 29° field of view.
-            float[] projection = new StandardMatricesSupplier().GetProjectionMatrix(1, new SizeF(480, 800), 1, new SizeF(480, 800));
+            var supplier = new StandardMatricesSupplier();
+            float[] projection = supplier.GetProjectionMatrix(1, new SizeF(480, 800), 1, new SizeF(480, 800));
             double near = 1 / Math.Sin(14.5 * Math.PI / 180) - 2, far = near + 4;
             double focal = 1 / Math.Tan(14.5 * Math.PI / 180);
             Assert.Equal(focal, projection[0], 4);
@@ -164,6 +185,11 @@ namespace Tests
             Assert.Equal((far + near) / (far - near), projection[10], 4);
             Assert.Equal(1, projection[11]);
             Assert.Equal(-2 * far * near / (far - near), projection[14], 4);
+
+            // Turned to landscape, the same radius gets a matrix for the new view.
+            projection = supplier.GetProjectionMatrix(1, new SizeF(800, 480), 1, new SizeF(800, 480));
+            Assert.Equal(focal * 480 / 800, projection[0], 4);
+            Assert.Equal(-focal, projection[5], 4);
         }
     }
 }

@@ -172,6 +172,12 @@ namespace Tests
                 Product product = NewProduct(9405, "Armchair", true, Read("A"));
                 product.Delete();
                 Assert.Equal(new[] { "insert 0", "remove 0" }, listener.Calls);
+
+                // A save that fails leaves the manager readable from other threads.
+                Assert.ThrowsAny<Exception>(() => NewProduct(9401, "Armchair", true, Read("A")));
+                var reader = new System.Threading.Thread(() => _ = manager.NumberOfObjects) { IsBackground = true };
+                reader.Start();
+                Assert.True(reader.Join(TimeSpan.FromSeconds(10)));
             }
         }
     }
