@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 004's OBJ loading, model population from the content server and matrix maths.
+    /// GLutils' OBJ loading, model population from the content server and matrix maths.
     /// </summary>
     public class GLutilsTests : IDisposable
     {

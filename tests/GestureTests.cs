@@ -5,7 +5,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 012's move and rotate detectors on synthesised touches.
+    /// GestureDetectorLibrary's move and rotate detectors on synthesised touches.
     /// </summary>
     public class GestureTests : MoveGestureDetector.IOnMoveGestureListener, RotateGestureDetector.IOnRotateGestureListener
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// 009's updaters and 008's searches and downloads against the content server, each test on a
+    /// BraneTro's updaters and DraneNiaNetwork's searches and downloads against the content server, each test on a
     /// fresh copy of the seed database.
     /// </summary>
     public class UpdatersTests : IDisposable

@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android: namespaces that the project's files name in using lines without
-// using a type of them (Org.Json: 008_DraneNiaNetwork/src/ServerAbs.cs, MainActivity.cs;
-// Android.Media, Hardware, Gestures, Webkit, Animation, OS.Storage: 002_Eldeto's activities
+// using a type of them (Org.Json: DraneNiaNetwork/src/ServerAbs.cs, MainActivity.cs;
+// Android.Media, Hardware, Gestures, Webkit, Animation, OS.Storage: Eldeto's activities
 // and views).
 namespace Org.Json
 {

@@ -1,5 +1,5 @@
 // Stands in for the DraneNia content server: the JSON API under /mobile_s/1/ that
-// 008_DraneNiaNetwork posts to (ServerParams, RequestParamsStringBuilder) and the media files
+// DraneNiaNetwork posts to (ServerParams, RequestParamsStringBuilder) and the media files
 // (images, .obj models, textures) that the app downloads by relative URL. It answers from a
 // catalogue folder of JSON files and media, on 127.0.0.1 at the port it is given.
 using System;

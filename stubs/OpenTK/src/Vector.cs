@@ -1,5 +1,5 @@
 // Stand-in for Xamarin's OpenTK-1.0 (part of the Android host): the vector structs that
-// 004_GLutils keeps its OBJ data in. Vectors with equal components are equal, as ObjLoader's
+// GLutils keeps its OBJ data in. Vectors with equal components are equal, as ObjLoader's
 // vertex de-duplication needs.
 using System;
 

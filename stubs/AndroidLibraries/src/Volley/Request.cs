@@ -1,5 +1,5 @@
 // Stand-in for Volley's com.android.volley.Request (Xamarin binding Com.Android.Volley.Request):
-// the base of every request that a RequestQueue sends. 007_ComAndroidVolley's ImageRequest and
+// the base of every request that a RequestQueue sends. ComAndroidVolley's ImageRequest and
 // JsonArrayRequest bind subclasses of it.
 using System;
 using System.Threading;

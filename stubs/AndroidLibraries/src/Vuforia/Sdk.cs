@@ -1,4 +1,4 @@
-// Stand-in for the Vuforia SDK classes that 006_Com's binding (MonoVuforia) names but does not
+// Stand-in for the Vuforia SDK classes that Com's binding (MonoVuforia) names but does not
 // hold: the bases of its trackers, trackables and results, and the small value classes that pass
 // through its methods. Objects of these classes stand for objects of the SDK's Java side
 // (VuforiaJava); only the members that the binding and the app use are here.

@@ -1,4 +1,4 @@
-// Stand-in for the Java side of the Vuforia SDK (QCAR) behind JNIEnv: the classes that 006_Com's
+// Stand-in for the Java side of the Vuforia SDK (QCAR) behind JNIEnv: the classes that Com's
 // binding calls, registered in the stand-in JNIEnv's table. It keeps the engine's state plainly:
 // QCAR.init reaches 100 over four calls; once it has, the image tracker is there with the
 // printed target's data set active, as the native engine (libDraneNiaNative) loads it; each

@@ -1,6 +1,6 @@
 // Stand-in for Volley's com.android.volley.toolbox.JsonRequest (Xamarin binding
 // Com.Android.Volley.Toolbox.JsonRequest): a request with a JSON body whose parsed result goes to
-// its listener. 007_ComAndroidVolley's JsonArrayRequest binds a subclass of it.
+// its listener. ComAndroidVolley's JsonArrayRequest binds a subclass of it.
 using System;
 using System.Text;
 using Android.Runtime;
