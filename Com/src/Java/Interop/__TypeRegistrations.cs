@@ -29,7 +29,7 @@ namespace Java.Interop {
 	static Type Lookup (string [] mappings, string javaType)
 	{
 		string type = TypeManager.LookupTypeMapping (mappings, javaType);
-		return (type != null) ? Type.GetType (type) : null;
+		return (type != null) ? Type.GetType (type.Replace ('/', '+')) : null;
 	}
 
 	static string[] package_com_qualcomm_QCAR_mappings;
