@@ -34,16 +34,16 @@ namespace BraneTro
         protected override void UpdateData(string jsonData)
         {
             var parser = new DraneNiaMappers.Mappers.QRMapper();
-            DraneNiaMappers.Models.QRData qRType = null;
+            DraneNiaMappers.Models.QRData qrData = null;
             // Starts as COMPLETE; each later failure overwrites it, so the value read after
             // UpdateData is the first failure hit, or success.
             ResultCode = UpdatersResult.COMPLETE;
             try
             {
-                qRType = parser.ToObject(jsonData);
+                qrData = parser.ToObject(jsonData);
                 // A null parse result is treated the same as a malformed JSON object and reported
                 // as PARSING_ERROR.
-                if (qRType == null)
+                if (qrData == null)
                     throw new System.NullReferenceException();
 
             }
@@ -54,19 +54,19 @@ namespace BraneTro
             }
             try
             {
-                    DraneNiaMappers.Models.CategoryMenuMapped products_categoryMenuInfo = qRType.channel;
-                    var databaseChannel = JalleZo.Channel.ReadSafe(products_categoryMenuInfo.Info.ID);
+                    DraneNiaMappers.Models.CategoryMenuMapped channelMapped = qrData.channel;
+                    var databaseChannel = JalleZo.Channel.ReadSafe(channelMapped.Info.ID);
                     if (databaseChannel == null)
                     {
                         databaseChannel = JalleZo.Channel.New();
-                        databaseChannel.ChannelID = products_categoryMenuInfo.Info.ID;
+                        databaseChannel.ChannelID = channelMapped.Info.ID;
                     }
-                    databaseChannel.UpdateTime = qRType.channel.UpdateTime;
-                    databaseChannel.Active = qRType.channel.Info.IsActive;
-                    if (qRType.channel.Info.IsActive)
+                    databaseChannel.UpdateTime = qrData.channel.UpdateTime;
+                    databaseChannel.Active = qrData.channel.Info.IsActive;
+                    if (qrData.channel.Info.IsActive)
                     {
-                        databaseChannel.Name = qRType.channel.Info.Name;
-                        databaseChannel.OrderNum = qRType.channel.Info.Order;
+                        databaseChannel.Name = qrData.channel.Info.Name;
+                        databaseChannel.OrderNum = qrData.channel.Info.Order;
                         // Detaching every current top category and saving first means categories
                         // no longer listed by the server stop belonging to this channel.
                         foreach (var tCategory in databaseChannel.TopCategories)
@@ -77,7 +77,7 @@ namespace BraneTro
                         // Reloads the collection after the save so the additions below start from
                         // the emptied relation.
                         databaseChannel.TopCategories.Refresh();
-                        foreach (var category in qRType.channel.Categories)
+                        foreach (var category in qrData.channel.Categories)
                         {
                             JalleZo.TopCategory databaseTopCategory = JalleZo.TopCategory.ReadSafe(category.ID);
                             if (databaseTopCategory == null)
@@ -98,7 +98,7 @@ namespace BraneTro
                     }
                     databaseChannel.Save();
                 
-                    DraneNiaMappers.Models.DataSourceMapped source = qRType.source;
+                    DraneNiaMappers.Models.DataSourceMapped source = qrData.source;
                     bool modelContainDataSourceInfo = (source.Info != null);
                     bool modelContainCategoriesInfo = (source.Category != null);
 

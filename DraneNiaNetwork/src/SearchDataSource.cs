@@ -75,11 +75,11 @@ namespace DraneNiaNetwork
             DataSourceSearchMapper mapper =  new DataSourceSearchMapper();
             try
             {
-                List<FoundDataSourceMapped> telecastsList = mapper.ToObjectsList(jsonData);
+                List<FoundDataSourceMapped> foundSources = mapper.ToObjectsList(jsonData);
 
                 foundList = new List<DataSourceInfo>();
                                 
-                foreach (var item in telecastsList)
+                foreach (var item in foundSources)
                     foundList.Add(new DataSourceInfo(item));
                 
                 // State follows the count: 0 gives NotFound, 1 or more gives Found.

@@ -420,14 +420,14 @@ namespace GLutils
                             progressStream.OnChangeReadingProgress +=
                                 new EventHandler<OnChangeReadingProgressEventArgs>(
                                     HandleOnChangeReadingProgress);
-                            using (var steam = new BufferedStream(progressStream, bufferSize > 4096 ? 4096 : bufferSize))
+                            using (var bufferedStream = new BufferedStream(progressStream, bufferSize > 4096 ? 4096 : bufferSize))
                             {
                                 progressStream.OnChangeReadingProgress +=
                                     new EventHandler<OnChangeReadingProgressEventArgs>(HandleOnChangeReadingProgress);
                                 var serializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                                 try
                                 {
-                                    this.mesh = (ModelMesh)serializer.Deserialize(steam);
+                                    this.mesh = (ModelMesh)serializer.Deserialize(bufferedStream);
 
                                     this.state = Drawable3DModelState.MeshParsed;
                                 }
@@ -491,21 +491,21 @@ namespace GLutils
 
         private void ParseMesh()
         {
-            var objLoader = new ObjMesh();
-            objLoader.OnChangeMeshLoadingProgress += new EventHandler<OnChangeMeshLoadingProgressEventArgs>(HandleOnChangeMeshLoadingProgress);
-            objLoader.OnCompleteMeshLoading += new EventHandler<OnCompleteMeshLoadingEventArgs>(HandleOnCompleteMeshLoading);
+            var objMesh = new ObjMesh();
+            objMesh.OnChangeMeshLoadingProgress += new EventHandler<OnChangeMeshLoadingProgressEventArgs>(HandleOnChangeMeshLoadingProgress);
+            objMesh.OnCompleteMeshLoading += new EventHandler<OnCompleteMeshLoadingEventArgs>(HandleOnCompleteMeshLoading);
 
             var url = MediaLoader.UrlFromRelativePath(this.dbModel.ModelFileURL);
             var objFile = MediaLoader.GetCachedFile(url);
-            objLoader.LoadAsync(objFile);
+            objMesh.LoadAsync(objFile);
 
         }
 
         protected void HandleOnCompleteMeshLoading(object sender, OnCompleteMeshLoadingEventArgs e)
         {
             // save mesh
-            var objLoader = (ObjMesh)sender;
-            this.mesh = new ModelMesh(objLoader);
+            var objMesh = (ObjMesh)sender;
+            this.mesh = new ModelMesh(objMesh);
             var outputPath = MediaLoader.GetCachedFilePath(MediaLoader.UrlFromRelativePath(this.dbModel.ModelFileURL));
 
             if (e.Success)

@@ -187,10 +187,10 @@ namespace GLutils
 					// Progress is reported only when the whole percentage goes up, which gives at
 					// most about 100 events. The last one reported is at most 0.99; completion is
 					// signalled by the separate event.
-					int aline = (int)Math.Floor(lineIndex * 100.0 / lines.Count);
-					if (aline > currentProgressPercentage)
+					int percent = (int)Math.Floor(lineIndex * 100.0 / lines.Count);
+					if (percent > currentProgressPercentage)
 					{
-						currentProgressPercentage = aline;
+						currentProgressPercentage = percent;
 						this.FireOnChangeMeshLoadingProgress(this, new OnChangeMeshLoadingProgressEventArgs(currentProgressPercentage / 100.0));
 					}
 				}

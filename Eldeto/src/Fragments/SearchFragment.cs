@@ -227,8 +227,8 @@ namespace Eldeto.Fragments
             tabs.OnTabSelected += OnTabSelected;
 		}
 
-		public void SetFragmentListener(ISearchFragmentListener listenet){
-			mListener = listenet;
+		public void SetFragmentListener(ISearchFragmentListener listener){
+			mListener = listener;
 		}
 
 
