@@ -164,7 +164,7 @@ namespace Eldeto
 			});
 		}
 		
-		private void ee()
+		private void DismissSearchHints()
 		{
 			if (searchHintsView.IsShowing) {
 				searchHintsView.Dismiss();

@@ -62,7 +62,7 @@ namespace Eldeto.Adapters
                     holder.tvHintName.Click += (object? sender, System.EventArgs e) =>
                     {
                         string fullText = (sender as Eldeto.Views.EllipsizingTextView)!.FullText;
-                        string type = (sender as Eldeto.Views.EllipsizingTextView)!.Spetialstring;
+                        string type = (sender as Eldeto.Views.EllipsizingTextView)!.HintType;
                         var message = new NotificationCenter.Notification(this, 
                                         new Eldeto.AppNotifications.OnClickSearchHintNotification(
                                             text: fullText,
@@ -112,7 +112,7 @@ namespace Eldeto.Adapters
                     holder.id = id;
 
                     holder.tvHintName!.Text = currentItem.Name;
-                    holder.tvHintName.Spetialstring = currentItem.Type;
+                    holder.tvHintName.HintType = currentItem.Type;
 
                     holder.ivShowObject!.HintID = id;
                     holder.ivShowObject.HintType = currentItem.Type;

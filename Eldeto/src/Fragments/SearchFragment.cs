@@ -387,7 +387,7 @@ namespace Eldeto.Fragments
             base.OnDestroy();
         }
 
-		void cx(){
+		void RepeatLastSearch(){
 			if (state == FragmentState.ShowFoundDS){
 				SearchData(lastSearchString!, state);
 			}else{

@@ -24,7 +24,7 @@ namespace Eldeto.Views {
         private float lineSpacingMultiplier = 1.0f;
         private float lineAdditionalVerticalPadding = 0.0f;
         
-        public string Spetialstring;
+        public string HintType;
         public EllipsizingTextView(Context context) 
             :base(context) {
             Initialization();
