@@ -4,7 +4,6 @@ using Com.Android.Volley.Toolbox;
 using System.Threading;
 using System.IO;
 using Java.IO;
-using sJava = System.IO;
 using DraneNiaNetwork;
 
 namespace Eldeto.Content

@@ -3,7 +3,7 @@ using Eldeto.Fragments;
 using DraneNiaNetwork;
 using Android.Content.Res;
 using Android.Graphics;
-using sJava = System.IO;
+using System.IO;
 
 namespace Eldeto.Content
 {
@@ -55,17 +55,17 @@ namespace Eldeto.Content
             // Bounds-only pass: fills OutWidth and OutHeight without allocating pixels.
             options.InJustDecodeBounds = true;
             
-            BitmapFactory.DecodeResource(res, (int)idResource, options);
+            BitmapFactory.DecodeResource(res, idResource, options);
 
-            BitmapFactory.Options options_1 = new BitmapFactory.Options();
+            BitmapFactory.Options sampledOptions = new BitmapFactory.Options();
 
             // When a width is requested without cropping and the image is narrower than that, it is
             // decoded at full size with no sampling.
             if (orgWidth != 0 && !isCrop && (options.OutWidth < preferedImageSizeW))
             {
-                BitmapFactory.Options options2 = new BitmapFactory.Options();
-                options2.InPurgeable = true;
-                return BitmapFactory.DecodeResource(res, (int)idResource, options2);
+                BitmapFactory.Options fullSizeOptions = new BitmapFactory.Options();
+                fullSizeOptions.InPurgeable = true;
+                return BitmapFactory.DecodeResource(res, idResource, fullSizeOptions);
             }
 
             // E.g. a height of 200 for an 800×400 image gives a width of 800 × 200/400 = 400.
@@ -74,18 +74,18 @@ namespace Eldeto.Content
             if (orgHeight == 0)
                 orgHeight = (int)((double)options.OutHeight * ((double)preferedImageSizeW / (double)options.OutWidth));
             
-            options_1.InSampleSize = ComputeInSampleSize(options, orgWidth, orgHeight, false);            
+            sampledOptions.InSampleSize = ComputeInSampleSize(options, orgWidth, orgHeight, false);            
 
-            options_1.InPurgeable = true;
+            sampledOptions.InPurgeable = true;
 
-            var bitmap1 = BitmapFactory.DecodeResource(res, (int)idResource, options_1);
+            var bitmap1 = BitmapFactory.DecodeResource(res, idResource, sampledOptions);
 
             if (!isCrop)
                 return bitmap1;
 
             // After the real decode, these hold the sampled size, not the source size.
-            float imageWidth = options_1.OutWidth;
-            float imageHeight = options_1.OutHeight;
+            float imageWidth = sampledOptions.OutWidth;
+            float imageHeight = sampledOptions.OutHeight;
 
             float requiredWidth = orgWidth;
             float requiredHeight = orgHeight;
@@ -147,7 +147,7 @@ namespace Eldeto.Content
         /// <summary>
         /// Bounds-only pass, then a sampled decode; any exception yields null.
         /// </summary>
-        public static Bitmap DecodeFileWithScale(sJava.FileInfo imageFile, int preferedImageSizeH, int preferedImageSizeW)
+        public static Bitmap DecodeFileWithScale(FileInfo imageFile, int preferedImageSizeH, int preferedImageSizeW)
         {
             try
             {
@@ -158,11 +158,11 @@ namespace Eldeto.Content
                 options.InJustDecodeBounds = true;
                 BitmapFactory.DecodeFile(imageFile.FullName, options);
                 
-                var options_1 = new BitmapFactory.Options();
-                options_1.InSampleSize = ComputeInSampleSize(options, orgWidth, orgHeight, false);
-                options_1.InPurgeable = true;
+                var sampledOptions = new BitmapFactory.Options();
+                sampledOptions.InSampleSize = ComputeInSampleSize(options, orgWidth, orgHeight, false);
+                sampledOptions.InPurgeable = true;
 
-                var bitmap = BitmapFactory.DecodeFile(imageFile.FullName, options_1);
+                var bitmap = BitmapFactory.DecodeFile(imageFile.FullName, sampledOptions);
 
                                 
                 return bitmap;
@@ -232,7 +232,7 @@ namespace Eldeto.Content
         /// <summary>
         /// Full-size decode; any exception yields null.
         /// </summary>
-        public static Bitmap DecodeFile(sJava.FileInfo imageFile)
+        public static Bitmap DecodeFile(FileInfo imageFile)
         {
             try
             {
