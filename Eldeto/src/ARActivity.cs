@@ -329,7 +329,7 @@ namespace Eldeto
 				});
 
 				string logMessage;
-				if (mProgressValue == -2) {
+				if (mProgressValue == QCAR.InitDeviceNotSupported) {
 					logMessage = "Failed to initialize QCAR because this device is not supported.";
 				} else {
 					logMessage = "Failed to initialize QCAR.";

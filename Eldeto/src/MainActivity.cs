@@ -1562,9 +1562,7 @@ namespace Eldeto
 				
 				if (qrScanResult != null)
 				{
-					// The type is cast to int to test for -1, which is not one of the named
-					// content types.
-					if ((int)qrScanResult.Type == -1)
+					if (qrScanResult.Type == QRContentParser.QRContent.ContentType.Unknown)
 					{
 						ShowToast(ToastLength.Short, Resource.String.error_scan_result);
 						return;

@@ -86,7 +86,7 @@ namespace Eldeto
 			
 			mActionBar.SetDisplayShowCustomEnabled(true);
 			var view = LayoutInflater.Inflate(Resource.Layout.actionbar_textview, null, false);
-			mActionBar.SetCustomView(view, new Xamarin.ActionbarSherlockBinding.App.ActionBar.LayoutParams(new ViewGroup.LayoutParams(-2, -1)));
+			mActionBar.SetCustomView(view, new Xamarin.ActionbarSherlockBinding.App.ActionBar.LayoutParams(new ViewGroup.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.FillParent)));
 			mActionBar.SetDisplayShowTitleEnabled(false);
 			
 			Init();

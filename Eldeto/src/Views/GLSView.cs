@@ -42,7 +42,7 @@ namespace Eldeto.Views
 			 * Setup the context factory for 2.0 rendering.
 			 * See ContextFactory class definition below
 			 */
-			mUseOpenGLES2 = (flags & 2) != 0;
+			mUseOpenGLES2 = (flags & MonoQCAR.QCAR.Gl20) != 0;
 			Log.Info ("Info", "Using OpenGL ES " + (mUseOpenGLES2 ? "2.0" : "1.x"));
 			Log.Info ("Info", "Using " + (translucent ? "translucent" : "opaque")
 			          + " GLView, depth buffer size: " + depth + ", stencil size: " + stencil);
