@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The AR screen's jobs as a user does them on the phone (stubs/Phone), against the content
+    /// What a user does on the AR screen on the phone (stubs/Phone), against the content
     /// server: the model of a product, screenshots, the user's own target, the printable target and
     /// the lessons. Each test has a phone of its own with a fresh data folder.
     /// </summary>

@@ -7,7 +7,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The app's jobs as a user does them on the phone (stubs/Phone), against the content server.
+    /// What a user does with the app on the phone (stubs/Phone), against the content server.
     /// Each test has a phone of its own with a fresh data folder (HOME).
     /// </summary>
     public class AppTests : PhoneTest

@@ -1,6 +1,6 @@
 // Stand-in for ActionBarSherlock's SearchView (Xamarin.ActionbarSherlockBinding.Widget):
-// a search button, the query queryField (abs__search_src_text) and a close button. Iconified hides
-// the queryField; the keyboard's search key in the queryField submits the query.
+// a search button, the query field (abs__search_src_text) and a close button. Iconified hides
+// the field; the keyboard's search key in the field submits the query.
 using System;
 using Android.Content;
 using Android.Content.Res;
