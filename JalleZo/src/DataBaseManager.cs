@@ -33,8 +33,8 @@ namespace JalleZo
                 }
                 // Must follow the copy, since the connection opens the file at this path.
                 CSConfig.SetDB(pathToDataBase);
-                //-----test-----
-                int a = TopCategory.List().Count;
+                // Reading one table shows that the database opens; a failure returns false.
+                _ = TopCategory.List().Count;
             }
             catch (Exception e)
             {
@@ -62,8 +62,8 @@ namespace JalleZo
                     resource.Close();
                 }
                 CSConfig.SetDB(pathToDataBase);
-                //-----test-----
-                int a = TopCategory.List().Count;
+                // Reading one table shows that the database opens; a failure returns false.
+                _ = TopCategory.List().Count;
             }
             catch (Exception e)
             {
