@@ -11,8 +11,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// BraneTro's updaters and DraneNiaNetwork's searches and downloads against the content server, each test on a
-    /// fresh copy of the seed database.
+    /// BraneTro's updaters and DraneNiaNetwork's searches and downloads against the content
+    /// server, each test on a fresh copy of the seed database.
     /// </summary>
     public class UpdatersTests : IDisposable
     {
