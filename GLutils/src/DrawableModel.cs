@@ -424,10 +424,9 @@ namespace GLutils
                             {
                                 progressStream.OnChangeReadingProgress +=
                                     new EventHandler<OnChangeReadingProgressEventArgs>(HandleOnChangeReadingProgress);
-                                var serializer = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                                 try
                                 {
-                                    this.mesh = (ModelMesh)serializer.Deserialize(bufferedStream);
+                                    this.mesh = ModelMesh.Decode(bufferedStream);
 
                                     this.state = Drawable3DModelState.MeshParsed;
                                 }

@@ -1,11 +1,14 @@
 using System;
+using System.Formats.Nrbf;
+using System.IO;
+using System.Runtime.Serialization;
 
 namespace GLutils
 {
     /// <summary>
     /// The mesh of a drawable model as flat arrays ready for GL: xyz per vertex in Vertices and
     /// Normals, uv per vertex in TexCoords, three vertex indices per triangle in Indices.
-    /// Drawable3DModel caches it on disk with BinaryFormatter.
+    /// Drawable3DModel caches it on disk with BinaryFormatter and reads it back with Decode.
     /// </summary>
     [Serializable]
     class ModelMesh : ICloneable
@@ -71,6 +74,34 @@ namespace GLutils
         public MeshParameters Parameters
         {
             get { return new MeshParameters(this.Vertices); }
+        }
+
+        /// <summary>
+        /// Reads a mesh that BinaryFormatter wrote, building no object but the mesh and its
+        /// arrays; any other content, such as a downloaded OBJ file, throws.
+        /// </summary>
+        public static ModelMesh Decode(Stream stream)
+        {
+            ClassRecord record = NrbfDecoder.DecodeClassRecord(stream, leaveOpen: true);
+            if (!record.TypeNameMatches(typeof(ModelMesh)))
+                throw new SerializationException("Not a mesh: " + record.TypeName.FullName);
+
+            return new ModelMesh
+            {
+                Vertices = ReadArray<float>(record, "Vertices"),
+                Normals = ReadArray<float>(record, "Normals"),
+                TexCoords = ReadArray<float>(record, "TexCoords"),
+                Indices = ReadArray<ushort>(record, "Indices")
+            };
+        }
+
+        /// <summary>
+        /// The array that BinaryFormatter wrote for an auto-property, under its backing field.
+        /// </summary>
+        private static T[] ReadArray<T>(ClassRecord record, string property)
+        {
+            string field = "<" + property + ">k__BackingField";
+            return ((SZArrayRecord<T>)record.GetArrayRecord(field)).GetArray();
         }
 
         public object Clone()
