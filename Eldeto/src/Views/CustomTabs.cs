@@ -96,6 +96,8 @@ namespace Eldeto.Views
         public CustomTabs BeginTransaction()
         {
             this.RemoveAllViews();
+            tabs.Clear();
+            selectedTabId = 0;
             return this;
         }
 
