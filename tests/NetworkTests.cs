@@ -52,6 +52,15 @@ namespace Tests
         }
 
         [Fact]
+        public void StatisticRequestQuotesEachUrlAndSeparatesEntries()
+        {
+            string body = RequestParamsStringBuilder.StatisticRequest(
+                new[] { "http://a.example/1", "http://a.example/2" }, new uint[] { 1, 2 });
+            Assert.Contains("{\"ts\": 1, \"url\": \"http://a.example/1\"}, "
+                + "{\"ts\": 2, \"url\": \"http://a.example/2\"}", body);
+        }
+
+        [Fact]
         public void RefusedConnectionIsConnectionError()
         {
             var result = new ServerAPI().DoRequest("http://127.0.0.1:" + FreePort() + "/mobile_s/1/channel_list.php", "{}");

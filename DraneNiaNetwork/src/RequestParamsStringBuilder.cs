@@ -5,7 +5,7 @@ namespace DraneNiaNetwork
 {
     /// <summary>
     /// Builds request bodies by string concatenation; integers go in unquoted, and only the search
-    /// builders escape text.
+    /// and statistic builders escape text.
     /// </summary>
     public class RequestParamsStringBuilder
     {
@@ -55,8 +55,8 @@ namespace DraneNiaNetwork
 
         /// <summary>
         /// Indexes timestamps by the messages index, so timestamps must be at least as long as
-        /// messages. No comma goes between entries, and messages are inserted without quotes or
-        /// escaping.
+        /// messages. Entries are separated by commas, each message is escaped and quoted, and the
+        /// array goes in without a key.
         /// </summary>
         public static String StatisticRequest(String[] messages, uint[] timestamps)
         {
@@ -65,7 +65,9 @@ namespace DraneNiaNetwork
 
             for(int i = 0; i < messages.Length; i++)
             {
-                stat.Append("{\"ts\": " + timestamps[i] + ", \"url\": " + messages[i] + "}");
+                if (i > 0)
+                    stat.Append(", ");
+                stat.Append("{\"ts\": " + timestamps[i] + ", \"url\": \"" + EscapeJsonString(messages[i]) + "\"}");
             }
 
             stat.Append("] }");
